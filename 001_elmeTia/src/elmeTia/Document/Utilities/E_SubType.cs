@@ -1,0 +1,24 @@
+namespace elmeTia.Document.Utilities
+{
+    public enum E_SubType
+    {
+        /// <summary>
+        /// 0 means no subtype and is the default for an unset field.
+        /// </summary>
+        No = 0,
+        /// <summary>
+        /// Wewnętrz mag. sp. a.
+        /// </summary>
+        A = 1,
+
+        /// <summary>
+        /// Wewnętrz mag. sp. b.
+        /// </summary>
+        V = 2,
+
+        /// <summary>
+        /// Wewnętrz mag. sp. c.
+        /// </summary>
+        K = 3
+    }
+}
