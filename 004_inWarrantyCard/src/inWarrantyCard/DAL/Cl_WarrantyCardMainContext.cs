@@ -1,6 +1,5 @@
 using elmeTia.Utilities.DataAccess.Interface;
 using elmeTia.Utilities.User.Interface;
-using elmeTia.Utilities.User.Utilities;
 using System;
 using System.Linq;
 

@@ -1,4 +1,3 @@
-using elmeTia.Utilities.MessageHandler;
 using System.Data.Entity;
 using System.Data.Entity.SqlServer;
 

@@ -19,6 +19,10 @@ namespace elmeTia.Document.Utilities
         /// <summary>
         /// Wewnętrz mag. sp. c.
         /// </summary>
-        K = 3
+        K = 3,
+
+        // Subtypes of a sales invoice (FS).
+        RetailInvoice = 4,
+        CollectiveInvoice = 5
     }
 }

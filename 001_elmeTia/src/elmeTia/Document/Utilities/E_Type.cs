@@ -53,6 +53,23 @@ namespace elmeTia.Document.Utilities
         IW = 29,
 
         [Description("Zapytanie o dostawę (ZM)")]
-        ZM = 72
+        ZM = 72,
+
+        // The names the completion module uses for the same system types.
+        SalesInvoice = FS,
+        Invoice = FS,
+        RetailInvoice = FS,
+        WarehouseTransfer = MM,
+        WarehouseShipment = WZ,
+        WayBill = WZ,
+        GoodIssueNote = RW,
+        SalesOrder = ZK,
+        OrderRealization = ZK,
+        Receipt = PA,
+
+        // Kinds of the completion module with no system type; numbers apart from the system's.
+        ServiceNote = 100,
+        MrdPackage = 101,
+        GoodsIssueExtendedDocument = 102
     }
 }

@@ -1,4 +1,3 @@
-using elmeTia.SystemInterfaces.Customer;
 using elmeTia.SystemInterfaces.Document;
 using elmeTia.SystemInterfaces.OwnField;
 

@@ -251,18 +251,18 @@ namespace elmeTia.UnitOfWork.EntityFramework.UnitOfWork
 
 					if (vrlEntry.OriginalValues[propertyName] == null || vrlEntry.CurrentValues[propertyName] == null) return true;
 
-					if (vrlEntry.OriginalValues[propertyName].Equals(vrlEntry.CurrentValues[propertyName]))
+					if (!vrlEntry.OriginalValues[propertyName].Equals(vrlEntry.CurrentValues[propertyName]))
 					{
 						// Arrays are compared by content, so a byte array with the same bytes does
 						// not count as changed.
 						if (vrlEntry.OriginalValues[propertyName] is byte[] && ((byte[])vrlEntry.OriginalValues[propertyName]).SequenceEqual((byte[])vrlEntry.CurrentValues[propertyName])) return false;
 					}
 
-					return true;
+					return !vrlEntry.OriginalValues[propertyName].Equals(vrlEntry.CurrentValues[propertyName]);
 				});
 
 				if (isChanged) yield return vrlEntry;
-				else ((IObjectContextAdapter)this).ObjectContext.ObjectStateManager.GetObjectStateEntry(vrlEntry.Entity).ChangeState(EntityState.Unchanged);
+				else ((IObjectContextAdapter)Context).ObjectContext.ObjectStateManager.GetObjectStateEntry(vrlEntry.Entity).ChangeState(EntityState.Unchanged);
 			}
 		}
 

@@ -1,0 +1,93 @@
+namespace elmeTia.Dictionary.ExtendedOwnField.Utilities
+{
+    /// <summary>
+    /// Typ obiektu, do którego należy pole własne (kolumna pwp_TypObiektu). Dokument Sfery podaje go
+    /// jako ObiektId, więc wartości to kody obiektów systemu, te same co w
+    /// elmeTia.Document.Wrapper.Business.Utilities.E_ExtendedOwnFieldType.
+    /// </summary>
+    public enum E_ExtendedOwnFieldObjectType
+    {
+        EmptyType = 0,
+
+        PurchaseInvoice = -1,
+        PurchaseInvoiceLine = -96,
+        SalesInvoice = -2,
+        SalesInvoiceLine = -99,
+        WarehouseDocumentFS = -2,
+        WarehouseReceipt = -3,
+        WarehouseReceiptLine = -115,
+        WarehouseShipment = -4,
+        WarehouseShipmentLine = -118,
+        ExternalIssue = -4,
+        ReceiveNote = -5,
+        ReceiveNoteLine = -121,
+        IssueNote = -6,
+        IssueNoteLine = -122,
+        PurchaseOrder = -7,
+        PurchaseOrderLine = -128,
+        SalesOrder = -8,
+        SalesOrderLine = -129,
+        WarehouseDocumentZK = -8,
+        BillOfSale = -9,
+        BillOfSaleLine = -111,
+        DefinedDocument = -11,
+        Product = -14,
+        NamedBillOfSale = -16,
+        NamedBillOfSalesLine = -112,
+        InventorySheet = -25,
+        SalesInvoiceReturn = -26,
+        SalesInvoiceReturnLine = -106,
+        WarehouseTransfer = -27,
+        WarehouseTransferLine = -123,
+        BillOfSaleReturn = -31,
+        BillOfSaleReturnLine = -125,
+        RetailSalesInvoice = -32,
+        RetailSalesInvoiceLine = -100,
+        AdvanceSalesInvoice = -34,
+        AdvanceSalesInvoiceLine = -102,
+        PurchaseInvoiceReturn = -38,
+        PurchaseInvoiceReturnLine = -109,
+        WarehouseReceiptWithVat = -43,
+        WarehouseReceiptWithVatLine = -117,
+        WarehouseShipmentWithVat = -45,
+        WarehouseShipmentWithVatLine = -120,
+        WarehouseReturn = -47,
+        WarehouseReturnLine = -127,
+        MarginSalesInvoice = -135,
+
+        // Objects with no code in the system's list above: own codes, apart from every system code.
+        DefinedDocumentLine = 1001,
+        InventorySheetLine = 1002,
+        MarginSalesInvoiceLine = 1003,
+        WarehouseOrder = 1004,
+        WarehouseOrderLine = 1005,
+        PartialFinalSalesInvoice = 1006,
+        PartialFinalSalesInvoiceLine = 1007,
+        AdvanceSalesInvoiceReturn = 1008,
+        AdvanceSalesInvoiceReturnLine = 1009,
+        FinalSalesInvoice = 1010,
+        FinalSalesInvoiceLine = 1011,
+        ProformaInvoice = 1012,
+        ProformaInvoiceLine = 1013,
+        ExportSalesInvoice = 1014,
+        ExportSalesInvoiceLine = 1015,
+        ExportSalesInvoiceReturn = 1016,
+        ExportSalesInvoiceReturnLine = 1017,
+        IntraCommunitySupply = 1018,
+        IntraCommunitySupplyLine = 1019,
+        IntraCommunityAcquisition = 1020,
+        IntraCommunityAcquisitionLine = 1021,
+        AdvancePurchaseInvoice = 1022,
+        AdvancePurchaseInvoiceLine = 1023,
+        ImportPurchaseInvoice = 1024,
+        ImportPurchaseInvoiceLine = 1025,
+        SalesOffer = 1026,
+        SalesOfferLine = 1027,
+        InternalOrder = 1028,
+        InternalOrderLine = 1029,
+
+        // The completion (kompletacja) and its lines, objects of this program.
+        IssueReceiveCompletion = 1101,
+        IssueReceiveCompletionLine = 1102
+    }
+}

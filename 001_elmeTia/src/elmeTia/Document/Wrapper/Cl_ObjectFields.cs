@@ -1,0 +1,17 @@
+using elmeTia.SystemInterfaces.ObjectField;
+
+namespace elmeTia.Document.Wrapper
+{
+    /// <summary>
+    /// Pola obiektu Sfery (dokumentu, szansy sprzedaży), który opakowuje.
+    /// </summary>
+    public class Cl_ObjectFields<T> : I_ObjectField
+    {
+        public Cl_ObjectFields(T vrpObject)
+        {
+            SphereObject = vrpObject;
+        }
+
+        internal T SphereObject { get; }
+    }
+}
