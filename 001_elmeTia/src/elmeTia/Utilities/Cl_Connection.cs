@@ -1,3 +1,4 @@
+using System.Data;
 using System.Data.SqlClient;
 
 namespace elmeTia.Utilities
@@ -7,14 +8,31 @@ namespace elmeTia.Utilities
     /// </summary>
     public static class Cl_Connection
     {
-        public static string ConnectionString { get; set; }
+        private static string vrcConnectionString;
+        private static SqlConnection vrcConnection;
+
+        public static string ConnectionString
+        {
+            get { return vrcConnectionString; }
+            set { vrcConnectionString = value; vrcConnection?.Dispose(); vrcConnection = null; }
+        }
 
         /// <summary>
-        /// A new connection on the connection string; its users open and close it.
+        /// The shared connection on the connection string, open: its users expect it so and leave it open.
         /// </summary>
         public static SqlConnection Connection
         {
-            get { return new SqlConnection(ConnectionString); }
+            get
+            {
+                if (vrcConnection == null || string.IsNullOrEmpty(vrcConnection.ConnectionString))
+                    vrcConnection = new SqlConnection(vrcConnectionString);
+                if (vrcConnection.State != ConnectionState.Open)
+                {
+                    vrcConnection.Close();
+                    vrcConnection.Open();
+                }
+                return vrcConnection;
+            }
         }
     }
 }

@@ -7,11 +7,11 @@ namespace elmeTia.Document.Wrapper
     /// </summary>
     public class Cl_ObjectFields<T> : I_ObjectField
     {
+        private readonly T vrcObject;
+
         public Cl_ObjectFields(T vrpObject)
         {
-            SphereObject = vrpObject;
+            vrcObject = vrpObject;
         }
-
-        internal T SphereObject { get; }
     }
 }

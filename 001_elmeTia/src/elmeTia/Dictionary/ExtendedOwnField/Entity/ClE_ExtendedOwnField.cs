@@ -2,8 +2,9 @@ namespace elmeTia.Dictionary.ExtendedOwnField.Entity
 {
     /// <summary>
     /// Definicja pola własnego obiektu (dokumentu, pozycji, towaru...).
+    /// A struct: EF6 matches entity classes by name alone, and 005's entity of this name lives in the same assembly.
     /// </summary>
-    public class ClE_ExtendedOwnField
+    public struct ClE_ExtendedOwnField
     {
         public int Id { get; set; }
 

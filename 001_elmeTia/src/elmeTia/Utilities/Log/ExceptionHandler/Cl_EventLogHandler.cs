@@ -19,7 +19,7 @@ namespace elmeTia.Utilities.Log.ExceptionHandler
         /// <summary>
         /// Ścieżka dziennika: LocalApplicationData/elmeTia/[nazwa programu].log.
         /// </summary>
-        public string LogPath
+        private string LogPath
         {
             get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "elmeTia", vrcProgramName.ProgramName + ".log"); }
         }
