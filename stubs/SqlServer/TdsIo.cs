@@ -239,6 +239,9 @@ sealed class TdsIn
                 ti.Type = new SqlType(uni ? "nvarchar" : "varchar", ti.Max == 0xFFFF ? -1 : uni ? Math.Max(1, ti.Max / 2) : ti.Max);
                 break;
             case 0xA5: case 0xAD: ti.Max = U16(); ti.Type = new SqlType("varbinary", ti.Max == 0xFFFF ? -1 : ti.Max); break;
+            // ntext/text (SqlClient sends a statement over 4000 characters to sp_executesql as ntext), image.
+            case 0x63: case 0x23: ti.Max = I32(); P += 5; ti.Type = new SqlType(ti.T == 0x63 ? "nvarchar" : "varchar", -1); break;
+            case 0x22: ti.Max = I32(); ti.Type = new SqlType("varbinary", -1); break;
             case 0xF3:
                 {
                     string db = BVarChar(), schema = BVarChar(), name = BVarChar();
@@ -285,6 +288,10 @@ sealed class TdsIn
                 else { int n = U16(); raw = n == 0xFFFF ? null : Take(n); }
                 if (raw == null || ti.T == 0xA5 || ti.T == 0xAD) return raw;
                 return ti.T == 0xE7 || ti.T == 0xEF ? Encoding.Unicode.GetString(raw) : Encoding.GetEncoding(1252).GetString(raw);
+            case 0x63: case 0x23: case 0x22:
+                { int n = I32(); raw = n == -1 ? null : Take(n); }
+                if (raw == null || ti.T == 0x22) return raw;
+                return ti.T == 0x63 ? Encoding.Unicode.GetString(raw) : Encoding.GetEncoding(1252).GetString(raw);
             default:
                 { int n = U8(); if (n == 0) return null; raw = Take(n); }
                 break;

@@ -1,15 +1,32 @@
 using System;
+using System.Configuration;
+using System.Data.SqlClient;
+using System.IO;
 using System.Linq;
 using elmeTia.Utilities.User.Interface;
+using inWarrantyCard;
 using inWarrantyCard.Container;
 using inWarrantyCard.WarrantyCard;
+using inWarrantyCards.Report.DRADETIA;
 using Xunit;
 
 namespace IssueManagement.Tests
 {
+    /// <summary>J12: 004's Cl_WarrantyCardAPI on the stand-in database; prints go to the print-out folder.</summary>
+    [Collection("Database")]
     public class WarrantyCardTests
     {
-        private class User : I_User
+        private static int vrsDocument = 900000;
+        private readonly string vrcConnectionString;
+        private readonly Cl_WarrantyCardAPI vrcApi;
+
+        public WarrantyCardTests(DatabaseFixture vrpDatabase)
+        {
+            vrcConnectionString = vrpDatabase.ConnectionString;
+            vrcApi = new Cl_WarrantyCardAPI(new User(), vrcConnectionString);
+        }
+
+        internal class User : I_User
         {
             public int Id => 3;
             public string FirstName => "Anna";
@@ -17,33 +34,142 @@ namespace IssueManagement.Tests
             public string FullName => "Anna Nowak";
         }
 
-        private static Cl_WarrantyContainer Card(int vrpOrder)
+        /// <summary>Saves a card of a new document: one line (document line 30) with the given serials.</summary>
+        private int SaveCard(int vrpOrder, params string[] vrpSerials)
         {
-            var vrlCard = new Cl_WarrantyContainer(10, "FS 1/2024", 7, new DateTime(2024, 3, 1));
-            var vrlLine = new Cl_WarrantyLineContainer(20, 30, 2, "Producent", "5900000000001", "TV-1", "Telewizor", null, vrpOrder);
-            vrlLine.AddSerialNumber("A1");
-            vrlLine.AddSerialNumber("A2");
+            int vrlDocument = ++vrsDocument;
+            var vrlCard = new Cl_WarrantyContainer(vrlDocument, "FS " + vrlDocument, 7, new DateTime(2024, 3, 1));
+            var vrlLine = new Cl_WarrantyLineContainer(20, 30, vrpSerials.Length, "Producent", "5900000000001", "TV-1", "Telewizor", null, vrpOrder);
+            foreach (var vrlSerial in vrpSerials) vrlLine.AddSerialNumber(vrlSerial);
             vrlCard.AddWarrantyLine(vrlLine);
-            return vrlCard;
+            vrcApi.InsertWarrantyCard(vrlCard);
+            return vrlDocument;
+        }
+
+        private int CardId(int vrpDocument) => vrcApi.GetWarrantyList(vrpDocument).Single().Id;
+
+        private string[] Serials(int vrpDocument) => vrcApi.GetWarrantyList(vrpDocument).SelectMany(w => w.WarrantyLineList)
+            .SelectMany(l => l.SerialNumberList).OrderBy(s => s.Order).Select(s => s.SerialNumber + ":" + s.Order).ToArray();
+
+        private int Count(string vrpSql, object vrpValue)
+        {
+            using (var vrlConnection = new SqlConnection(vrcConnectionString))
+            using (var vrlCommand = new SqlCommand(vrpSql, vrlConnection))
+            {
+                vrlConnection.Open();
+                vrlCommand.Parameters.AddWithValue("@v", vrpValue);
+                return Convert.ToInt32(vrlCommand.ExecuteScalar());
+            }
+        }
+
+        private int Prints(int vrpCardId) => Count("SELECT COUNT(*) FROM tb_war_Print WHERE wp_wa_Id = @v", vrpCardId);
+
+        private static string Folder => Path.GetFullPath(ConfigurationManager.AppSettings["PrintOutFolder"]);
+
+        /// <summary>The PNG pages a print job writes into the print-out folder.</summary>
+        private static string[] Printed(Action vrpPrint)
+        {
+            Directory.CreateDirectory(Folder);
+            var vrlBefore = Directory.GetFiles(Folder, "*.png");
+            vrpPrint();
+            return Directory.GetFiles(Folder, "*.png").Except(vrlBefore).Select(Path.GetFileName).OrderBy(f => f).ToArray();
+        }
+
+        private static Rpt_WarrantyCard A4(string vrpSerial) => new Rpt_WarrantyCard(new Cl_ReportData("ABC", "TV-1", vrpSerial, new DateTime(2024, 3, 1)));
+
+        private static Rpt_WarrantyCard_a5 A5(string vrpSerial) => new Rpt_WarrantyCard_a5(new Cl_ReportData("ABC", "TV-1", vrpSerial, new DateTime(2024, 3, 1)));
+
+        [Fact]
+        public void ASavedCardIsListedForItsDocumentWithLinesSerialsAndInsertingUser()
+        {
+            int vrlDocument = SaveCard(1, "A1", "A2");
+            SaveCard(1, "B1");
+
+            var vrlCard = vrcApi.GetWarrantyList(vrlDocument).Single();
+            Assert.True(vrlCard.Active);
+            Assert.Equal("FS " + vrlDocument, vrlCard.SystemDocumentNumber);
+            Assert.Equal(3, vrlCard.UserIdInsert);
+            Assert.Equal("Anna Nowak", vrlCard.UserNameInsert);
+            Assert.True(vrlCard.DateInsert > DateTime.Now.AddMinutes(-5));
+            Assert.Equal(30, vrlCard.WarrantyLineList.Single().SystemDocumentLineId);
+            Assert.Equal(new[] { "A1:1", "A2:2" }, Serials(vrlDocument));
         }
 
         [Fact]
-        public void ALineWithoutOrderIsRefused()
+        public void ALineWithoutOrderIsRefusedAndNothingIsSaved()
         {
-            var vrlError = Assert.Throws<ArgumentException>(() => new Cl_WarrantyCardMapper().MapWarrantyCard(Card(0), new User()));
+            var vrlError = Assert.Throws<ArgumentException>(() => SaveCard(0, "Z1"));
             Assert.Equal("Należy ustawić pole order.", vrlError.Message);
+            Assert.Empty(vrcApi.GetWarrantyList(vrsDocument));
         }
 
         [Fact]
-        public void TheCardCarriesItsLinesSerialsAndInsertingUser()
+        public void ASerialIsEditedAndDeletedOnlyOnItsDocumentLine()
         {
-            var vrlWarranty = new Cl_WarrantyCardMapper().MapWarrantyCard(Card(1), new User());
+            int vrlDocument = SaveCard(1, "C1", "C2");
 
-            Assert.True(vrlWarranty.Active);
-            Assert.Equal("Anna Nowak", vrlWarranty.UserNameInsert);
-            var vrlLine = vrlWarranty.WarrantyLineList.Single();
-            Assert.Equal(1, vrlLine.Order);
-            Assert.Equal(new[] { "A1:1", "A2:2" }, vrlLine.SerialNumberList.Select(s => s.SerialNumber + ":" + s.Order));
+            vrcApi.EditWarrantySerialNumber(vrlDocument, 30, "C1", "C9");
+            Assert.Equal(new[] { "C9:1", "C2:2" }, Serials(vrlDocument));
+
+            vrcApi.DeleteWarrantySerialNumber(vrlDocument, 30, "C2");
+            Assert.Equal(new[] { "C9:1" }, Serials(vrlDocument));
+
+            var vrlError = Assert.Throws<InvalidOperationException>(() => vrcApi.EditWarrantySerialNumber(vrlDocument, 31, "C9", "C8"));
+            Assert.Equal("Na wybranym dokumencie nie istnieje podany numer seryjny: C9", vrlError.Message);
+            Assert.Throws<InvalidOperationException>(() => vrcApi.DeleteWarrantySerialNumber(vrlDocument, 30, "C2"));
+            Assert.Equal(new[] { "C9:1" }, Serials(vrlDocument));
+        }
+
+        [Fact]
+        public void PrintingOneCardWritesItsPageAndLogsTheCardOrTheSerial()
+        {
+            int vrlCard = CardId(SaveCard(1, "D1"));
+
+            var vrlPages = Printed(() => vrcApi.PrintWarrantyCard(A4("D1"), vrlCard));
+            Assert.Single(vrlPages);
+            Assert.Contains("Rpt_WarrantyCard-p001", vrlPages[0]);
+            Assert.Equal(1, Prints(vrlCard));
+
+            Assert.False(vrcApi.CheckIfSerialNumberPrinted("D1"));
+            vrlPages = Printed(() => vrcApi.PrintWarrantyCard(A5("D1"), "D1", "Drukarka 2"));
+            Assert.Contains("Rpt_WarrantyCard_a5-Drukarka_2-p001", Assert.Single(vrlPages));
+            Assert.True(vrcApi.CheckIfSerialNumberPrinted("D1"));
+            Assert.Equal(1, Prints(vrlCard));
+        }
+
+        [Fact]
+        public void PrintingManyCardsMakesOneJobAndLogsEachCardOrTheOneSerial()
+        {
+            int vrlFirst = CardId(SaveCard(1, "E1")), vrlSecond = CardId(SaveCard(1, "E2"));
+            var vrlReports = new[] { new Cl_WarrantyCardReportContainer(A4("E1"), vrlFirst), new Cl_WarrantyCardReportContainer(A5("E2"), vrlSecond) };
+
+            var vrlPages = Printed(() => vrcApi.PrintWarrantyCards(vrlReports));
+            Assert.Equal(2, vrlPages.Length);
+            Assert.Single(vrlPages.Select(p => p.Substring(0, p.LastIndexOf("-p", StringComparison.Ordinal))).Distinct());
+            Assert.Equal(new[] { 1, 1 }, new[] { Prints(vrlFirst), Prints(vrlSecond) });
+
+            vrlReports = new[] { new Cl_WarrantyCardReportContainer(A4("E1"), vrlFirst), new Cl_WarrantyCardReportContainer(A4("E2"), vrlSecond) };
+            Assert.Equal(2, Printed(() => vrcApi.PrintWarrantyCards(vrlReports, "E2", "")).Length);
+            Assert.True(vrcApi.CheckIfSerialNumberPrinted("E2"));
+            Assert.False(vrcApi.CheckIfSerialNumberPrinted("E1"));
+            Assert.Equal(new[] { 1, 1 }, new[] { Prints(vrlFirst), Prints(vrlSecond) });
+
+            Assert.Empty(Printed(() => vrcApi.PrintWarrantyCards(new Cl_WarrantyCardReportContainer[0])));
+        }
+
+        [Fact]
+        public void ACardCountsAsPrintedOnlyWhenEachOfItsSerialsWasPrinted()
+        {
+            int vrlDocument = SaveCard(1, "F1", "F2");
+            var vrlCard = vrcApi.GetWarrantyList(vrlDocument).Single();
+
+            Printed(() => vrcApi.PrintWarrantyCard(A4("F1"), "F1"));
+            vrcApi.VerifyIfAllSerialNumberFromWarrantyCardPrinted(vrlCard);
+            Assert.Equal(0, Prints(vrlCard.Id));
+
+            Printed(() => vrcApi.PrintWarrantyCard(A4("F2"), "F2"));
+            vrcApi.VerifyIfAllSerialNumberFromWarrantyCardPrinted(vrlCard);
+            Assert.Equal(1, Prints(vrlCard.Id));
         }
     }
 }

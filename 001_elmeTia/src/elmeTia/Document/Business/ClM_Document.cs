@@ -158,7 +158,7 @@ namespace elmeTia.Document.Business
 
         /// <summary>
         /// Fills Payer from PayerId. Customers already loaded during this call are reused, so each
-        /// id is fetched at most once per call. Documents with PayerId 0 or below are left
+        /// id found is fetched once per call. Documents with PayerId 0 or below are left
         /// untouched.
         /// </summary>
         public  void GetPayer(IEnumerable<ClE_Document> vrpDocuments)
@@ -176,7 +176,7 @@ namespace elmeTia.Document.Business
                         l_Payer = ClM_Customer.LoadCustomer(new elmeTia.Customer.Utilities.Cl_CustomerFilter() { Id = l_Document.PayerId }).SingleOrDefault();
                         l_Document.Payer = l_Payer;
 
-                        l_Customers.Add(l_Payer);
+                        if (l_Payer != null) l_Customers.Add(l_Payer);
                     }
                 }
                 else
@@ -227,7 +227,7 @@ namespace elmeTia.Document.Business
                     {
                         l_Recipient = ClM_Customer.LoadCustomer(new elmeTia.Customer.Utilities.Cl_CustomerFilter() { Id = l_Document.RecipientId }).SingleOrDefault();
                         l_Document.Recipient = l_Recipient;
-                        l_Customers.Add(l_Recipient);
+                        if (l_Recipient != null) l_Customers.Add(l_Recipient);
                     }
                 }
                 else
@@ -253,7 +253,7 @@ namespace elmeTia.Document.Business
                     {
                         l_Client = ClM_Customer.LoadAddressHistory(l_Document.AddressHistoryId).SingleOrDefault();
                         l_Document.Client = l_Client;
-                        l_AddresHistory.Add(l_Client);
+                        if (l_Client != null) l_AddresHistory.Add(l_Client);
                     }
                 }
                 else

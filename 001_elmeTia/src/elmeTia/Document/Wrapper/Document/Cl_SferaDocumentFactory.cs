@@ -724,11 +724,11 @@ namespace elmeTia.Document.Wrapper.Document
                 try
                 {
                     vrlPositions = vrlChild.InsertDocument.Pozycje;
-                    // Lines from NaPodstawie are appended to those already held. The document's
-                    // own fields are not read again here, only those of the lines.
+                    // Lines from NaPodstawie follow those already held; only they are wrapped and
+                    // appended. The document's own fields are not read again here, only those of the lines.
                     var vrlDocLinesList = new List<I_DocumentPosition>(vrlChild.Positions);
 
-                    for (int i = 1; i <= vrlPositions.Liczba; i++)
+                    for (int i = vrlDocLinesList.Count + 1; i <= vrlPositions.Liczba; i++)
                     {
                         I_DocumentPosition vrlLine = null;
 

@@ -33,7 +33,7 @@ namespace elmeTia.Document.Wrapper.SalesChance
             {
                 vltSalesChanceManager = vrcSfera.SzanseSprzedazyManager;
 
-                vltSferaSalesChance = new Cl_SferaSalesChance(vltSalesChanceManager.DodajSzanse());
+                vltSferaSalesChance = (Cl_SferaSalesChance)LoadSalesChance(vltSalesChanceManager.DodajSzanse());
 
             }
             finally
