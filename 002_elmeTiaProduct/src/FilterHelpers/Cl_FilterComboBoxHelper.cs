@@ -3,7 +3,6 @@ using System.Linq;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
 using elmeTia.Product.Entity;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;

@@ -1,8 +1,6 @@
 using elmeTia.Product.Price.Business;
 using elmeTia.Product.Price.Interface;
 using elmeTia.Product.Price.Utilities;
-using elmeTia.Product.Property;
-using elmeTia.Utilities.Exceptions;
 using System;
 
 namespace elmeTia.Product.Price

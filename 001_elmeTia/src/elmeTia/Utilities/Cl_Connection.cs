@@ -1,3 +1,4 @@
+using System.Data;
 using System.Data.SqlClient;
 
 namespace elmeTia.Utilities
@@ -7,14 +8,32 @@ namespace elmeTia.Utilities
     /// </summary>
     public static class Cl_Connection
     {
+        private static SqlConnection vrsConnection;
+        private static string vrsConnectionString;
+
         public static string ConnectionString { get; set; }
 
         /// <summary>
-        /// A new connection on the connection string; its users open and close it.
+        /// The program's shared connection, open; its users neither open nor close it (one is made
+        /// anew when the connection string changes or the connection broke).
         /// </summary>
         public static SqlConnection Connection
         {
-            get { return new SqlConnection(ConnectionString); }
+            get
+            {
+                if (vrsConnection == null || vrsConnectionString != ConnectionString)
+                {
+                    vrsConnection?.Dispose();
+                    vrsConnection = new SqlConnection(ConnectionString);
+                    vrsConnectionString = ConnectionString;
+                }
+                if (vrsConnection.State != ConnectionState.Open)
+                {
+                    vrsConnection.Close();
+                    vrsConnection.Open();
+                }
+                return vrsConnection;
+            }
         }
     }
 }

@@ -1,0 +1,10 @@
+namespace elmeTia.Controls.ModulesFormManager.ModulesForm.SpecialInterfaces
+{
+    /// <summary>
+    /// Widok, który po zmianie danych przez prezenter odświeża to, co pokazuje.
+    /// </summary>
+    public interface I_Refreshable
+    {
+        void RefreshDataSource();
+    }
+}

@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using Dapper;
+using elmeTia.Product.Entity;
+using elmeTia.Product.FilterHelpers;
+using elmeTia.Product.Utilities;
+using elmeTia.Utilities;
+
+namespace elmeTia.Product.Business
+{
+    /// <summary>
+    /// Odczyt produktów (towarów) i poziomów cen z bazy systemu sprzedaży.
+    /// </summary>
+    public class ClM_Product
+    {
+        /// <summary>
+        /// Nazwane poziomy cen (1..10); poziom 0, cena bazowa, nie jest poziomem do wyboru.
+        /// </summary>
+        public IEnumerable<ClE_ProductPriceLevel> ProductPriceLevelList()
+        {
+            using (var vrlConnection = new SqlConnection(Cl_Connection.ConnectionString))
+            {
+                return vrlConnection.Query<ClE_ProductPriceLevel>(
+                    "SELECT tpc_Id AS Id, tpc_Nazwa AS Name, ISNULL(tpc_Narzut, 0) AS Markup, tpc_Waluta AS Currency FROM tc_PoziomCeny WHERE tpc_Id > @BaseLevel ORDER BY tpc_Id",
+                    new { BaseLevel = 0 }).ToList();
+            }
+        }
+
+        /// <summary>
+        /// Wiersze listy produktów spełniających filtr (symbol i nazwa - fragment, grupa - 0 to każda,
+        /// identyfikatory - pusta lista to wszystkie), według symbolu.
+        /// </summary>
+        public IEnumerable<ClE_ProductViewModel> LoadProductsViewModels(SqlConnection vrpConnection, Cl_ProductFilterEx vrpFilter)
+        {
+            var vrlParameters = new DynamicParameters();
+            return vrpConnection.Query<ClE_ProductViewModel>(
+                "SELECT t.tw_Id AS Id, t.tw_Symbol AS Symbol, t.tw_Nazwa AS Name, t.tw_Rodzaj AS ProductKindId, g.grt_Nazwa AS Category "
+                + "FROM tw_Towar t LEFT JOIN tw_Grupa g ON g.grt_Id = t.tw_IdGrupa" + Where(vrpFilter, vrlParameters) + " ORDER BY t.tw_Symbol",
+                vrlParameters).ToList();
+        }
+
+        /// <summary>
+        /// Produkty spełniające filtr, z cenami na poziomach 0..10 i stanem ze wszystkich magazynów.
+        /// </summary>
+        public List<ClE_Product> GetProduct(SqlConnection vrpConnection, Cl_ProductFilter vrpFilter)
+        {
+            var vrlParameters = new DynamicParameters();
+            string vrlWhere = Where(vrpFilter as Cl_ProductFilterEx, vrlParameters);
+            var vrlProducts = vrpConnection.Query(
+                "SELECT t.* FROM tw_Towar t" + vrlWhere + " ORDER BY t.tw_Symbol", vrlParameters)
+                .Cast<IDictionary<string, object>>()
+                .Select(r => new ClE_Product
+                {
+                    Id = Convert.ToInt32(r["tw_Id"]),
+                    Active = !Convert.ToBoolean(r["tw_Zablokowany"]),
+                    Type = Convert.ToInt32(r["tw_Rodzaj"]),
+                    Symbol = r["tw_Symbol"] as string,
+                    Name = r["tw_Nazwa"] as string,
+                    Description = r["tw_Opis"] as string,
+                    SupplierSymbol = r["tw_DostSymbol"] as string,
+                    DeviceName = r["tw_UrzNazwa"] as string,
+                    BasicBarCode = r["tw_PodstKodKresk"] as string,
+                    Warnings = r["tw_Uwagi"] as string,
+                    CategoryId = Convert.ToInt32(r["tw_IdGrupa"]),
+                    ProducerId = Convert.ToInt32(r["tw_IdProducenta"]),
+                    PKWiU = r["tw_PKWiU"] as string,
+                    SWW = r["tw_SWW"] as string,
+                    SaleVatId = Convert.ToInt32(r["tw_IdVatSp"]),
+                    PurchaseVatId = Convert.ToInt32(r["tw_IdVatZak"]),
+                    UOM = r["tw_JednMiary"] as string,
+                    Weight = Convert.ToDecimal(r["tw_Masa"])
+                }).ToDictionary(p => p.Id);
+
+            foreach (var vrlPrice in vrpConnection.Query(
+                "SELECT c.tc_IdTowar AS ProductId, c.tc_Poziom AS Level, c.tc_CenaNetto AS Net, c.tc_CenaBrutto AS Gross FROM tc_Cena c JOIN tw_Towar t ON t.tw_Id = c.tc_IdTowar"
+                + vrlWhere, vrlParameters).Cast<IDictionary<string, object>>())
+            {
+                int vrlLevel = Convert.ToInt32(vrlPrice["Level"]);
+                if (!vrlProducts.TryGetValue(Convert.ToInt32(vrlPrice["ProductId"]), out ClE_Product vrlProduct) || vrlLevel > 10) continue;
+                typeof(ClE_Product).GetProperty("NetPrice" + vrlLevel).SetValue(vrlProduct, Convert.ToDecimal(vrlPrice["Net"]));
+                typeof(ClE_Product).GetProperty("GrosPrice" + vrlLevel).SetValue(vrlProduct, Convert.ToDecimal(vrlPrice["Gross"]));
+            }
+
+            foreach (var vrlStock in vrpConnection.Query(
+                "SELECT s.st_TowId AS ProductId, SUM(s.st_Stan) AS State, SUM(s.st_Rezerwacja) AS Reservation FROM tw_Stan s JOIN tw_Towar t ON t.tw_Id = s.st_TowId"
+                + vrlWhere + " GROUP BY s.st_TowId", vrlParameters).Cast<IDictionary<string, object>>())
+            {
+                if (!vrlProducts.TryGetValue(Convert.ToInt32(vrlStock["ProductId"]), out ClE_Product vrlProduct)) continue;
+                vrlProduct.State = Convert.ToDecimal(vrlStock["State"]);
+                vrlProduct.Reservation = Convert.ToDecimal(vrlStock["Reservation"]);
+                vrlProduct.Available = vrlProduct.State - vrlProduct.Reservation;
+            }
+
+            return vrlProducts.Values.ToList();
+        }
+
+        private static string Where(Cl_ProductFilterEx vrpFilter, DynamicParameters vrpParameters)
+        {
+            var vrlConditions = new List<string>();
+            if (vrpFilter != null)
+            {
+                if (!string.IsNullOrEmpty(vrpFilter.Symbol))
+                {
+                    vrlConditions.Add("t.tw_Symbol LIKE @Symbol");
+                    vrpParameters.Add("Symbol", "%" + vrpFilter.Symbol + "%");
+                }
+                if (!string.IsNullOrEmpty(vrpFilter.Name))
+                {
+                    vrlConditions.Add("t.tw_Nazwa LIKE @Name");
+                    vrpParameters.Add("Name", "%" + vrpFilter.Name + "%");
+                }
+                if (vrpFilter.TaxonomyGroupId != 0)
+                {
+                    vrlConditions.Add("t.tw_IdGrupa = @GroupId");
+                    vrpParameters.Add("GroupId", vrpFilter.TaxonomyGroupId);
+                }
+                if (vrpFilter.ProductIds != null && vrpFilter.ProductIds.Any())
+                {
+                    vrlConditions.Add("t.tw_Id IN @ProductIds");
+                    vrpParameters.Add("ProductIds", vrpFilter.ProductIds.ToArray());
+                }
+            }
+            return vrlConditions.Count == 0 ? string.Empty : " WHERE " + string.Join(" AND ", vrlConditions);
+        }
+    }
+}
