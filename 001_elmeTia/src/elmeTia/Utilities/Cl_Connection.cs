@@ -8,31 +8,30 @@ namespace elmeTia.Utilities
     /// </summary>
     public static class Cl_Connection
     {
-        private static SqlConnection vrsConnection;
-        private static string vrsConnectionString;
+        private static string vrcConnectionString;
+        private static SqlConnection vrcConnection;
 
-        public static string ConnectionString { get; set; }
+        public static string ConnectionString
+        {
+            get { return vrcConnectionString; }
+            set { vrcConnectionString = value; vrcConnection?.Dispose(); vrcConnection = null; }
+        }
 
         /// <summary>
-        /// The program's shared connection, open; its users neither open nor close it (one is made
-        /// anew when the connection string changes or the connection broke).
+        /// The shared connection on the connection string, open: its users expect it so and leave it open.
         /// </summary>
         public static SqlConnection Connection
         {
             get
             {
-                if (vrsConnection == null || vrsConnectionString != ConnectionString)
+                if (vrcConnection == null || string.IsNullOrEmpty(vrcConnection.ConnectionString))
+                    vrcConnection = new SqlConnection(vrcConnectionString);
+                if (vrcConnection.State != ConnectionState.Open)
                 {
-                    vrsConnection?.Dispose();
-                    vrsConnection = new SqlConnection(ConnectionString);
-                    vrsConnectionString = ConnectionString;
+                    vrcConnection.Close();
+                    vrcConnection.Open();
                 }
-                if (vrsConnection.State != ConnectionState.Open)
-                {
-                    vrsConnection.Close();
-                    vrsConnection.Open();
-                }
-                return vrsConnection;
+                return vrcConnection;
             }
         }
     }
