@@ -23,7 +23,7 @@ namespace IssueManagement.Tests
             var scripts = File.ReadAllLines(Path.Combine(root.FullName, "stubs", "SqlServer", "scripts.txt"))
                 .Where(l => l.Trim().Length > 0 && !l.StartsWith("#"))
                 .Select(l => Path.Combine(root.FullName, l.Trim())).ToArray();
-            Server = new TdsServer(null, scripts); Server.Log = new StreamWriter("/tmp/standin.log") { AutoFlush = true }; // TMPLOG
+            Server = new TdsServer(null, scripts);
             Server.Start();
             ConnectionString = Server.ConnectionString("IssueManagement");
             Cl_Connection.ConnectionString = ConnectionString;
