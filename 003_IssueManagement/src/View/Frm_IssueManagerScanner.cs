@@ -24,7 +24,6 @@ using elmeTia.Utilities;
 using IssueManagement.DAL.UnitOfWork;
 using IssueManagement.Interface;
 using IssueManagement.Presenter;
-using IssueManagement.Properties;
 using IssueManagement.Utilities;
 using IssueManagement.Utilities.Scanner.Events;
 using IssueManagementAPI;
@@ -37,6 +36,7 @@ using IssueManagementAPI.Components.OwnField.Entity;
 
 namespace IssueManagement.View
 {
+    using IssueManagement.Properties;
     public partial class Frm_IssueManagerScanner : XtraForm, I_StandardScanner, I_BaseProductV2
     {
         #region Private properties

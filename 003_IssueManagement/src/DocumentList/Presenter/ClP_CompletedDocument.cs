@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using IssueManagement.Panel.Enumeration;
 using IssueManagement.Print;
 using IssueManagement.Print.Interface;
-using IssueManagement.Properties;
 using IssueManagement.Utilities;
 using IssueManagementAPI;
 using IssueManagementAPI.Components.IssueManagement.DocumentOperations;
@@ -21,6 +20,7 @@ using elmeTia.Warranty.DocumentPrint;
 
 namespace IssueManagement.DocumentList.Presenter
 {
+    using IssueManagement.Properties;
     /// <summary>
     /// Presenter for the completed-documents panel: menu, reopening ignored documents and the
     /// printing actions.

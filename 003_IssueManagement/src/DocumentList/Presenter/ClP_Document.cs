@@ -15,7 +15,6 @@ using elmeTia.Utilities.MultiSystem.Utilities;
 using IssueManagement.InversionOfControl;
 using IssueManagement.Interface;
 using IssueManagement.Panel.Enumeration;
-using IssueManagement.Properties;
 using IssueManagement.Sfera.Utilities;
 using IssueManagement.Utilities;
 using IssueManagement.View;
@@ -34,6 +33,7 @@ using IssueManagementAPI.InversionOfControl;
 
 namespace IssueManagement.DocumentList.Presenter
 {
+  using IssueManagement.Properties;
   /// <summary>
   /// Presenter behind a document list panel. It loads documents for the view's date range, opens
   /// them for picking, and builds the operation menu for the panel type. It also tracks which

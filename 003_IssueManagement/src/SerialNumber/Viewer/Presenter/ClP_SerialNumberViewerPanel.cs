@@ -12,7 +12,6 @@ using elmeTia.FilesLibrary;
 using elmeTia.Utilities;
 using IssueManagement.DAL.UnitOfWork;
 using IssueManagement.InversionOfControl;
-using IssueManagement.Properties;
 using IssueManagement.SerialNumber.Scanner.Utilities;
 using IssueManagement.SerialNumber.Scanner.View;
 using IssueManagement.SerialNumber.Viewer.Inteface;
@@ -23,6 +22,7 @@ using IssueManagementAPI.Components.WarrantyCard;
 
 namespace IssueManagement.SerialNumber.Viewer.Presenter
 {
+    using IssueManagement.Properties;
     public class ClP_SerialNumberViewerPanel : ClP_BasePanel
     {
         private readonly I_OperationMenuGetter vrcView;
