@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using elmeTia.Utilities;
@@ -27,6 +28,18 @@ namespace IssueManagement.Tests
             Server.Start();
             ConnectionString = Server.ConnectionString("IssueManagement");
             Cl_Connection.ConnectionString = ConnectionString;
+        }
+
+        /// <summary>Runs SQL with the values as @p0, @p1, ...; returns the first column of the first row.</summary>
+        public object Sql(string vrpSql, params object[] vrpValues)
+        {
+            using (var vrlConnection = new SqlConnection(ConnectionString))
+            using (var vrlCommand = new SqlCommand(vrpSql, vrlConnection))
+            {
+                vrlConnection.Open();
+                for (int i = 0; i < vrpValues.Length; i++) vrlCommand.Parameters.AddWithValue("@p" + i, vrpValues[i] ?? DBNull.Value);
+                return vrlCommand.ExecuteScalar();
+            }
         }
 
         public void Dispose()

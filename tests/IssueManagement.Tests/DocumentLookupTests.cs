@@ -25,18 +25,16 @@ namespace IssueManagement.Tests
             vrcConnectionString = vrpDatabase.ConnectionString;
             if (vrsLoaded) return;
             vrsLoaded = true;
-            Sql("INSERT INTO mag_Magazyn (mag_Id, mag_Symbol, mag_Nazwa) VALUES (96, N'W96', N'Magazyn 96'), (97, N'W97', N'Magazyn 97')");
-            Sql("INSERT INTO kh_Kontrahent (kh_Id, kh_Symbol, kh_Nazwa) VALUES (9601, N'K9601', N'Klient 9601'), (9602, N'K9602', N'Klient 9602')");
-            Sql("INSERT INTO adrh_HistoriaAdresu (adrh_Id, adrh_KontrahentId, adrh_Nazwa, adrh_Adres) VALUES (9601, 9602, N'Odbiorca 9602', N'ul. Leśna 1')");
-            Sql(@"INSERT INTO dok_Dokument (dok_Id, dok_Typ, dok_Podtyp, dok_NrPelny, dok_DataWyst, dok_MagId, dok_PlatnikId, dok_OdbiorcaId, dok_OdbiorcaAdreshId, dok_DoDokId, dok_WartNetto) VALUES
+            vrpDatabase.Sql("INSERT INTO mag_Magazyn (mag_Id, mag_Symbol, mag_Nazwa) VALUES (96, N'W96', N'Magazyn 96'), (97, N'W97', N'Magazyn 97')");
+            vrpDatabase.Sql("INSERT INTO kh_Kontrahent (kh_Id, kh_Symbol, kh_Nazwa) VALUES (9601, N'K9601', N'Klient 9601'), (9602, N'K9602', N'Klient 9602')");
+            vrpDatabase.Sql("INSERT INTO adrh_HistoriaAdresu (adrh_Id, adrh_KontrahentId, adrh_Nazwa, adrh_Adres) VALUES (9601, 9602, N'Odbiorca 9602', N'ul. Leśna 1')");
+            vrpDatabase.Sql(@"INSERT INTO dok_Dokument (dok_Id, dok_Typ, dok_Podtyp, dok_NrPelny, dok_DataWyst, dok_MagId, dok_PlatnikId, dok_OdbiorcaId, dok_OdbiorcaAdreshId, dok_DoDokId, dok_WartNetto) VALUES
                 (96001, 2, 0, N'FS 96001', '2031-05-01', 96, 9601, 9602, 9601, 96003, 100.50), (96002, 11, 0, N'WZ 96002', '2031-05-10', 96, 9699, 9699, 9699, NULL, NULL),
                 (96003, 16, 0, N'ZK 96003', '2031-05-20', 97, 9601, NULL, NULL, NULL, NULL), (96004, 2, 0, N'FS 96004', '2031-06-30', 97, 9602, NULL, NULL, NULL, NULL)");
-            Sql("INSERT INTO dd_DokumentDefiniowalny (dd_Id, dd_Skrot, dd_Nazwa, dd_DokTyp, dd_DokPodtyp) VALUES (961, N'XZ1', N'Zamówienie X', 16, 0), (962, N'XW1', N'Wydanie X', 11, 0)");
-            Sql("INSERT INTO kat_Kategoria (kat_Id, kat_Nazwa, kat_Podtytul, kat_Typ) VALUES (961, N'Sprzedaż X', N'X', 2), (962, N'Zakup X', N'X', 1)");
-            Sql("INSERT INTO tc_PoziomCeny (tpc_Id, tpc_Nazwa) VALUES (7, N'Eksport')");
+            vrpDatabase.Sql("INSERT INTO dd_DokumentDefiniowalny (dd_Id, dd_Skrot, dd_Nazwa, dd_DokTyp, dd_DokPodtyp) VALUES (961, N'XZ1', N'Zamówienie X', 16, 0), (962, N'XW1', N'Wydanie X', 11, 0)");
+            vrpDatabase.Sql("INSERT INTO kat_Kategoria (kat_Id, kat_Nazwa, kat_Podtytul, kat_Typ) VALUES (961, N'Sprzedaż X', N'X', 2), (962, N'Zakup X', N'X', 1)");
+            vrpDatabase.Sql("INSERT INTO tc_PoziomCeny (tpc_Id, tpc_Nazwa) VALUES (7, N'Eksport')");
         }
-
-        private void Sql(string vrpSql) => ProductSetTests.Sql(vrcConnectionString, vrpSql);
 
         private static Cl_DocumentFilter May(params E_Type[] vrpTypes) => new Cl_DocumentFilter
         {

@@ -20,7 +20,7 @@ namespace IssueManagement.Tests
         {
             if (vrsLoaded) return;
             vrsLoaded = true;
-            ProductSetTests.Sql(vrpDatabase.ConnectionString, @"INSERT INTO dok_Dokument (dok_Id, dok_Typ, dok_Podtyp, dok_NrPelny, dok_DataWyst, dok_MagId, dok_PlatnikId, dok_Status, dok_Uwagi)
+            vrpDatabase.Sql(@"INSERT INTO dok_Dokument (dok_Id, dok_Typ, dok_Podtyp, dok_NrPelny, dok_DataWyst, dok_MagId, dok_PlatnikId, dok_Status, dok_Uwagi)
                 VALUES (97001, 16, 0, N'ZK 97001', '2031-07-01', 1, 1, 7, N'Do wysyłki');
                 INSERT INTO dok_Pozycja (ob_Id, ob_DokId, ob_TowId, ob_Ilosc, ob_Jm, ob_CenaNetto) VALUES (970011, 97001, 1, 1, N'szt', 800), (970012, 97001, 2, 3, N'szt', 30)");
         }
@@ -74,7 +74,7 @@ namespace IssueManagement.Tests
             var vrlFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConfigurationManager.AppSettings["PrintOutFolder"]);
             var vrlPdf = Path.Combine(Path.GetTempPath(), "ZK97001-" + Guid.NewGuid().ToString("N") + ".pdf");
             Directory.CreateDirectory(vrlFolder);
-            var vrlBefore = Directory.GetFiles(vrlFolder).Length;
+            var vrlBefore = Directory.GetFiles(vrlFolder, "ZK_97001_*");
             using (var vrlFactory = new Cl_SferaDocumentFactory())
             {
                 var vrlOrder = vrlFactory.LoadDocument(97001);
@@ -83,7 +83,9 @@ namespace IssueManagement.Tests
                 vrlFactory.PrintDocumentToPDF(vrlOrder, vrlPdf);
             }
 
-            Assert.Equal(2, Directory.GetFiles(vrlFolder).Length - vrlBefore);
+            var vrlPages = Directory.GetFiles(vrlFolder, "ZK_97001_*").Except(vrlBefore).ToArray();
+            Array.ForEach(vrlPages, File.Delete);
+            Assert.Equal(2, vrlPages.Length);
             Assert.StartsWith("%PDF", File.ReadAllText(vrlPdf).Substring(0, 4));
             File.Delete(vrlPdf);
         }

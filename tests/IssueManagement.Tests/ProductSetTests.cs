@@ -1,5 +1,4 @@
 using System;
-using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
 using ProductSet.API;
@@ -12,26 +11,16 @@ namespace IssueManagement.Tests
     [Collection("Database")]
     public class ProductSetTests
     {
+        private readonly DatabaseFixture vrcDatabase;
         private readonly string vrcConnectionString;
 
         public ProductSetTests(DatabaseFixture vrpDatabase)
         {
+            vrcDatabase = vrpDatabase;
             vrcConnectionString = vrpDatabase.ConnectionString;
         }
 
-        /// <summary>Runs SQL with the values as @p0, @p1, ...; returns the first column of the first row.</summary>
-        internal static object Sql(string vrpConnectionString, string vrpSql, params object[] vrpValues)
-        {
-            using (var vrlConnection = new SqlConnection(vrpConnectionString))
-            using (var vrlCommand = new SqlCommand(vrpSql, vrlConnection))
-            {
-                vrlConnection.Open();
-                for (int i = 0; i < vrpValues.Length; i++) vrlCommand.Parameters.AddWithValue("@p" + i, vrpValues[i] ?? DBNull.Value);
-                return vrlCommand.ExecuteScalar();
-            }
-        }
-
-        private object Sql(string vrpSql, params object[] vrpValues) => Sql(vrcConnectionString, vrpSql, vrpValues);
+        private object Sql(string vrpSql, params object[] vrpValues) => vrcDatabase.Sql(vrpSql, vrpValues);
 
         private void Product(int vrpId, int vrpVat) =>
             Sql("INSERT INTO tw_Towar (tw_Id, tw_Symbol, tw_Nazwa, tw_Rodzaj, tw_JednMiary, tw_IdVatSp) VALUES (@p0, @p1, @p1, 1, N'szt', @p2)", vrpId, "T-" + vrpId, vrpVat);

@@ -1,6 +1,5 @@
 using System;
 using System.Configuration;
-using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using elmeTia.Utilities.User.Interface;
@@ -17,13 +16,13 @@ namespace IssueManagement.Tests
     public class WarrantyCardTests
     {
         private static int vrsDocument = 900000;
-        private readonly string vrcConnectionString;
+        private readonly DatabaseFixture vrcDatabase;
         private readonly Cl_WarrantyCardAPI vrcApi;
 
         public WarrantyCardTests(DatabaseFixture vrpDatabase)
         {
-            vrcConnectionString = vrpDatabase.ConnectionString;
-            vrcApi = new Cl_WarrantyCardAPI(new User(), vrcConnectionString);
+            vrcDatabase = vrpDatabase;
+            vrcApi = new Cl_WarrantyCardAPI(new User(), vrpDatabase.ConnectionString);
         }
 
         internal class User : I_User
@@ -51,28 +50,19 @@ namespace IssueManagement.Tests
         private string[] Serials(int vrpDocument) => vrcApi.GetWarrantyList(vrpDocument).SelectMany(w => w.WarrantyLineList)
             .SelectMany(l => l.SerialNumberList).OrderBy(s => s.Order).Select(s => s.SerialNumber + ":" + s.Order).ToArray();
 
-        private int Count(string vrpSql, object vrpValue)
-        {
-            using (var vrlConnection = new SqlConnection(vrcConnectionString))
-            using (var vrlCommand = new SqlCommand(vrpSql, vrlConnection))
-            {
-                vrlConnection.Open();
-                vrlCommand.Parameters.AddWithValue("@v", vrpValue);
-                return Convert.ToInt32(vrlCommand.ExecuteScalar());
-            }
-        }
-
-        private int Prints(int vrpCardId) => Count("SELECT COUNT(*) FROM tb_war_Print WHERE wp_wa_Id = @v", vrpCardId);
+        private int Prints(int vrpCardId) => Convert.ToInt32(vrcDatabase.Sql("SELECT COUNT(*) FROM tb_war_Print WHERE wp_wa_Id = @p0", vrpCardId));
 
         private static string Folder => Path.GetFullPath(ConfigurationManager.AppSettings["PrintOutFolder"]);
 
-        /// <summary>The PNG pages a print job writes into the print-out folder.</summary>
+        /// <summary>The names of the card pages the print writes into the print-out folder (the files are removed).</summary>
         private static string[] Printed(Action vrpPrint)
         {
             Directory.CreateDirectory(Folder);
-            var vrlBefore = Directory.GetFiles(Folder, "*.png");
+            var vrlBefore = Directory.GetFiles(Folder, "*Rpt_WarrantyCard*.png");
             vrpPrint();
-            return Directory.GetFiles(Folder, "*.png").Except(vrlBefore).Select(Path.GetFileName).OrderBy(f => f).ToArray();
+            var vrlNew = Directory.GetFiles(Folder, "*Rpt_WarrantyCard*.png").Except(vrlBefore).OrderBy(f => f).ToArray();
+            Array.ForEach(vrlNew, File.Delete);
+            return vrlNew.Select(Path.GetFileName).ToArray();
         }
 
         private static Rpt_WarrantyCard A4(string vrpSerial) => new Rpt_WarrantyCard(new Cl_ReportData("ABC", "TV-1", vrpSerial, new DateTime(2024, 3, 1)));
