@@ -344,14 +344,14 @@ INSERT INTO tb_prd_ProductSetComponent (psc_psr_Id, psc_pr_Id, psc_jm_Id, psc_Qu
 INSERT INTO tb_prd_DocumentLineRecipe (dlr_dl_Id, dlr_psr_Id) VALUES
     (1005, 1);
 INSERT INTO zzt_ism_History (DocumentId, UserId, StatusId, StartDate, EndDate, Timestamp, MainDocument) VALUES
-    (301, 2, 3, N'2026-11-21 10:00:00', N'2026-11-21 10:12:00', N'2026-11-21 10:12:00', 301);
+    (301, 2, 1, N'2026-11-21 10:00:00', N'2026-11-21 10:12:00', N'2026-11-21 10:12:00', 301);
 INSERT INTO zzt_ism_SerialNumberLine (SystemLineId, SerialNumber, UserIdInsert, UserNameInsert, DateInsert, Timestamp) VALUES
     (1014, N'SN-X1-0001', 2, N'Anna Nowak', N'2026-11-21 10:12:00', N'2026-11-21 10:12:00');
 INSERT INTO zzt_ism_PrintPattern (CustomerId, DocumentType, UserId, WorkstationName, PrintPattern, PrintName, Quantity) VALUES
     (NULL, NULL, NULL, NULL, 1, N'Dokument kompletacji', 1),
     (4, NULL, NULL, NULL, NULL, NULL, 0);
 INSERT INTO tb_war_Warranty (wa_do_Id, wa_DocumentNumber, wa_cu_Id, wa_Number, wa_NumberFull, wa_IssueDate, wa_Active, wa_us_IdInsert, wa_UserNameInsert, wa_DateInsert) VALUES
-    (301, N'WZ 1/2026', 1, 1, N'KG 1/2026', N'2026-11-21', 1, 2, N'Anna Nowak', N'2026-11-21 10:12:00');
+    (201, N'FS 1/2026', 1, 1, N'KG 1/2026', N'2026-11-21', 1, 2, N'Anna Nowak', N'2026-11-21 10:12:00');
 INSERT INTO tb_war_Line (wl_wa_Id, wl_pr_Id, wl_dl_Id, wl_Count, wl_Manufacturer, wl_EAN, wl_Symbol, wl_Name, wl_DueDate, wl_Order) VALUES
     (1, 1, 1014, 1, N'Techno Import S.A.', N'5901234123457', N'TEL-01', N'Telefon X1', N'2028-11-21', 1);
 INSERT INTO tb_war_SerialNumber (wsn_wl_Id, wsn_SerialNumber, wsn_Order) VALUES

@@ -1,4 +1,3 @@
-using IssueManagementAPI.Components.DocumentsUtilities.Interface;
 using IssueManagementAPI.Components.IssueManagement.BufferManager.Utilities;
 using System.Collections.Generic;
 

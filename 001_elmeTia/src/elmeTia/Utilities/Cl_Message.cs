@@ -28,24 +28,24 @@ namespace elmeTia.Utilities
             return Question(vrpText, E_WhitespaceCharacterType.None);
         }
 
-        public bool Question(string vrpText, E_WhitespaceCharacterType vrpWhitespace)
+        public virtual bool Question(string vrpText, E_WhitespaceCharacterType vrpWhitespace)
         {
             if (vrpWhitespace == E_WhitespaceCharacterType.TryRemoveLargerPreset) vrpText = Regex.Replace(vrpText, @"\s{2,}", " ");
 
             return MessageBox.Show(vrpText, vrcCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
         }
 
-        public void Warning(string vrpText)
+        public virtual void Warning(string vrpText)
         {
             MessageBox.Show(vrpText, vrcCaption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
-        public void Error(string vrpText)
+        public virtual void Error(string vrpText)
         {
             MessageBox.Show(vrpText, vrcCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
-        public void Message(string vrpText)
+        public virtual void Message(string vrpText)
         {
             MessageBox.Show(vrpText, vrcCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }

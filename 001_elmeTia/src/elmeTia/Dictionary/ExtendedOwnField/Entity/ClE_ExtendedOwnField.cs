@@ -1,9 +1,11 @@
 namespace elmeTia.Dictionary.ExtendedOwnField.Entity
 {
     /// <summary>
-    /// Definicja pola własnego obiektu (dokumentu, pozycji, towaru...).
+    /// Definicja pola własnego obiektu (dokumentu, pozycji, towaru...). Struktura, bo Entity Framework
+    /// pomija struktury, a w tym samym programie klasa IssueManagement.DAL.ClE_ExtendedOwnField ma tę
+    /// nazwę i te pola: dwie klasy o nazwie typu modelu to błąd modelu.
     /// </summary>
-    public class ClE_ExtendedOwnField
+    public struct ClE_ExtendedOwnField
     {
         public int Id { get; set; }
 
