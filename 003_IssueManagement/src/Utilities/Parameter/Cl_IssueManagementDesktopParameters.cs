@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
 using Dapper;
+using elmeTia.Controls.Administration.Model;
 using elmeTia.Utilities;
 using IssueManagementAPI.Components.Parameters;
 using IssueManagementAPI.Components.Parameters.Groups;
@@ -14,7 +15,7 @@ namespace IssueManagement.Utilities.Parameter
     /// Parametry programu z tabeli tb_prm_Parameter: wartość wspólna (prm_Workstation NULL), którą
     /// zastępuje wartość zapisana dla tego stanowiska (nazwa komputera).
     /// </summary>
-    public class Cl_IssueManagementDesktopParameters : I_IssueManagementDesktopParameters, I_IssueManagementParameters, I_WarrantyCardParameters
+    public class Cl_IssueManagementDesktopParameters : I_IssueManagementDesktopParameters, I_IssueManagementParameters, I_WarrantyCardParameters, I_Parameters
     {
         /// <summary>
         /// Parametry zapisywane dla stanowiska, nie dla wszystkich ("Na tym stanowisku drukuj na").

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Data.SqlClient;
 using Dapper;
 using elmeTia.Utilities;
 using IssueManagementAPI.Components.DocumentsUtilities.Entity;
@@ -23,7 +24,7 @@ namespace IssueManagementAPI.Components.DocumentsUtilities.LinesLoader
         public IEnumerable<ClE_Product> LoadExistedLinesFromDocument(ClE_Document vrpDocument, bool vrpGroupSameProducts = true, bool vrpSkipIgnoredProducts = true)
         {
             List<ClE_Product> vrlLines;
-            using (var vrlConnection = Cl_Connection.Connection)
+            using (var vrlConnection = new SqlConnection(Cl_Connection.ConnectionString))
                 vrlLines = vrlConnection.Query<ClE_Product>(
                     @"SELECT l.Id, p.ob_DokId AS DocumentId, ISNULL(l.NumberOnCommercialDocument, l.NumberOnWarehouseDocument) AS Lp, l.ProductId,
     t.tw_Symbol AS Symbol, ISNULL(t.tw_Nazwa, p.ob_UslJednNazwa) AS Name, t.tw_PodstKodKresk AS Barcode, l.Quantity, l.UoM,

@@ -1,9 +1,8 @@
 namespace elmeTia.Dictionary.ExtendedOwnField.Entity
 {
     /// <summary>
-    /// Definicja pola własnego obiektu (dokumentu, pozycji, towaru...). Struktura, bo Entity Framework
-    /// pomija struktury, a w tym samym programie klasa IssueManagement.DAL.ClE_ExtendedOwnField ma tę
-    /// nazwę i te pola: dwie klasy o nazwie typu modelu to błąd modelu.
+    /// Definicja pola własnego obiektu (dokumentu, pozycji, towaru...).
+    /// A struct: EF6 matches entity classes by name alone, and 005's entity of this name lives in the same assembly.
     /// </summary>
     public struct ClE_ExtendedOwnField
     {
