@@ -17,7 +17,6 @@ using elmeTia.Controls.ModulesFormManager.BasePanel.Utilities.Menu;
 using elmeTia.Controls.ModulesFormManager.BasePanel.Utilities.Menu.Fluent;
 using elmeTia.Document.Utilities;
 using elmeTia.Utilities;
-using elmeTia.Warranty.DocumentPrint;
 
 namespace IssueManagement.DocumentList.Presenter
 {

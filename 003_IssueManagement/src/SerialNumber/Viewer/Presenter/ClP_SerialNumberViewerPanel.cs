@@ -8,7 +8,6 @@ using elmeTia.Controls.ModulesFormManager.BasePanel.Presenter;
 using elmeTia.Controls.ModulesFormManager.BasePanel.Utilities;
 using elmeTia.Controls.ModulesFormManager.BasePanel.Utilities.Menu;
 using elmeTia.Controls.ModulesFormManager.BasePanel.Utilities.Menu.Fluent;
-using elmeTia.FilesLibrary;
 using elmeTia.Utilities;
 using IssueManagement.DAL.UnitOfWork;
 using IssueManagement.InversionOfControl;
@@ -18,7 +17,6 @@ using IssueManagement.SerialNumber.Scanner.View;
 using IssueManagement.SerialNumber.Viewer.Inteface;
 using IssueManagement.SerialNumber.Viewer.Utilities;
 using IssueManagement.Utilities;
-using IssueManagementAPI.Common;
 using IssueManagementAPI.Components.WarrantyCard;
 
 namespace IssueManagement.SerialNumber.Viewer.Presenter
