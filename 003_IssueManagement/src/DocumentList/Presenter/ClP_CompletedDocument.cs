@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using IssueManagement.Panel.Enumeration;
 using IssueManagement.Print;
 using IssueManagement.Print.Interface;
-using IssueManagement.Properties;
 using IssueManagement.Utilities;
 using IssueManagementAPI;
 using IssueManagementAPI.Components.IssueManagement.DocumentOperations;
@@ -20,6 +19,7 @@ using elmeTia.Utilities;
 
 namespace IssueManagement.DocumentList.Presenter
 {
+    using IssueManagement.Properties;
     /// <summary>
     /// Presenter for the completed-documents panel: menu, reopening ignored documents and the
     /// printing actions.

@@ -11,7 +11,6 @@ using elmeTia.Controls.ModulesFormManager.BasePanel.Utilities.Menu.Fluent;
 using elmeTia.Utilities;
 using IssueManagement.DAL.UnitOfWork;
 using IssueManagement.InversionOfControl;
-using IssueManagement.Properties;
 using IssueManagement.SerialNumber.Scanner.Utilities;
 using IssueManagement.SerialNumber.Scanner.View;
 using IssueManagement.SerialNumber.Viewer.Inteface;
@@ -21,6 +20,7 @@ using IssueManagementAPI.Components.WarrantyCard;
 
 namespace IssueManagement.SerialNumber.Viewer.Presenter
 {
+    using IssueManagement.Properties;
     public class ClP_SerialNumberViewerPanel : ClP_BasePanel
     {
         private readonly I_OperationMenuGetter vrcView;
