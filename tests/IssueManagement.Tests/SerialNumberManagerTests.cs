@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Autofac;
+using elmeTia.Controls.ModulesFormManager.BasePanel.Presenter;
+using elmeTia.Controls.ModulesFormManager.BasePanel.Utilities;
 using elmeTia.Utilities;
 using inWarrantyCard;
 using inWarrantyCard.Container;
@@ -8,36 +11,37 @@ using IssueManagement.DAL;
 using IssueManagement.DAL.UnitOfWork;
 using IssueManagement.InversionOfControl;
 using IssueManagement.SerialNumber.Scanner.Utilities;
+using IssueManagement.SerialNumber.Viewer.Inteface;
+using IssueManagement.SerialNumber.Viewer.Presenter;
 using IssueManagement.SerialNumber.Viewer.Utilities;
 using Xunit;
 
 namespace IssueManagement.Tests
 {
     /// <summary>
-    /// Editing and deleting a saved serial number keeps the warranty card of its document in step.
+    /// The serial-number panel: filtering, and editing and deleting a saved serial number with the
+    /// warranty card of its document kept in step.
     /// </summary>
     [Collection("Database")]
     public class SerialNumberManagerTests
     {
+        private class Panel : I_OperationMenuGetter, I_SerialNumberPanel
+        {
+            public ClP_BasePanel MenuPresenter { get; set; }
+            public IEnumerable<Cl_SerialNumberLineViewModel> SerialNumbersDataSource { get; set; }
+            public string Filter { get; set; }
+            public Cl_SerialNumberLineViewModel SelectedSerialNumberLine => SerialNumbersDataSource?.FirstOrDefault();
+            public void RefreshDataSource() => ((ClP_SerialNumberViewerPanel)MenuPresenter).LoadDataSource();
+        }
+
         public SerialNumberManagerTests()
         {
             ModuleState.Set();
         }
 
-        private static Cl_SerialNumberLineViewModel Line(string vrpSerialNumber)
-        {
-            using (var vrlUnit = new Cl_IssueManagementUnitOfWork(Cl_Connection.ConnectionString))
-                return new Cl_SerialNumbersLoader(vrlUnit).LoadSerialNumbers(vrpSerialNumber).SingleOrDefault();
-        }
-
         private static string[] CardSerials()
             => new Cl_WarrantyCardAPI(Cl_ProgramProperties.User, Cl_Connection.ConnectionString).GetWarrantyList(305)
                 .SelectMany(w => w.WarrantyLineList).SelectMany(l => l.SerialNumberList).Select(s => s.SerialNumber).ToArray();
-
-        private static void Manage(Action<I_SerialNumberManager> vrpAction)
-        {
-            using (var vrlScope = Cl_IssueManagementContainerBuilder.GetContainer().BeginLifetimeScope()) vrpAction(vrlScope.Resolve<I_SerialNumberManager>());
-        }
 
         [Fact]
         public void EditAndDeleteChangeTheWarrantyCardToo()
@@ -53,14 +57,20 @@ namespace IssueManagement.Tests
             vrlCardLine.AddSerialNumber("TST-1");
             vrlCard.AddWarrantyLine(vrlCardLine);
             new Cl_WarrantyCardAPI(Cl_ProgramProperties.User, Cl_Connection.ConnectionString).InsertWarrantyCard(vrlCard);
+            var vrlPanel = new Panel { Filter = "TST-" };
+            var vrlPresenter = new ClP_SerialNumberViewerPanel(vrlPanel);
+            vrlPresenter.LoadDataSource();
+            Assert.Equal(305, vrlPanel.SelectedSerialNumberLine.DocumentId);
 
-            Manage(m => m.EditSerialNumber(Line("TST-1"), " TST-2 "));
-            Assert.Null(Line("TST-1"));
-            Assert.Equal(305, Line("TST-2").DocumentId);
+            // What the panel's edit does once the new number is typed.
+            using (var vrlScope = Cl_IssueManagementContainerBuilder.GetContainer().BeginLifetimeScope())
+                vrlScope.Resolve<I_SerialNumberManager>().EditSerialNumber(vrlPanel.SelectedSerialNumberLine, " TST-2 ");
+            vrlPresenter.LoadDataSource();
+            Assert.Equal(new[] { "TST-2" }, vrlPanel.SerialNumbersDataSource.Select(s => s.SerialNumber));
             Assert.Equal(new[] { "TST-2" }, CardSerials());
 
-            Manage(m => m.DeleteSerialNumber(Line("TST-2")));
-            Assert.Null(Line("TST-2"));
+            vrlPresenter.DeleteSerialNumber();
+            Assert.Empty(vrlPanel.SerialNumbersDataSource);
             Assert.Empty(CardSerials());
         }
     }
