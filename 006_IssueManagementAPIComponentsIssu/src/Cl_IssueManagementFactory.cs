@@ -19,7 +19,8 @@ namespace IssueManagementAPI
 {
     /// <summary>
     /// Tworzy narzędzia kompletacji dla bazy, parametrów i użytkownika programu; wszystkie pracują na
-    /// jednej jednostce pracy, zamykanej razem z fabryką.
+    /// jednej jednostce pracy, zamykanej razem z fabryką. Wszystkie systemy sprzedaży korzystają tu z tej
+    /// samej bazy, więc system nie zmienia działania narzędzi.
     /// </summary>
     public class Cl_IssueManagementFactory : IDisposable
     {
@@ -32,17 +33,11 @@ namespace IssueManagementAPI
         {
             vrcConnectionString = vrpConnectionString;
             Parameters = vrpParameters;
-            WarrantyCardParameters = vrpWarrantyCardParameters;
-            SystemType = vrpSystemType;
             vrcUserId = vrpUserId;
             vrcUnitOfWork = new Cl_IssueManagementUnitOfWork(vrpConnectionString);
         }
 
         public I_IssueManagementParameters Parameters { get; }
-
-        public I_WarrantyCardParameters WarrantyCardParameters { get; }
-
-        public E_SystemType SystemType { get; }
 
         public I_DocumentsLoader CreateDocumentsLoader() => new Cl_DocumentsLoader(vrcUnitOfWork, Parameters);
 
