@@ -20,11 +20,7 @@ namespace IssueManagement
         /// <summary>
         /// Read from the database on first use (Cl_Connection must be set by then).
         /// </summary>
-        public static Cl_IssueManagementDesktopParameters Parameters
-        {
-            get => vrsParameters ?? (vrsParameters = new Cl_IssueManagementDesktopParameters());
-            set => vrsParameters = value;
-        }
+        public static Cl_IssueManagementDesktopParameters Parameters => vrsParameters ?? (vrsParameters = new Cl_IssueManagementDesktopParameters());
 
         public static Cl_Message Messages { get; set; } = new Cl_Message("Kompletacja");
 
