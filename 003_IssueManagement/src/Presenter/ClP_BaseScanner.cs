@@ -1,0 +1,511 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using Dapper;
+using DevExpress.XtraReports.UI;
+using elmeTia.Dictionary.Flags.Business;
+using elmeTia.Utilities;
+using IssueManagement.DAL;
+using IssueManagement.DAL.UnitOfWork;
+using IssueManagement.Interface;
+using IssueManagement.Utilities;
+using IssueManagement.Utilities.Scanner.Events;
+using IssueManagementAPI.Components.DocumentsUtilities.Blockers;
+using IssueManagementAPI.Components.DocumentsUtilities.Blockers.CompletionBlocker;
+using IssueManagementAPI.Components.DocumentsUtilities.Entity;
+using IssueManagementAPI.Components.DocumentsUtilities.LinesLoader;
+using IssueManagementAPI.Components.DocumentsUtilities.LinesLoader.Entity;
+using IssueManagementAPI.Components.DocumentsUtilities.LinesLoader.Utilities;
+using IssueManagementAPI.Components.IssueManagement.BufferManager.Utilities;
+using IssueManagementAPI.Components.IssueManagement.SerialNumbersDuplicationChecker;
+using IssueManagementAPI.Components.Print.View;
+
+namespace IssueManagement.Presenter
+{
+    /// <summary>
+    /// Kompletacja dokumentów w oknie skanera: blokada i flaga "kompletowany" na czas kompletacji,
+    /// pozycje z ilościami zeskanowanymi, bufor (każde skanowanie jest wierszem bufora z jego numerami
+    /// seryjnymi, więc przerwana kompletacja wraca po ponownym otwarciu), cofanie, zapis z historią,
+    /// numerami seryjnymi, polami własnymi i flagą "gotowy".
+    /// </summary>
+    public abstract class ClP_BaseScanner : IDisposable
+    {
+        /// <summary>
+        /// Część nazw parametrów flag wg typu dokumentu (pa_{0}CompletingFlag, pa_{0}FinishedFlag).
+        /// </summary>
+        private static readonly Dictionary<int, string> vrsFlagParameters = new Dictionary<int, string>
+        {
+            { 16, "" }, { 2, "SI" }, { 11, "WS" }, { 21, "BillOfSale" }, { 9, "WT" }, { 13, "GIN" }
+        };
+
+        /// <summary>
+        /// Pola własne osoby i daty zakończenia kompletacji wg typu dokumentu (ZK, FS, WZ).
+        /// </summary>
+        private static readonly Dictionary<int, string[]> vrsCompletedFields = new Dictionary<int, string[]>
+        {
+            { 16, new[] { "pa_CompletedExtendedFieldsZK", "pa_CompletedDateExtendedFieldsZK" } },
+            { 2, new[] { "pa_CompletedExtendedFieldFS", "pa_CompletedDateExtendedFieldFS" } },
+            { 11, new[] { "pa_CompletedExtendedFieldWT", "pa_CompletedDateExtendedFieldWZ" } }
+        };
+
+        protected readonly I_BaseProductV2 vrcView;
+        protected readonly ClE_Document vrcDocument;
+        protected readonly I_IssueManagementUnitOfWork vrcUnitOfWork;
+        protected readonly List<Cl_History> vrcHistory = new List<Cl_History>();
+        private readonly List<ClE_Document> vrcDocuments = new List<ClE_Document>();
+        private readonly List<ClE_Product> vrcProducts = new List<ClE_Product>();
+        private readonly Dictionary<Cl_History, Cl_ScanEntry> vrcEntries = new Dictionary<Cl_History, Cl_ScanEntry>();
+        private readonly List<ClE_Buffer> vrcRemovedBuffers = new List<ClE_Buffer>();
+        private readonly Dictionary<int, DateTime> vrcStartDates = new Dictionary<int, DateTime>();
+        private readonly Dictionary<int, int?> vrcPreviousFlags = new Dictionary<int, int?>();
+        private readonly Dictionary<int, List<string>> vrcAdditionalBarcodes = new Dictionary<int, List<string>>();
+        private readonly HashSet<int> vrcSerialNumberProducts = new HashSet<int>();
+        private readonly HashSet<int> vrcMultiPieceProducts = new HashSet<int>();
+        private readonly I_CompletionBlocker vrcBlocker;
+        private readonly I_SerialNumberDuplicationChecker vrcDuplicationChecker;
+        private bool vrcUnblocked;
+
+        protected ClP_BaseScanner(I_BaseProductV2 vrpView, ClE_Document vrpDocument, I_IssueManagementUnitOfWork vrpUnitOfWork)
+        {
+            vrcView = vrpView;
+            vrcDocument = vrpDocument;
+            vrcUnitOfWork = vrpUnitOfWork;
+            var vrlObjectBlocker = new Cl_ObjectBlocker(vrpUnitOfWork);
+            vrcBlocker = new Cl_CompletionBlocker(vrlObjectBlocker, vrlObjectBlocker, UserId);
+            vrcDuplicationChecker = new Cl_SerialNumberDuplicationChecker(vrpUnitOfWork, Parameters);
+        }
+
+        protected static Utilities.Parameter.Cl_IssueManagementDesktopParameters Parameters => Cl_Common.Parameters;
+
+        private static int UserId => Cl_ProgramProperties.User.Id;
+
+        private bool AutoSave => Parameters.Main.AutoSave;
+
+        #region Start
+
+        /// <summary>
+        /// Blokuje dokument dla tego użytkownika, ustawia mu flagę "kompletowany", wczytuje pozycje
+        /// (usługi od razu jako skompletowane) i bufor poprzedniej, przerwanej kompletacji.
+        /// </summary>
+        public void OnStartCompleting(ClE_Document vrpDocument)
+        {
+            vrcBlocker.BlockCompletion(vrpDocument.Id);
+            vrcDocuments.Add(vrpDocument);
+            vrcStartDates[vrpDocument.Id] = DateTime.Now;
+            vrcPreviousFlags[vrpDocument.Id] = vrpDocument.FlagId;
+            ChangeFlag(vrpDocument, "CompletingFlag");
+
+            var vrlLines = new Cl_LinesLoader(Parameters).LoadExistedLinesFromDocument(vrpDocument).ToList();
+            foreach (var vrlLine in vrlLines.Where(l => l.IsService)) vrlLine.Scanned = vrlLine.Quantity;
+            vrcProducts.AddRange(vrlLines);
+            LoadProductData(vrlLines.Where(l => l.ProductId.HasValue).Select(l => l.ProductId.Value).Distinct().ToList());
+            LoadBuffer(vrpDocument, vrlLines);
+
+            vrcView.ProductDataSource = vrcProducts;
+            vrcView.GroupByTypeName = vrcProducts.Select(p => p.TypeName).Distinct().Count() > 1;
+            vrcView.AutoSaveCompletion = AutoSave;
+            vrcView.ShowNextProductPicture = Convert.ToBoolean(Parameters["pa_ShowNextProductPicture"]) || Convert.ToBoolean(Parameters["pa_ShowChoosenProduct"]);
+            RefreshView(null);
+            ShowNextProductImage();
+        }
+
+        /// <summary>
+        /// Dodatkowe kody kreskowe (kartoteki i pól własnych wskazanych w pa_AnotherBarCode), towary z
+        /// numerami seryjnymi (pole własne pa_ProductSerialNumberExtendedField) i wielosztukowe
+        /// (cecha pa_ProductAttribute).
+        /// </summary>
+        private void LoadProductData(List<int> vrpProductIds)
+        {
+            if (!vrpProductIds.Any()) return;
+            var vrlOwnFields = Convert.ToString(Parameters["pa_AnotherBarCode"] ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
+                .Select(f => int.TryParse(f, out var vrlId) ? vrlId : 0).Where(f => f != 0).ToList();
+            int.TryParse(Convert.ToString(Parameters["pa_ProductSerialNumberExtendedField"]), out var vrlSerialField);
+            int.TryParse(Convert.ToString(Parameters["pa_ProductAttribute"]), out var vrlAttribute);
+            using (var vrlConnection = new SqlConnection(Cl_Connection.ConnectionString))
+            {
+                var vrlCodes = vrlConnection.Query<(int ProductId, string Code)>("SELECT kk_IdTowar, kk_Kod FROM tw_KodKreskowy WHERE kk_IdTowar IN @Ids", new { Ids = vrpProductIds }).ToList();
+                if (vrlOwnFields.Any())
+                    vrlCodes.AddRange(vrlConnection.Query<(int ProductId, string Code)>("SELECT pwd_IdObiektu, pwd_Wartosc FROM pwd_WartoscPola WHERE pwd_IdPola IN @Fields AND pwd_IdObiektu IN @Ids", new { Fields = vrlOwnFields, Ids = vrpProductIds }));
+                foreach (var vrlCode in vrlCodes.Where(c => !string.IsNullOrWhiteSpace(c.Code)))
+                {
+                    if (!vrcAdditionalBarcodes.ContainsKey(vrlCode.ProductId)) vrcAdditionalBarcodes[vrlCode.ProductId] = new List<string>();
+                    vrcAdditionalBarcodes[vrlCode.ProductId].Add(vrlCode.Code.Trim());
+                }
+                if (vrlSerialField != 0)
+                    foreach (var vrlValue in vrlConnection.Query<(int ProductId, string Value)>("SELECT pwd_IdObiektu, pwd_Wartosc FROM pwd_WartoscPola WHERE pwd_IdPola = @Field AND pwd_IdObiektu IN @Ids", new { Field = vrlSerialField, Ids = vrpProductIds }))
+                        if (!string.IsNullOrWhiteSpace(vrlValue.Value) && !new[] { "nie", "0", "false" }.Contains(vrlValue.Value.Trim().ToLower())) vrcSerialNumberProducts.Add(vrlValue.ProductId);
+                if (vrlAttribute != 0)
+                    vrcMultiPieceProducts.UnionWith(vrlConnection.Query<int>("SELECT cht_IdTowar FROM tw_CechaTw WHERE cht_IdCecha = @Attribute AND cht_IdTowar IN @Ids", new { Attribute = vrlAttribute, Ids = vrpProductIds }));
+            }
+        }
+
+        private void LoadBuffer(ClE_Document vrpDocument, List<ClE_Product> vrpLines)
+        {
+            int vrlDocumentId = vrpDocument.Id;
+            foreach (var vrlBuffer in vrcUnitOfWork.BufferRepository.Find(b => b.SystemDocumentId == vrlDocumentId).ToList().OrderBy(b => b.Id))
+            {
+                var vrlLine = vrpLines.FirstOrDefault(l => l.Id == vrlBuffer.LineId);
+                if (vrlLine == null) continue;
+                int vrlBufferId = vrlBuffer.Id;
+                var vrlSerialNumbers = vrcUnitOfWork.SerialNumberBufferRepository.Find(s => s.BufferId == vrlBufferId).ToList().OrderBy(s => s.Id).Select(s => s.SerialNumber).ToList();
+                AddEntry(vrlLine, vrlBuffer.Scanned, vrlSerialNumbers, vrlBuffer);
+            }
+        }
+
+        #endregion
+
+        #region Scanning
+
+        /// <summary>
+        /// Szuka pozycji po kodzie kreskowym, symbolu albo dodatkowym kodzie towaru (najpierw wśród
+        /// niedokończonych, w kolejności na dokumencie) i liczy ją: sztukę, albo przy towarze
+        /// wielosztukowym całą brakującą ilość; przy kompletacji w liczbach po przecinku końcówkę
+        /// mniejszą od sztuki. Nieznany kod i zła kolejność (pa_CheckScanningOrder) są tylko zgłaszane.
+        /// </summary>
+        public void OnBarcodeScanned(Cl_ScannerEventArgs vrpEventArgs)
+        {
+            var vrlCode = (vrpEventArgs.ScannedCode ?? string.Empty).Trim();
+            if (vrlCode.Length == 0) return;
+
+            var vrlCandidates = vrcProducts.Where(p => !p.IsService && (p.Barcode == vrlCode || string.Equals(p.Symbol, vrlCode, StringComparison.OrdinalIgnoreCase)
+                || p.ProductId.HasValue && vrcAdditionalBarcodes.TryGetValue(p.ProductId.Value, out var vrlCodes) && vrlCodes.Contains(vrlCode))).ToList();
+            if (!vrlCandidates.Any())
+            {
+                Cl_Common.Messages.Warning(string.Format("Nie znaleziono towaru o kodzie {0} na kompletowanym dokumencie.", vrlCode));
+                return;
+            }
+
+            var vrlProduct = vrlCandidates.FirstOrDefault(p => p.QuantityLack > 0) ?? vrlCandidates.First();
+            var vrlNext = GetNextProduct();
+            if (Convert.ToBoolean(Parameters["pa_CheckScanningOrder"]) && vrlNext != null && vrlProduct != vrlNext)
+            {
+                Cl_Common.Messages.Warning(string.Format("Zachowaj kolejność skanowania. Następny towar: {0} {1}.", vrlNext.Symbol, vrlNext.Name));
+                return;
+            }
+
+            decimal vrlQuantity = 1;
+            if (vrlProduct.ProductId.HasValue && vrcMultiPieceProducts.Contains(vrlProduct.ProductId.Value) && vrlProduct.QuantityLack > 0)
+                vrlQuantity = vrlProduct.QuantityLack;
+            else if (Parameters.Main.AllowCompletionInRealNumbers && vrlProduct.QuantityLack > 0 && vrlProduct.QuantityLack < 1)
+                vrlQuantity = vrlProduct.QuantityLack;
+
+            OnConcreteProductScanned(vrlProduct, vrlQuantity);
+        }
+
+        /// <summary>
+        /// Liczy ilość pozycji; przekroczenie ilości na dokumencie przy pa_BlockCrossScan jest odrzucane.
+        /// Towar z numerami seryjnymi (pa_HandleSerialNumbers) liczy się dopiero z kompletem numerów.
+        /// </summary>
+        public void OnConcreteProductScanned(ClE_Product vrpProduct, decimal vrpQuantity)
+        {
+            var vrlProduct = vrcProducts.FirstOrDefault(p => p.Id == vrpProduct?.Id && p.DocumentId == vrpProduct.DocumentId);
+            if (vrlProduct == null || vrpQuantity <= 0) return;
+
+            if (Convert.ToBoolean(Parameters["pa_BlockCrossScan"]) && vrlProduct.Scanned + vrpQuantity > vrlProduct.Quantity)
+            {
+                Cl_Common.Messages.Warning(string.Format("Przekroczono ilość towaru {0} na dokumencie ({1:0.###} {2}).", vrlProduct.Symbol, vrlProduct.Quantity, vrlProduct.UoM));
+                return;
+            }
+
+            var vrlSerialNumbers = new List<string>();
+            if (Parameters.SerialNumbersParameters.HandleSerialNumbers && vrlProduct.ProductId.HasValue && vrcSerialNumberProducts.Contains(vrlProduct.ProductId.Value))
+            {
+                var vrlScanned = ((I_SerialNumbersScanning)vrcView).ScanSerialNumbers(vrlProduct, Math.Ceiling(vrpQuantity), vrcDuplicationChecker);
+                if (vrlScanned == null) return;
+                vrlSerialNumbers = vrlScanned.ToList();
+                try
+                {
+                    // Numery mogły trafić do bazy lub bufora, gdy okno numerów było otwarte.
+                    foreach (var vrlSerialNumber in vrlSerialNumbers) vrcDuplicationChecker.CheckSerialNumber(vrlSerialNumber);
+                    if (!Parameters.SerialNumbersParameters.RepeatSerialNumbers && vrcEntries.Values.SelectMany(e => e.SerialNumbers).Intersect(vrlSerialNumbers).Any())
+                        throw new Cl_SerialNumberException("Numer seryjny został już zeskanowany w tej kompletacji.");
+                }
+                catch (Cl_SerialNumberException vrlException)
+                {
+                    Cl_Common.Messages.Warning(vrlException.Message);
+                    return;
+                }
+            }
+
+            AddEntry(vrlProduct, vrpQuantity, vrlSerialNumbers, null);
+            if (AutoSave) SaveBuffer();
+            RefreshView(vrlProduct);
+        }
+
+        private void AddEntry(ClE_Product vrpProduct, decimal vrpQuantity, List<string> vrpSerialNumbers, ClE_Buffer vrpBuffer)
+        {
+            vrpProduct.Scanned += vrpQuantity;
+            var vrlHistory = new Cl_History
+            {
+                Id = vrpProduct.Id, DocumentId = vrpProduct.DocumentId, Lp = vrpProduct.Lp, ProductId = vrpProduct.ProductId, Symbol = vrpProduct.Symbol,
+                Name = vrpProduct.Name, Barcode = vrpProduct.Barcode, Quantity = vrpProduct.Quantity, Scanned = vrpQuantity, UoM = vrpProduct.UoM,
+                ValueNet = vrpProduct.ValueNet, ValueGross = vrpProduct.ValueGross, TypeName = vrpProduct.TypeName, LineDescription = vrpProduct.LineDescription,
+                Number = vrcDocuments.FirstOrDefault(d => d.Id == vrpProduct.DocumentId)?.FullNumber, SystemLineNumber = vrpProduct.Lp,
+                SerialNumber = string.Join(", ", vrpSerialNumbers), QuantityDocument = vrpProduct.Quantity, QuantityScanned = vrpQuantity, QuantityLeft = vrpProduct.QuantityLack
+            };
+            vrcHistory.Insert(0, vrlHistory);
+            vrcEntries[vrlHistory] = new Cl_ScanEntry { Product = vrpProduct, SerialNumbers = vrpSerialNumbers, Buffer = vrpBuffer };
+        }
+
+        /// <summary>
+        /// Cofa ostatnie skanowanie (z jego numerami seryjnymi).
+        /// </summary>
+        public void UndoLastAction()
+        {
+            if (!vrcHistory.Any()) return;
+            RemoveEntry(vrcHistory[0]);
+            if (AutoSave) SaveBuffer();
+            RefreshView(null);
+        }
+
+        /// <summary>
+        /// Usuwa zaznaczony wiersz historii, a przy zaznaczonej pozycji wszystkie jej skanowania.
+        /// </summary>
+        public void RemoveBufferLine()
+        {
+            var vrlSelected = vrcView.SelectedProduct;
+            if (vrlSelected == null) return;
+            var vrlEntries = vrlSelected is Cl_History vrlHistory && vrcEntries.ContainsKey(vrlHistory) ? new List<Cl_History> { vrlHistory }
+                : vrcEntries.Where(e => e.Value.Product == vrlSelected).Select(e => e.Key).ToList();
+            if (!vrlEntries.Any()) return;
+            foreach (var vrlEntry in vrlEntries) RemoveEntry(vrlEntry);
+            if (AutoSave) SaveBuffer();
+            RefreshView(null);
+        }
+
+        private void RemoveEntry(Cl_History vrpHistory)
+        {
+            var vrlEntry = vrcEntries[vrpHistory];
+            vrlEntry.Product.Scanned -= vrpHistory.QuantityScanned;
+            vrcHistory.Remove(vrpHistory);
+            vrcEntries.Remove(vrpHistory);
+            if (vrlEntry.Buffer != null) vrcRemovedBuffers.Add(vrlEntry.Buffer);
+        }
+
+        #endregion
+
+        #region Buffer
+
+        /// <summary>
+        /// Zapisuje w buforze skanowania od ostatniego zapisu i usuwa z niego cofnięte.
+        /// </summary>
+        public void SaveBuffer()
+        {
+            DeleteBuffers(vrcRemovedBuffers);
+            vrcRemovedBuffers.Clear();
+            foreach (var vrlEntry in vrcEntries.Values.Where(e => e.Buffer == null))
+            {
+                vrlEntry.Buffer = new ClE_Buffer
+                {
+                    UserId = UserId, SystemDocumentId = vrlEntry.Product.DocumentId, ProductId = vrlEntry.Product.ProductId ?? 0, LineId = vrlEntry.Product.Id,
+                    Quantity = vrlEntry.Product.Quantity, Scanned = vrcEntries.First(e => e.Value == vrlEntry).Key.QuantityScanned, Timestamp = DateTime.Now
+                };
+                foreach (var vrlSerialNumber in vrlEntry.SerialNumbers)
+                    vrlEntry.Buffer.BufferedSerialNumbers.Add(new ClE_SerialNumberBuffer { SerialNumber = vrlSerialNumber, Timestamp = DateTime.Now });
+                vrcUnitOfWork.BufferRepository.Add(vrlEntry.Buffer);
+            }
+            vrcUnitOfWork.Commit();
+        }
+
+        private void DeleteBuffers(IEnumerable<ClE_Buffer> vrpBuffers)
+        {
+            var vrlBuffers = vrpBuffers.ToList();
+            if (!vrlBuffers.Any()) return;
+            vrcUnitOfWork.SerialNumberBufferRepository.BatchDelete(vrlBuffers.Select(b => b.Id).ToList());
+            foreach (var vrlBuffer in vrlBuffers) vrcUnitOfWork.BufferRepository.Delete(vrlBuffer);
+        }
+
+        /// <summary>
+        /// Po potwierdzeniu usuwa cały bufor kompletowanych dokumentów: wszystko trzeba skanować od nowa.
+        /// </summary>
+        public void ClearCompletionBuffer()
+        {
+            if (!Cl_Common.Messages.Question("Czy na pewno usunąć bufor kompletacji? Zeskanowane ilości zostaną wyzerowane.")) return;
+            foreach (var vrlHistory in vrcHistory.ToList()) RemoveEntry(vrlHistory);
+            DeleteBuffers(vrcRemovedBuffers);
+            vrcRemovedBuffers.Clear();
+            foreach (var vrlDocument in vrcDocuments) vrcUnitOfWork.BufferRepository.BatchDelete(vrlDocument.Id);
+            vrcUnitOfWork.Commit();
+            RefreshView(null);
+        }
+
+        #endregion
+
+        #region Save and cancel
+
+        /// <summary>
+        /// Niepełną kompletację można zapisać, gdy pozwala na to parametr typu dokumentu
+        /// (pa_SaveIncompleteSO dla ZK, pa_SaveIncompleteCompletion dla pozostałych).
+        /// </summary>
+        private bool CanSaveIncomplete => vrcDocuments.All(d => Convert.ToBoolean(Parameters[d.Type == 16 ? "pa_SaveIncompleteSO" : "pa_SaveIncompleteCompletion"]));
+
+        private bool IsComplete => vrcProducts.All(p => p.Scanned >= p.Quantity);
+
+        /// <summary>
+        /// Zapisuje kompletację: historię (skompletowany, z nadwyżką albo niepełny), numery seryjne
+        /// pozycji, pola własne osoby i daty, flagę "gotowy", zdejmuje blokadę i czyści bufor; potem
+        /// drukuje protokół, gdy tak ustawiono.
+        /// </summary>
+        public bool SaveCompletion(ClE_Document vrpDocument)
+        {
+            if (!IsComplete && !(CanSaveIncomplete && Cl_Common.Messages.Question("Nie wszystkie towary zostały zeskanowane. Czy zapisać niepełną kompletację?")))
+                return false;
+
+            var vrlNow = DateTime.Now;
+            var vrlUser = Cl_ProgramProperties.User;
+            var vrlUserName = (vrlUser.FirstName + " " + vrlUser.LastName).Trim();
+            foreach (var vrlDocument in vrcDocuments)
+            {
+                var vrlLines = vrcProducts.Where(p => p.DocumentId == vrlDocument.Id).ToList();
+                var vrlStatus = vrlLines.Any(p => p.Scanned < p.Quantity) ? E_HistoryStatus.NotCompleted
+                    : vrlLines.Any(p => p.Scanned > p.Quantity) ? E_HistoryStatus.CompletedQuanTooMuch : E_HistoryStatus.Completed;
+                vrcUnitOfWork.HistoryRepository.Add(new ClE_History
+                {
+                    DocumentId = vrlDocument.Id, UserId = vrlUser.Id, StatusId = (byte)vrlStatus, StartDate = vrcStartDates[vrlDocument.Id],
+                    EndDate = vrlNow, Timestamp = vrlNow, MainDocument = vrpDocument.Id
+                });
+                foreach (var vrlEntry in vrcEntries.Values.Where(e => e.Product.DocumentId == vrlDocument.Id))
+                    foreach (var vrlSerialNumber in vrlEntry.SerialNumbers)
+                        vrcUnitOfWork.SerialNumberLineRepository.Add(new ClE_SerialNumberLine
+                        {
+                            SystemLineId = vrlEntry.Product.Id, SerialNumber = vrlSerialNumber, UserIdInsert = vrlUser.Id, UserNameInsert = vrlUserName, DateInsert = vrlNow, Timestamp = vrlNow
+                        });
+            }
+            DeleteBuffers(vrcEntries.Values.Where(e => e.Buffer != null).Select(e => e.Buffer).Concat(vrcRemovedBuffers));
+            vrcUnitOfWork.Commit();
+
+            foreach (var vrlDocument in vrcDocuments)
+            {
+                var vrlComplete = vrcProducts.Where(p => p.DocumentId == vrlDocument.Id).All(p => p.Scanned >= p.Quantity);
+                SetCompletedOwnFields(vrlDocument, vrlUserName, vrlNow);
+                if (vrlComplete) ChangeFlag(vrlDocument, "FinishedFlag");
+                else RestoreFlag(vrlDocument);
+            }
+            UnblockCompletion();
+            vrcHistory.Clear();
+            vrcEntries.Clear();
+            vrcRemovedBuffers.Clear();
+
+            if (Parameters.PrintParameters.AutoPrintAfterCompletionEnded)
+                foreach (var vrlDocument in vrcDocuments) PrintReport(vrlDocument, E_PrintOptions.PrintAutomatically, PrinterName(), true);
+            if (!Convert.ToBoolean(Parameters["pa_DontShowMessageAfterCompletation"]))
+                Cl_Common.Messages.Message("Kompletacja została zapisana.");
+            return true;
+        }
+
+        /// <summary>
+        /// Kompletacja przerwana (okno zamknięte bez zapisu): blokada zdjęta, flagi jak przed nią;
+        /// bufor zostaje.
+        /// </summary>
+        public void CancelCompletion(ClE_Document vrpDocument)
+        {
+            foreach (var vrlDocument in vrcDocuments.Where(d => vrcPreviousFlags.ContainsKey(d.Id))) RestoreFlag(vrlDocument);
+            UnblockCompletion();
+        }
+
+        public void UnblockCompletion()
+        {
+            if (vrcUnblocked) return;
+            foreach (var vrlDocument in vrcDocuments) vrcBlocker.UnblockCompletion(vrlDocument.Id);
+            vrcUnblocked = true;
+        }
+
+        private static void ChangeFlag(ClE_Document vrpDocument, string vrpFlag)
+        {
+            if (!vrsFlagParameters.TryGetValue(vrpDocument.Type, out var vrlPrefix)) return;
+            if (int.TryParse(Convert.ToString(Parameters["pa_" + vrlPrefix + vrpFlag]), out var vrlFlagId) && vrlFlagId != 0)
+                new ClM_Flags().ChangeFlag(Cl_Connection.ConnectionString, vrpDocument.Id, vrlFlagId, string.Empty);
+        }
+
+        private void RestoreFlag(ClE_Document vrpDocument)
+        {
+            if (vrcPreviousFlags.TryGetValue(vrpDocument.Id, out var vrlFlagId) && vrlFlagId.HasValue)
+                new ClM_Flags().ChangeFlag(Cl_Connection.ConnectionString, vrpDocument.Id, vrlFlagId.Value, string.Empty);
+            vrcPreviousFlags.Remove(vrpDocument.Id);
+        }
+
+        private static void SetCompletedOwnFields(ClE_Document vrpDocument, string vrpUserName, DateTime vrpDate)
+        {
+            if (!vrsCompletedFields.TryGetValue(vrpDocument.Type, out var vrlParameters)) return;
+            var vrlValues = new[] { vrpUserName, vrpDate.ToString("yyyy-MM-dd HH:mm:ss") };
+            using (var vrlConnection = new SqlConnection(Cl_Connection.ConnectionString))
+                for (int i = 0; i < 2; i++)
+                {
+                    if (!int.TryParse(Convert.ToString(Parameters[vrlParameters[i]]), out var vrlFieldId) || vrlFieldId == 0) continue;
+                    var vrlValue = new { FieldId = vrlFieldId, ObjectId = vrpDocument.Id, Value = vrlValues[i] };
+                    if (vrlConnection.Execute("UPDATE pwd_WartoscPola SET pwd_Wartosc = @Value WHERE pwd_IdPola = @FieldId AND pwd_IdObiektu = @ObjectId", vrlValue) == 0)
+                        vrlConnection.Execute("INSERT INTO pwd_WartoscPola (pwd_IdPola, pwd_IdObiektu, pwd_Wartosc) VALUES (@FieldId, @ObjectId, @Value)", vrlValue);
+                }
+        }
+
+        #endregion
+
+        #region View
+
+        private ClE_Product GetNextProduct() => vrcProducts.FirstOrDefault(p => !p.IsService && p.QuantityLack > 0);
+
+        protected virtual void RefreshView(ClE_Product vrpActualProduct)
+        {
+            var vrlQuantity = vrcProducts.Sum(p => p.Quantity);
+            vrcView.PercentScanned = vrlQuantity == 0 ? 100 : Math.Floor(vrcProducts.Sum(p => Math.Min(p.Scanned, p.Quantity)) * 100 / vrlQuantity);
+            vrcView.CanUndo = vrcHistory.Any();
+            vrcView.CanSave = IsComplete || CanSaveIncomplete && vrcHistory.Any();
+            vrcView.NextProduct = GetNextProduct();
+            vrcView.RefreshDataSources();
+            if (vrpActualProduct != null) vrcView.ActualProduct = vrpActualProduct;
+        }
+
+        public void ShowNextProductImage() => ShowImageWithEnum(GetNextProduct(), "Następny produkt - zdjęcie");
+
+        public void ShowSelectedProductImage() => ShowImageWithEnum(vrcView.SelectedProduct, "Zaznaczony produkt - zdjęcie");
+
+        /// <summary>
+        /// Pokazuje główne zdjęcie towaru z kartoteki z podanym tytułem.
+        /// </summary>
+        public void ShowImageWithEnum(ClE_Product vrpProduct, string vrpText)
+        {
+            if (vrpProduct?.ProductId == null) return;
+            byte[] vrlPicture;
+            using (var vrlConnection = new SqlConnection(Cl_Connection.ConnectionString))
+                vrlPicture = vrlConnection.Query<byte[]>("SELECT zd_Zdjecie FROM tw_Zdjecie WHERE zd_IdTowar = @ProductId ORDER BY zd_Glowne DESC, zd_Id", new { vrpProduct.ProductId }).FirstOrDefault();
+            vrcView.NextProductImage = vrlPicture == null ? null : Image.FromStream(new MemoryStream(vrlPicture));
+            vrcView.TextAboveImage = vrpText;
+        }
+
+        #endregion
+
+        #region Print
+
+        /// <summary>
+        /// Wydruk kompletacji dokumentu na podaną drukarkę: podgląd, wydruk albo oba.
+        /// </summary>
+        public void PrintDocument(ClE_Document vrpDocument, E_PrintOptions vrpPrintOptions, string vrpPrinterName)
+            => PrintReport(vrpDocument, vrpPrintOptions, vrpPrinterName, false);
+
+        private static void PrintReport(ClE_Document vrpDocument, E_PrintOptions vrpPrintOptions, string vrpPrinterName, bool vrpCompletionReport)
+        {
+            using (var vrlReport = new Rpt_DocumentReport(vrpDocument, Parameters, Parameters, UserId, Cl_Connection.ConnectionString, vrpCompletionReport) { PrinterName = vrpPrinterName })
+            using (var vrlPrintTool = new ReportPrintTool(vrlReport))
+            {
+                if (vrpPrintOptions != E_PrintOptions.ShowPrintPreview) vrlPrintTool.Print();
+                if (vrpPrintOptions != E_PrintOptions.PrintAutomatically) vrlPrintTool.ShowPreviewDialog();
+            }
+        }
+
+        private static string PrinterName() => new IssueManagementAPI.Components.PrintSettings.Cl_SettingsPrinterManager(Parameters).GetPrinterName();
+
+        #endregion
+
+        public void Dispose() => vrcUnitOfWork.Dispose();
+
+        private class Cl_ScanEntry
+        {
+            public ClE_Product Product { get; set; }
+            public List<string> SerialNumbers { get; set; }
+            public ClE_Buffer Buffer { get; set; }
+        }
+    }
+}

@@ -1,0 +1,44 @@
+using System.Collections.Generic;
+using System.Threading;
+using System.Windows.Forms;
+using elmeTia.Utilities;
+using IssueManagement.DAL.UnitOfWork;
+using IssueManagement.Interface;
+using IssueManagement.SerialNumber.Scanner.View;
+using IssueManagementAPI.Components.DocumentsUtilities.Entity;
+using IssueManagementAPI.Components.DocumentsUtilities.LinesLoader.Entity;
+using IssueManagementAPI.Components.IssueManagement.SerialNumbersDuplicationChecker;
+
+namespace IssueManagement.View
+{
+    /// <summary>
+    /// Okno kompletacji dokumentu (lub dokumentów powiązanych z fakturą zbiorczą) na własnej jednostce
+    /// pracy. Błąd, który wyjdzie z akcji okna, gdy jest ono aktywne, trafia do dziennika i do
+    /// komunikatu (Cl_Common.Log), a okno działa dalej. Numery seryjne zbiera okno skanowania numerów.
+    /// </summary>
+    public class Frm_WithExceptionHandle : Frm_IssueManagerScanner, I_SerialNumbersScanning
+    {
+        public Frm_WithExceptionHandle(ClE_Document vrpDocument, I_DocumentProduct vrpDocumentProduct, List<ClE_Document> vrpRelatedDocuments)
+            : base(vrpDocument, vrpDocumentProduct, new Cl_IssueManagementUnitOfWork(Cl_Connection.ConnectionString), vrpRelatedDocuments)
+        {
+            Application.ThreadException += OnThreadException;
+        }
+
+        private void OnThreadException(object sender, ThreadExceptionEventArgs e)
+        {
+            if (ActiveForm == this || ActiveForm == null) Cl_Common.Log.HandleException(e.Exception);
+        }
+
+        public IEnumerable<string> ScanSerialNumbers(ClE_Product vrpProduct, decimal vrpCount, I_SerialNumberDuplicationChecker vrpDuplicationChecker)
+        {
+            using (var vrlScanner = new Frm_SerialNumberScanner(vrpProduct, vrpCount, vrpDuplicationChecker))
+                return vrlScanner.ShowDialog(this) == DialogResult.OK ? vrlScanner.SerialNumbers : null;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) Application.ThreadException -= OnThreadException;
+            base.Dispose(disposing);
+        }
+    }
+}
