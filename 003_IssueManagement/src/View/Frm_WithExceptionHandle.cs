@@ -31,8 +31,18 @@ namespace IssueManagement.View
 
         public IEnumerable<string> ScanSerialNumbers(ClE_Product vrpProduct, decimal vrpCount, I_SerialNumberDuplicationChecker vrpDuplicationChecker)
         {
+            // Po zamknięciu okna numerów fokus wraca do pola, z którego przyszło skanowanie.
+            var vrlFocused = ActiveControl;
             using (var vrlScanner = new Frm_SerialNumberScanner(vrpProduct, vrpCount, vrpDuplicationChecker))
-                return vrlScanner.ShowDialog(this) == DialogResult.OK ? vrlScanner.SerialNumbers : null;
+                try
+                {
+                    return vrlScanner.ShowDialog(this) == DialogResult.OK ? vrlScanner.SerialNumbers : null;
+                }
+                finally
+                {
+                    Activate();
+                    vrlFocused?.Focus();
+                }
         }
 
         protected override void Dispose(bool disposing)
