@@ -112,11 +112,13 @@ namespace IssueManagement.Tests
         {
             var vrlDocument = Document("ZK 2/2026");
             var (vrlWindow, vrlPresenter) = Open(vrlDocument);
-            // The cable by its own field's additional barcode, then by symbol.
+            // The starter set is a virtual set split into its components (pa_SetAsProduct False).
+            Assert.Equal(new[] { "SLU-01", "KAB-01", "TEL-01", "LAD-01", "KAB-01" }, vrlWindow.ProductDataSource.Select(p => p.Symbol));
+            // The order's cable line by its own field's additional barcode, then by symbol.
             Scan(vrlPresenter, "2000000000022");
             Scan(vrlPresenter, "kab-01");
             vrlPresenter.UndoLastAction();
-            Assert.Equal(1, vrlWindow.ProductDataSource.Single(p => p.Symbol == "KAB-01").Scanned);
+            Assert.Equal(1, vrlWindow.ProductDataSource.First(p => p.Symbol == "KAB-01").Scanned);
             Assert.Single(vrlWindow.History);
 
             vrlPresenter.CancelCompletion(vrlDocument);
@@ -124,7 +126,7 @@ namespace IssueManagement.Tests
             Assert.False(IsLocked(102));
 
             var (vrlReopened, vrlPresenter2) = Open(vrlDocument);
-            Assert.Equal(1, vrlReopened.ProductDataSource.Single(p => p.Symbol == "KAB-01").Scanned);
+            Assert.Equal(1, vrlReopened.ProductDataSource.First(p => p.Symbol == "KAB-01").Scanned);
             Assert.True(vrlReopened.CanUndoValue);
             vrlPresenter2.ClearCompletionBuffer();
             vrlPresenter2.CancelCompletion(vrlDocument);

@@ -7,6 +7,7 @@ using System.Linq;
 using Dapper;
 using DevExpress.XtraReports.UI;
 using elmeTia.Dictionary.Flags.Business;
+using elmeTia.Document.Wrapper.Document;
 using elmeTia.Utilities;
 using IssueManagement.DAL;
 using IssueManagement.DAL.UnitOfWork;
@@ -22,6 +23,8 @@ using IssueManagementAPI.Components.DocumentsUtilities.LinesLoader.Utilities;
 using IssueManagementAPI.Components.IssueManagement.BufferManager.Utilities;
 using IssueManagementAPI.Components.IssueManagement.SerialNumbersDuplicationChecker;
 using IssueManagementAPI.Components.Print.View;
+using IssueManagementAPI.Constants;
+using ProductSet.API;
 
 namespace IssueManagement.Presenter
 {
@@ -99,6 +102,7 @@ namespace IssueManagement.Presenter
             ChangeFlag(vrpDocument, "CompletingFlag");
 
             var vrlLines = new Cl_LinesLoader(Parameters).LoadExistedLinesFromDocument(vrpDocument).ToList();
+            if (!Parameters.Main.SetAsProduct) vrlLines = vrlLines.SelectMany(SplitSet).ToList();
             foreach (var vrlLine in vrlLines.Where(l => l.IsService)) vrlLine.Scanned = vrlLine.Quantity;
             vrcProducts.AddRange(vrlLines);
             LoadProductData(vrlLines.Where(l => l.ProductId.HasValue).Select(l => l.ProductId.Value).Distinct().ToList());
@@ -110,6 +114,28 @@ namespace IssueManagement.Presenter
             vrcView.ShowNextProductPicture = Convert.ToBoolean(Parameters["pa_ShowNextProductPicture"]) || Convert.ToBoolean(Parameters["pa_ShowChoosenProduct"]);
             RefreshView(null);
             ShowNextProductImage();
+        }
+
+        /// <summary>
+        /// Komplet wirtualny "rozbity na składniki" (pa_SetAsProduct): zamiast pozycji kompletu jego
+        /// składniki z ilościami z receptury; skanowania składników należą do pozycji kompletu.
+        /// </summary>
+        private static IEnumerable<ClE_Product> SplitSet(ClE_Product vrpLine)
+        {
+            var vrlContainer = new Cl_ProductSetAPI().ProductSetComponentContainerGet(Cl_Connection.ConnectionString, vrpLine.Id);
+            if (!vrlContainer.VirtualSetDecompletation) return new[] { vrpLine };
+            var vrlComponents = vrlContainer.SetComponentQuantityList.ToList();
+            using (var vrlConnection = new SqlConnection(Cl_Connection.ConnectionString))
+            {
+                var vrlProducts = vrlConnection.Query("SELECT tw_Id, tw_Symbol, tw_Nazwa, tw_PodstKodKresk FROM tw_Towar WHERE tw_Id IN @Ids", new { Ids = vrlComponents.Select(c => c.SystemProductId).ToList() })
+                    .ToDictionary(t => (int)t.tw_Id);
+                return vrlComponents.Select(c => new ClE_Product
+                {
+                    Id = vrpLine.Id, DocumentId = vrpLine.DocumentId, Lp = vrpLine.Lp, ProductId = c.SystemProductId, Symbol = (string)vrlProducts[c.SystemProductId].tw_Symbol,
+                    Name = (string)vrlProducts[c.SystemProductId].tw_Nazwa, Barcode = (string)vrlProducts[c.SystemProductId].tw_PodstKodKresk, Quantity = c.Quantity, UoM = c.UoM,
+                    ValueNet = c.NetValue, ValueGross = c.GrossValue, TypeName = vrpLine.TypeName, LineDescription = vrpLine.Symbol + " " + vrpLine.Name
+                }).ToList();
+            }
         }
 
         /// <summary>
@@ -147,7 +173,7 @@ namespace IssueManagement.Presenter
             int vrlDocumentId = vrpDocument.Id;
             foreach (var vrlBuffer in vrcUnitOfWork.BufferRepository.Find(b => b.SystemDocumentId == vrlDocumentId).ToList().OrderBy(b => b.Id))
             {
-                var vrlLine = vrpLines.FirstOrDefault(l => l.Id == vrlBuffer.LineId);
+                var vrlLine = vrpLines.FirstOrDefault(l => l.Id == vrlBuffer.LineId && (l.ProductId ?? 0) == vrlBuffer.ProductId);
                 if (vrlLine == null) continue;
                 int vrlBufferId = vrlBuffer.Id;
                 var vrlSerialNumbers = vrcUnitOfWork.SerialNumberBufferRepository.Find(s => s.BufferId == vrlBufferId).ToList().OrderBy(s => s.Id).Select(s => s.SerialNumber).ToList();
@@ -201,7 +227,7 @@ namespace IssueManagement.Presenter
         /// </summary>
         public void OnConcreteProductScanned(ClE_Product vrpProduct, decimal vrpQuantity)
         {
-            var vrlProduct = vrcProducts.FirstOrDefault(p => p.Id == vrpProduct?.Id && p.DocumentId == vrpProduct.DocumentId);
+            var vrlProduct = vrcProducts.FirstOrDefault(p => p.Id == vrpProduct?.Id && p.DocumentId == vrpProduct.DocumentId && p.ProductId == vrpProduct.ProductId);
             if (vrlProduct == null || vrpQuantity <= 0) return;
 
             if (Convert.ToBoolean(Parameters["pa_BlockCrossScan"]) && vrlProduct.Scanned + vrpQuantity > vrlProduct.Quantity)
@@ -383,6 +409,7 @@ namespace IssueManagement.Presenter
                 SetCompletedOwnFields(vrlDocument, vrlUserName, vrlNow);
                 if (vrlComplete) ChangeFlag(vrlDocument, "FinishedFlag");
                 else RestoreFlag(vrlDocument);
+                if (vrlComplete && vrlDocument.Type == 16) GenerateDocumentAfterSalesOrder(vrlDocument);
             }
             UnblockCompletion();
             vrcHistory.Clear();
@@ -411,6 +438,47 @@ namespace IssueManagement.Presenter
             if (vrcUnblocked) return;
             foreach (var vrlDocument in vrcDocuments) vrcBlocker.UnblockCompletion(vrlDocument.Id);
             vrcUnblocked = true;
+        }
+
+        /// <summary>
+        /// Akcja po kompletacji zamówienia od klienta (pa_ActionAfterCompletionSO): dokument PA, FS
+        /// albo WZ na podstawie zamówienia, wybór pytaniem, albo typ dokumentu z pola własnego
+        /// zamówienia (pa_CreateDocumentOwnField). Kompletacja jest już zapisana, więc błąd systemu
+        /// jest tylko zgłaszany.
+        /// </summary>
+        private static void GenerateDocumentAfterSalesOrder(ClE_Document vrpDocument)
+        {
+            int? vrlType = null;
+            switch ((E_SalesOrderCompletedAction)Convert.ToInt32(Parameters["pa_ActionAfterCompletionSO"] ?? 0))
+            {
+                case E_SalesOrderCompletedAction.GenerateFW: vrlType = 21; break;
+                case E_SalesOrderCompletedAction.GenerateFSA: vrlType = 2; break;
+                case E_SalesOrderCompletedAction.GenerateWZ: vrlType = 11; break;
+                case E_SalesOrderCompletedAction.Ask:
+                    if (Cl_Common.Messages.Question(string.Format("Czy wygenerować fakturę sprzedaży do zamówienia {0}?", vrpDocument.FullNumber))) vrlType = 2;
+                    else if (Cl_Common.Messages.Question(string.Format("Czy wygenerować wydanie zewnętrzne do zamówienia {0}?", vrpDocument.FullNumber))) vrlType = 11;
+                    break;
+                case E_SalesOrderCompletedAction.GenerateDocumentBasedOnOwnField:
+                    using (var vrlConnection = new SqlConnection(Cl_Connection.ConnectionString))
+                        vrlType = vrlConnection.Query<string>("SELECT pwd_Wartosc FROM pwd_WartoscPola WHERE pwd_IdPola = @FieldId AND pwd_IdObiektu = @DocumentId",
+                            new { FieldId = Convert.ToInt32(Parameters["pa_CreateDocumentOwnField"] ?? 0), DocumentId = vrpDocument.Id })
+                            .Select(v => int.TryParse(v, out var vrlValue) ? vrlValue : (int?)null).FirstOrDefault();
+                    break;
+            }
+            if (vrlType != 2 && vrlType != 11 && vrlType != 21) return;
+            try
+            {
+                using (var vrlFactory = new Cl_SferaDocumentFactory())
+                {
+                    var vrlNew = vrlType == 2 ? vrlFactory.CreateSalesInvoice() : vrlType == 11 ? vrlFactory.CreateWarehouseShipment() : vrlFactory.CreateBillOfSale();
+                    vrlFactory.BasedOnAnotherDocument(vrlNew, vrpDocument.Id);
+                    vrlFactory.SaveDocument(vrlNew);
+                }
+            }
+            catch (Exception vrlException)
+            {
+                Cl_Common.Log.HandleException(vrlException);
+            }
         }
 
         private static void ChangeFlag(ClE_Document vrpDocument, string vrpFlag)
