@@ -85,6 +85,10 @@ namespace IssueManagement.Presenter
 
         private static int UserId => Cl_ProgramProperties.User.Id;
 
+        private static bool Flag(string vrpName) => bool.TryParse(Convert.ToString(Parameters[vrpName]), out var vrlValue) && vrlValue;
+
+        private static int Number(string vrpName) => int.TryParse(Convert.ToString(Parameters[vrpName]), out var vrlValue) ? vrlValue : 0;
+
         private bool AutoSave => Parameters.Main.AutoSave;
 
         #region Start
@@ -111,7 +115,8 @@ namespace IssueManagement.Presenter
             vrcView.ProductDataSource = vrcProducts;
             vrcView.GroupByTypeName = vrcProducts.Select(p => p.TypeName).Distinct().Count() > 1;
             vrcView.AutoSaveCompletion = AutoSave;
-            vrcView.ShowNextProductPicture = Convert.ToBoolean(Parameters["pa_ShowNextProductPicture"]) || Convert.ToBoolean(Parameters["pa_ShowChoosenProduct"]);
+            // Only once: hiding the picture widens the window's groups each time it is set.
+            if (vrcDocuments.Count == 1) vrcView.ShowNextProductPicture = Flag("pa_ShowNextProductPicture") || Flag("pa_ShowChoosenProduct");
             RefreshView(null);
             ShowNextProductImage();
         }
@@ -148,8 +153,8 @@ namespace IssueManagement.Presenter
             if (!vrpProductIds.Any()) return;
             var vrlOwnFields = Convert.ToString(Parameters["pa_AnotherBarCode"] ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(f => int.TryParse(f, out var vrlId) ? vrlId : 0).Where(f => f != 0).ToList();
-            int.TryParse(Convert.ToString(Parameters["pa_ProductSerialNumberExtendedField"]), out var vrlSerialField);
-            int.TryParse(Convert.ToString(Parameters["pa_ProductAttribute"]), out var vrlAttribute);
+            var vrlSerialField = Number("pa_ProductSerialNumberExtendedField");
+            var vrlAttribute = Number("pa_ProductAttribute");
             using (var vrlConnection = new SqlConnection(Cl_Connection.ConnectionString))
             {
                 var vrlCodes = vrlConnection.Query<(int ProductId, string Code)>("SELECT kk_IdTowar, kk_Kod FROM tw_KodKreskowy WHERE kk_IdTowar IN @Ids", new { Ids = vrpProductIds }).ToList();
@@ -206,7 +211,7 @@ namespace IssueManagement.Presenter
 
             var vrlProduct = vrlCandidates.FirstOrDefault(p => p.QuantityLack > 0) ?? vrlCandidates.First();
             var vrlNext = GetNextProduct();
-            if (Convert.ToBoolean(Parameters["pa_CheckScanningOrder"]) && vrlNext != null && vrlProduct != vrlNext)
+            if (Flag("pa_CheckScanningOrder") && vrlNext != null && vrlProduct != vrlNext)
             {
                 Cl_Common.Messages.Warning(string.Format("Zachowaj kolejność skanowania. Następny towar: {0} {1}.", vrlNext.Symbol, vrlNext.Name));
                 return;
@@ -230,7 +235,7 @@ namespace IssueManagement.Presenter
             var vrlProduct = vrcProducts.FirstOrDefault(p => p.Id == vrpProduct?.Id && p.DocumentId == vrpProduct.DocumentId && p.ProductId == vrpProduct.ProductId);
             if (vrlProduct == null || vrpQuantity <= 0) return;
 
-            if (Convert.ToBoolean(Parameters["pa_BlockCrossScan"]) && vrlProduct.Scanned + vrpQuantity > vrlProduct.Quantity)
+            if (Flag("pa_BlockCrossScan") && vrlProduct.Scanned + vrpQuantity > vrlProduct.Quantity)
             {
                 Cl_Common.Messages.Warning(string.Format("Przekroczono ilość towaru {0} na dokumencie ({1:0.###} {2}).", vrlProduct.Symbol, vrlProduct.Quantity, vrlProduct.UoM));
                 return;
@@ -273,7 +278,7 @@ namespace IssueManagement.Presenter
                 SerialNumber = string.Join(", ", vrpSerialNumbers), QuantityDocument = vrpProduct.Quantity, QuantityScanned = vrpQuantity, QuantityLeft = vrpProduct.QuantityLack
             };
             vrcHistory.Insert(0, vrlHistory);
-            vrcEntries[vrlHistory] = new Cl_ScanEntry { Product = vrpProduct, SerialNumbers = vrpSerialNumbers, Buffer = vrpBuffer };
+            vrcEntries[vrlHistory] = new Cl_ScanEntry { Product = vrpProduct, Quantity = vrpQuantity, SerialNumbers = vrpSerialNumbers, Buffer = vrpBuffer };
         }
 
         /// <summary>
@@ -327,7 +332,7 @@ namespace IssueManagement.Presenter
                 vrlEntry.Buffer = new ClE_Buffer
                 {
                     UserId = UserId, SystemDocumentId = vrlEntry.Product.DocumentId, ProductId = vrlEntry.Product.ProductId ?? 0, LineId = vrlEntry.Product.Id,
-                    Quantity = vrlEntry.Product.Quantity, Scanned = vrcEntries.First(e => e.Value == vrlEntry).Key.QuantityScanned, Timestamp = DateTime.Now
+                    Quantity = vrlEntry.Product.Quantity, Scanned = vrlEntry.Quantity, Timestamp = DateTime.Now
                 };
                 foreach (var vrlSerialNumber in vrlEntry.SerialNumbers)
                     vrlEntry.Buffer.BufferedSerialNumbers.Add(new ClE_SerialNumberBuffer { SerialNumber = vrlSerialNumber, Timestamp = DateTime.Now });
@@ -366,7 +371,7 @@ namespace IssueManagement.Presenter
         /// Niepełną kompletację można zapisać, gdy pozwala na to parametr typu dokumentu
         /// (pa_SaveIncompleteSO dla ZK, pa_SaveIncompleteCompletion dla pozostałych).
         /// </summary>
-        private bool CanSaveIncomplete => vrcDocuments.All(d => Convert.ToBoolean(Parameters[d.Type == 16 ? "pa_SaveIncompleteSO" : "pa_SaveIncompleteCompletion"]));
+        private bool CanSaveIncomplete => vrcDocuments.All(d => Flag(d.Type == 16 ? "pa_SaveIncompleteSO" : "pa_SaveIncompleteCompletion"));
 
         private bool IsComplete => vrcProducts.All(p => p.Scanned >= p.Quantity);
 
@@ -418,7 +423,7 @@ namespace IssueManagement.Presenter
 
             if (Parameters.PrintParameters.AutoPrintAfterCompletionEnded)
                 foreach (var vrlDocument in vrcDocuments) PrintReport(vrlDocument, E_PrintOptions.PrintAutomatically, PrinterName(), true);
-            if (!Convert.ToBoolean(Parameters["pa_DontShowMessageAfterCompletation"]))
+            if (!Flag("pa_DontShowMessageAfterCompletation"))
                 Cl_Common.Messages.Message("Kompletacja została zapisana.");
             return true;
         }
@@ -449,7 +454,7 @@ namespace IssueManagement.Presenter
         private static void GenerateDocumentAfterSalesOrder(ClE_Document vrpDocument)
         {
             int? vrlType = null;
-            switch ((E_SalesOrderCompletedAction)Convert.ToInt32(Parameters["pa_ActionAfterCompletionSO"] ?? 0))
+            switch ((E_SalesOrderCompletedAction)Number("pa_ActionAfterCompletionSO"))
             {
                 case E_SalesOrderCompletedAction.GenerateFW: vrlType = 21; break;
                 case E_SalesOrderCompletedAction.GenerateFSA: vrlType = 2; break;
@@ -461,7 +466,7 @@ namespace IssueManagement.Presenter
                 case E_SalesOrderCompletedAction.GenerateDocumentBasedOnOwnField:
                     using (var vrlConnection = new SqlConnection(Cl_Connection.ConnectionString))
                         vrlType = vrlConnection.Query<string>("SELECT pwd_Wartosc FROM pwd_WartoscPola WHERE pwd_IdPola = @FieldId AND pwd_IdObiektu = @DocumentId",
-                            new { FieldId = Convert.ToInt32(Parameters["pa_CreateDocumentOwnField"] ?? 0), DocumentId = vrpDocument.Id })
+                            new { FieldId = Number("pa_CreateDocumentOwnField"), DocumentId = vrpDocument.Id })
                             .Select(v => int.TryParse(v, out var vrlValue) ? vrlValue : (int?)null).FirstOrDefault();
                     break;
             }
@@ -484,7 +489,8 @@ namespace IssueManagement.Presenter
         private static void ChangeFlag(ClE_Document vrpDocument, string vrpFlag)
         {
             if (!vrsFlagParameters.TryGetValue(vrpDocument.Type, out var vrlPrefix)) return;
-            if (int.TryParse(Convert.ToString(Parameters["pa_" + vrlPrefix + vrpFlag]), out var vrlFlagId) && vrlFlagId != 0)
+            var vrlFlagId = Number("pa_" + vrlPrefix + vrpFlag);
+            if (vrlFlagId != 0)
                 new ClM_Flags().ChangeFlag(Cl_Connection.ConnectionString, vrpDocument.Id, vrlFlagId, string.Empty);
         }
 
@@ -502,7 +508,8 @@ namespace IssueManagement.Presenter
             using (var vrlConnection = new SqlConnection(Cl_Connection.ConnectionString))
                 for (int i = 0; i < 2; i++)
                 {
-                    if (!int.TryParse(Convert.ToString(Parameters[vrlParameters[i]]), out var vrlFieldId) || vrlFieldId == 0) continue;
+                    var vrlFieldId = Number(vrlParameters[i]);
+                    if (vrlFieldId == 0) continue;
                     var vrlValue = new { FieldId = vrlFieldId, ObjectId = vrpDocument.Id, Value = vrlValues[i] };
                     if (vrlConnection.Execute("UPDATE pwd_WartoscPola SET pwd_Wartosc = @Value WHERE pwd_IdPola = @FieldId AND pwd_IdObiektu = @ObjectId", vrlValue) == 0)
                         vrlConnection.Execute("INSERT INTO pwd_WartoscPola (pwd_IdPola, pwd_IdObiektu, pwd_Wartosc) VALUES (@FieldId, @ObjectId, @Value)", vrlValue);
@@ -572,6 +579,7 @@ namespace IssueManagement.Presenter
         private class Cl_ScanEntry
         {
             public ClE_Product Product { get; set; }
+            public decimal Quantity { get; set; }
             public List<string> SerialNumbers { get; set; }
             public ClE_Buffer Buffer { get; set; }
         }
