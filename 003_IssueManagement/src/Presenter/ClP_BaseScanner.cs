@@ -1,13 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using System.Drawing;
-using System.IO;
 using System.Linq;
 using Dapper;
 using DevExpress.XtraReports.UI;
 using elmeTia.Dictionary.Flags.Business;
 using elmeTia.Document.Wrapper.Document;
+using elmeTia.Product.Business;
 using elmeTia.Utilities;
 using IssueManagement.DAL;
 using IssueManagement.DAL.UnitOfWork;
@@ -543,10 +542,7 @@ namespace IssueManagement.Presenter
         public void ShowImageWithEnum(ClE_Product vrpProduct, string vrpText)
         {
             if (vrpProduct?.ProductId == null) return;
-            byte[] vrlPicture;
-            using (var vrlConnection = new SqlConnection(Cl_Connection.ConnectionString))
-                vrlPicture = vrlConnection.Query<byte[]>("SELECT zd_Zdjecie FROM tw_Zdjecie WHERE zd_IdTowar = @ProductId ORDER BY zd_Glowne DESC, zd_Id", new { vrpProduct.ProductId }).FirstOrDefault();
-            vrcView.NextProductImage = vrlPicture == null ? null : Image.FromStream(new MemoryStream(vrlPicture));
+            vrcView.NextProductImage = ClM_ProductImage.MainImageLoad(vrpProduct.ProductId.Value)?.ProductImage;
             vrcView.TextAboveImage = vrpText;
         }
 
