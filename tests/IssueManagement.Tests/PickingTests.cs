@@ -104,7 +104,11 @@ namespace IssueManagement.Tests
             Assert.Contains("5909999999999", ModuleState.Messages.Told);
             Assert.Equal(0, vrlWindow.Percent);
             Assert.False(vrlWindow.CanUndoValue);
+
+            // Cancelled: unlocked, and the shipment (no flag before) loses its "being picked" flag.
             vrlPresenter.CancelCompletion(null);
+            Assert.False(IsLocked(303));
+            Assert.Equal(0, Query<int>("SELECT COUNT(*) FROM flg_Wartosc WHERE flw_IdObiektu = 303", null));
         }
 
         [Fact]

@@ -493,11 +493,19 @@ namespace IssueManagement.Presenter
                 new ClM_Flags().ChangeFlag(Cl_Connection.ConnectionString, vrpDocument.Id, vrlFlagId, string.Empty);
         }
 
+        /// <summary>
+        /// Flaga sprzed kompletacji; dokument bez flagi traci flagę "kompletowany".
+        /// </summary>
         private void RestoreFlag(ClE_Document vrpDocument)
         {
-            if (vrcPreviousFlags.TryGetValue(vrpDocument.Id, out var vrlFlagId) && vrlFlagId.HasValue)
-                new ClM_Flags().ChangeFlag(Cl_Connection.ConnectionString, vrpDocument.Id, vrlFlagId.Value, string.Empty);
+            if (!vrcPreviousFlags.TryGetValue(vrpDocument.Id, out var vrlFlagId)) return;
             vrcPreviousFlags.Remove(vrpDocument.Id);
+            if (vrlFlagId.HasValue)
+                new ClM_Flags().ChangeFlag(Cl_Connection.ConnectionString, vrpDocument.Id, vrlFlagId.Value, string.Empty);
+            else if (vrsFlagParameters.TryGetValue(vrpDocument.Type, out var vrlPrefix) && Number("pa_" + vrlPrefix + "CompletingFlag") != 0)
+                using (var vrlConnection = new SqlConnection(Cl_Connection.ConnectionString))
+                    vrlConnection.Execute("DELETE FROM flg_Wartosc WHERE flw_IdObiektu = @ObjectId AND flw_IdFlagi = @FlagId",
+                        new { ObjectId = vrpDocument.Id, FlagId = Number("pa_" + vrlPrefix + "CompletingFlag") });
         }
 
         private static void SetCompletedOwnFields(ClE_Document vrpDocument, string vrpUserName, DateTime vrpDate)
