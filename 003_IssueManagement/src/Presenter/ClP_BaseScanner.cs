@@ -11,8 +11,11 @@ using elmeTia.Utilities;
 using IssueManagement.DAL;
 using IssueManagement.DAL.UnitOfWork;
 using IssueManagement.Interface;
+using IssueManagement.Print;
 using IssueManagement.Utilities;
 using IssueManagement.Utilities.Scanner.Events;
+using elmeTia.Utilities.MultiSystem.Utilities;
+using IssueManagementAPI;
 using IssueManagementAPI.Components.DocumentsUtilities.Blockers;
 using IssueManagementAPI.Components.DocumentsUtilities.Blockers.CompletionBlocker;
 using IssueManagementAPI.Components.DocumentsUtilities.Entity;
@@ -420,8 +423,13 @@ namespace IssueManagement.Presenter
             vrcEntries.Clear();
             vrcRemovedBuffers.Clear();
 
+            // Dokument końcowy (powiązany) drukuje system (pa_AutoPrintEndDocument).
             if (Parameters.PrintParameters.AutoPrintAfterCompletionEnded)
-                foreach (var vrlDocument in vrcDocuments) PrintReport(vrlDocument, E_PrintOptions.PrintAutomatically, PrinterName(), true);
+                using (var vrlFactory = new Cl_IssueManagementFactory(Cl_Connection.ConnectionString, Parameters, Parameters, E_SystemType.Integration, UserId))
+                {
+                    var vrlPrinter = new Cl_CompletionDocumentPrinter(vrlFactory.CreateDocumentFinder(), vrlFactory.CreateCompletionPrinter());
+                    foreach (var vrlDocument in vrcDocuments) vrlPrinter.PrintGeneratedDocument(vrlDocument);
+                }
             if (!Flag("pa_DontShowMessageAfterCompletation"))
                 Cl_Common.Messages.Message("Kompletacja została zapisana.");
             return true;
@@ -562,19 +570,14 @@ namespace IssueManagement.Presenter
         /// Wydruk kompletacji dokumentu na podaną drukarkę: podgląd, wydruk albo oba.
         /// </summary>
         public void PrintDocument(ClE_Document vrpDocument, E_PrintOptions vrpPrintOptions, string vrpPrinterName)
-            => PrintReport(vrpDocument, vrpPrintOptions, vrpPrinterName, false);
-
-        private static void PrintReport(ClE_Document vrpDocument, E_PrintOptions vrpPrintOptions, string vrpPrinterName, bool vrpCompletionReport)
         {
-            using (var vrlReport = new Rpt_DocumentReport(vrpDocument, Parameters, Parameters, UserId, Cl_Connection.ConnectionString, vrpCompletionReport) { PrinterName = vrpPrinterName })
+            using (var vrlReport = new Rpt_DocumentReport(vrpDocument, Parameters, Parameters, UserId, Cl_Connection.ConnectionString) { PrinterName = vrpPrinterName })
             using (var vrlPrintTool = new ReportPrintTool(vrlReport))
             {
                 if (vrpPrintOptions != E_PrintOptions.ShowPrintPreview) vrlPrintTool.Print();
                 if (vrpPrintOptions != E_PrintOptions.PrintAutomatically) vrlPrintTool.ShowPreviewDialog();
             }
         }
-
-        private static string PrinterName() => new IssueManagementAPI.Components.PrintSettings.Cl_SettingsPrinterManager(Parameters).GetPrinterName();
 
         #endregion
 
