@@ -1,74 +1,80 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
-using Autofac;
+using elmeTia.Controls.ModulesFormManager.BasePanel.Presenter;
+using elmeTia.Controls.ModulesFormManager.BasePanel.Utilities;
 using elmeTia.Document.Utilities;
 using elmeTia.Utilities;
 using elmeTia.Utilities.MultiSystem.Utilities;
+using IssueManagement.DocumentList.Presenter;
+using IssueManagement.Interface;
+using IssueManagement.Panel.Enumeration;
 using IssueManagementAPI;
-using IssueManagementAPI.Components.IssueManagement.History;
-using IssueManagementAPI.InversionOfControl;
+using IssueManagementAPI.Components.DocumentsUtilities.Entity;
 using Xunit;
 
 namespace IssueManagement.Tests
 {
     /// <summary>
-    /// The document list panels' jobs on the sample documents: list, lock check and unlock, ignore and restore.
+    /// The document list panels' presenter on the sample documents: lists, lock check and unlock, ignore
+    /// and restore.
     /// </summary>
     [Collection("Database")]
     public class DocumentListTests
     {
-        private static readonly DateTime vrsFrom = new DateTime(2026, 11, 1), vrsTo = new DateTime(2026, 12, 31);
+        private class Panel : I_OperationMenuGetter, I_Document
+        {
+            public ClP_BasePanel MenuPresenter { get; set; }
+            public List<ClE_Document> DocumentDataSource { get; set; }
+            public DateTime DateFrom => new DateTime(2026, 11, 1);
+            public DateTime DateTo => new DateTime(2026, 12, 31);
+            public string Selected { get; set; }
+            public ClE_Document SelectedDocument => DocumentDataSource.FirstOrDefault(d => d.FullNumber == Selected);
+            public bool WarriantyCardsExists { get; set; }
+            public bool Uncompleted => true;
+            public void RefreshList() { }
+
+            public string[] Numbers => DocumentDataSource.Select(d => d.FullNumber).ToArray();
+        }
 
         public DocumentListTests()
         {
             ModuleState.Set();
         }
 
-        private static Cl_IssueManagementFactory Factory(int vrpUserId = 2)
-            => new Cl_IssueManagementFactory(Cl_Connection.ConnectionString, Cl_Common.Parameters, Cl_Common.Parameters, E_SystemType.Integration, vrpUserId);
-
-        private static string[] Uncompleted()
-        {
-            using (var vrlFactory = Factory())
-            {
-                var vrlLoader = vrlFactory.CreateDocumentsLoader();
-                vrlLoader.SetTypesToLoad(E_Type.SalesOrder);
-                return vrlLoader.LoadUncompletedDocuments(vrsFrom, vrsTo).Select(d => d.FullNumber).ToArray();
-            }
-        }
-
         [Fact]
         public void AnIgnoredOrderLeavesTheUncompletedListUntilRestored()
         {
+            var vrlPanel = new Panel { Selected = "ZK 1/2026" };
+            var vrlPresenter = new ClP_Document(vrlPanel, E_PanelType.UncompletedDocument, E_Type.SalesOrder);
+            vrlPresenter.LoadProductDataSource(false, true, false);
             // ZK 3 went into an invoice (realized): the parameters hide it.
-            Assert.Contains("ZK 1/2026", Uncompleted());
-            Assert.DoesNotContain("ZK 3/2026", Uncompleted());
+            Assert.Contains("ZK 1/2026", vrlPanel.Numbers);
+            Assert.DoesNotContain("ZK 3/2026", vrlPanel.Numbers);
 
-            using (var vrlScope = Cl_IssueManagementAPIContainerBuilder.GetContainer(Cl_Connection.ConnectionString, Cl_Common.Parameters, Cl_Common.Parameters, 2).BeginLifetimeScope())
-                vrlScope.Resolve<I_HistorySaver>().SaveHistoryFromIgnoredDocument(101);
-            Assert.DoesNotContain("ZK 1/2026", Uncompleted());
+            vrlPresenter.IgnoreDocument();
+            vrlPresenter.LoadProductDataSource(false, true, false);
+            Assert.DoesNotContain("ZK 1/2026", vrlPanel.Numbers);
 
-            using (var vrlFactory = Factory())
-            using (var vrlScope = Cl_IssueManagementAPIContainerBuilder.GetContainer(Cl_Connection.ConnectionString, Cl_Common.Parameters, Cl_Common.Parameters, 2).BeginLifetimeScope())
-                vrlScope.Resolve<I_HistorySaver>().DeleteHistoryForRestoreIgnoredDocument(vrlFactory.CreateDocumentsLoader().GetRelatedDocuments(101));
-            Assert.Contains("ZK 1/2026", Uncompleted());
+            vrlPresenter.LoadProductDataSource(true, false, false);
+            vrlPresenter.RestoreIgnoreDocument();
+            vrlPresenter.LoadProductDataSource(false, true, false);
+            Assert.Contains("ZK 1/2026", vrlPanel.Numbers);
         }
 
         [Fact]
         public void AShipmentLockedByAnotherUserIsRefusedUntilUnlocked()
         {
-            using (var vrlFactory = Factory(1)) vrlFactory.CreateCompletionBlocker().BlockCompletion(305);
+            using (var vrlFactory = new Cl_IssueManagementFactory(Cl_Connection.ConnectionString, Cl_Common.Parameters, Cl_Common.Parameters, E_SystemType.Integration, 1))
+                vrlFactory.CreateCompletionBlocker().BlockCompletion(305);
+            var vrlPanel = new Panel { Selected = "WZ 5/2026" };
+            var vrlPresenter = new ClP_Document(vrlPanel, E_PanelType.CompletingDocuments, E_Type.WarehouseShipment);
+            vrlPresenter.LoadProductDataSource(true, false, true);
+            Assert.True(vrlPresenter.IsDocumentBlocked());
 
-            using (var vrlFactory = Factory())
-            {
-                var vrlChecker = vrlFactory.CreateCompletionBlockadeChecker();
-                Assert.True(vrlChecker.IsCompletionBlocked(305, "2").IsBlocked);
-                Assert.False(vrlChecker.IsCompletionBlocked(305, "1").IsBlocked);
-                Assert.Contains("WZ 5/2026", vrlFactory.CreateDocumentsLoader().LoadCompletingDocuments(vrsFrom, vrsTo).Select(d => d.FullNumber));
-
-                vrlFactory.CreateCompletionBlocker().UnblockCompletion(305);
-                Assert.False(vrlChecker.IsCompletionBlocked(305).IsBlocked);
-            }
+            vrlPresenter.UnblockDocument();
+            Assert.Equal("Poprawnie odblokowano dokument.", ModuleState.Messages.Told);
+            Assert.False(vrlPresenter.IsDocumentBlocked());
         }
     }
 }
