@@ -4,31 +4,16 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using IssueManagement.Administration.DataSet.DocumentInsertTableAdapters;
-using IssueManagement.Administration.DataSet.InitializationTableAdapters;
-using IssueManagement.Administration.DataSet.WarehouseOpeningTableAdapters;
-using IssueManagement.Administration.View.InitializationProgram;
 using elmeTia.Controls.Administration.PropertyBinder;
 using elmeTia.Controls.BaseForms.Utilities.ErrorProvider;
-using IssueManagement.Constant;
-using elmeTia.Dictionary.Enums;
-using IssueManagement.Dictionary.View.Administration;
 using IssueManagement.Interface;
 using IssueManagement.Utilities;
-using IssueManagement.Utilities.Subject.Product.Controller;
-using elmeTia.FilesLibrary.FileTypeLanguage.Controller;
-using IssueManagementAPI.Components.OwnField.Controller;
 using IssueManagementAPI.Components.OwnField.Entity;
-using IssueManagementAPI.Components.OwnField.Entity.Dto;
 using IssueManagementAPI.Components.Parameters.Groups;
 using IssueManagementAPI.Constants;
 using elmeTia.Utilities.MultiSystem.Utilities;
 using elmeTia.Utilities.Sphere;
 using elmeTia.Utilities.Sphere.Utilities;
-using IssueManagement.Utilities.Repository.Products;
-using elmeTia.Document.Enum;
-using Shipping.Utilities;
-using inWarrantyCard.Utilities.Cl_Consts;
 #endregion
 
 namespace IssueManagement.Administration.View

@@ -2,21 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using IssueManagementAPI.Utilities;
-using Database = IssueManagementAPI.Utilities.Database;
 using elmeTia.Controls.Administration.View;
 using elmeTia.Controls.Administration.Model;
-using IssueManagement.Administration.Model;
-using IssueManagement.Administration.ViewModel;
-using IssueManagement.Administration.Presenter;
 using IssueManagement.Interface;
-using IssueManagementAPI.DocFrames;
-using IssueManagementAPI.Hint;
-using IssueManagementAPI.Hint.Utils;
-using IssueManagementAPI.Warranty.ReuseArticle;
-using Shipping;
 using elmeTia.Controls.Utilities;
-using elmeTia.API.Dataflows;
 
 namespace IssueManagement.Administration.View
 {

@@ -2,17 +2,10 @@ namespace IssueManagement.Administration.View
 {
     using System.ComponentModel;
     using DevExpress.Utils;
-    using elmeTia.Administration.Tools;
     using elmeTia.Controls;
     using elmeTia.Controls.Administration.View;
-    using elmeTia.Controls.Interfaces;
-    using elmeTia.Controls.View;
-    using elmeTia.Dictionary.Interface;
     using IssueManagement.Interface;
     using elmeTia.Document.Interface;
-    using elmeTia.Flags.Views;
-    using elmeTia.Utilities.AbstractClasses;
-    using IssueManagement.CustomControls;
     using System.Collections.Generic;
     using System.Drawing;
     using System.Windows.Forms;

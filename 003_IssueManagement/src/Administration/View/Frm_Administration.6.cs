@@ -4,20 +4,9 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using IssueManagement.Administration.Logic;
-using IssueManagement.Administration.Logic.AdministrationElements;
-using IssueManagement.Administration.Logic.Interface;
-using IssueManagement.Administration.Logic.Interface.AdministrationElements;
-using IssueManagement.Client;
 using IssueManagement.Interface;
-using elmeTia.API;
 using elmeTia.Controls.Administration.View;
-using elmeTia.Dictionary.Flags.Controls;
-using elmeTia.Logic.AdministrationElements;
-using elmeTia.Utilities.Controls;
 using DevExpress.XtraEditors;
-using IssueManagement.Administration.View.GUIElemnts;
-using elmeTia.Logic.Administration.Elements.Interface;
 
 #endregion
 

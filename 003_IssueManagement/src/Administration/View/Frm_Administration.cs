@@ -41,7 +41,6 @@ namespace IssueManagement.Administration.View
 
 		private bool vrcFashionExists;
 
-		private IContainer components;
 
 		private XtraTabPage tabParameters;
 

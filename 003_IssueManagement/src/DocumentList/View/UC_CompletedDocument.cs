@@ -8,7 +8,6 @@ using IssueManagement.Utilities.Cl_Common;
 using elmeTia.Controls.ModulesFormManager.BasePanel.Presenter;
 using elmeTia.Controls.Utilities;
 using elmeTia.Document.Utilities;
-using elmeTia.Localization.Utils;
 using System;
 using System.Linq;
 

@@ -10,6 +10,7 @@ namespace IssueManagement.Panel.Enumeration
         DocumentsAcceptedToCompletion,
         AllDocuments,
         CompletingDocuments,
-        CompletedDocuments
+        CompletedDocuments,
+        UncompletedFinishedCollectiveInvoices
     }
 }
