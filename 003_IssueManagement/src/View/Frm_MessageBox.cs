@@ -5,37 +5,25 @@ using DevExpress.XtraEditors;
 namespace IssueManagement.View
 {
     /// <summary>
-    /// Okno komunikatu: ikona, treść i przycisk OK (Enter i Esc zamykają).
+    /// Okno komunikatu programu: ikona, tekst i przycisk OK; zamyka je też Enter i Esc, więc kolejny
+    /// skan po komunikacie trafia z powrotem do okna, które go pokazało.
     /// </summary>
     public class Frm_MessageBox : XtraForm
     {
-        public Frm_MessageBox(string vrpMessage, MessageBoxIcon vrpIcon)
+        public Frm_MessageBox(string vrpText, MessageBoxIcon vrpIcon)
         {
-            Text = "Kompletacja";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterScreen;
-            MinimizeBox = MaximizeBox = ShowInTaskbar = false;
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            Padding = new Padding(12);
-            var vrlIcon = new PictureBox { Image = GetIcon(vrpIcon)?.ToBitmap(), Size = new Size(32, 32), Location = new Point(12, 12) };
-            var vrlText = new Label { Text = vrpMessage, AutoSize = true, MaximumSize = new Size(420, 0), Location = new Point(56, 18) };
-            var vrlOk = new SimpleButton { Text = "OK", DialogResult = DialogResult.OK, Size = new Size(80, 26) };
-            Controls.AddRange(new Control[] { vrlIcon, vrlText, vrlOk });
-            vrlOk.Location = new Point(System.Math.Max(56 + vrlText.PreferredSize.Width - 80, 150), System.Math.Max(vrlText.Bottom, 44) + 14);
+            var vrlIcon = vrpIcon == MessageBoxIcon.Warning ? SystemIcons.Warning : vrpIcon == MessageBoxIcon.Error ? SystemIcons.Error
+                : vrpIcon == MessageBoxIcon.Question ? SystemIcons.Question : SystemIcons.Information;
+            var vrlOk = new SimpleButton { Text = "OK", DialogResult = DialogResult.OK, Anchor = AnchorStyles.Bottom | AnchorStyles.Right, Location = new Point(305, 95), Size = new Size(75, 23) };
+            Controls.Add(new PictureBox { Image = vrlIcon.ToBitmap(), Location = new Point(12, 12), Size = new Size(32, 32) });
+            Controls.Add(new Label { Text = vrpText, Location = new Point(56, 12), Size = new Size(324, 75) });
+            Controls.Add(vrlOk);
             AcceptButton = CancelButton = vrlOk;
-        }
-
-        private static Icon GetIcon(MessageBoxIcon vrpIcon)
-        {
-            switch (vrpIcon)
-            {
-                case MessageBoxIcon.Error: return SystemIcons.Error;
-                case MessageBoxIcon.Warning: return SystemIcons.Warning;
-                case MessageBoxIcon.Question: return SystemIcons.Question;
-                case MessageBoxIcon.Information: return SystemIcons.Information;
-                default: return null;
-            }
+            Text = "Kompletacja";
+            ClientSize = new Size(392, 130);
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            StartPosition = FormStartPosition.CenterParent;
+            MinimizeBox = MaximizeBox = false;
         }
     }
 }
