@@ -163,7 +163,7 @@ namespace IssueManagement.DocumentList.View
         /// </summary>
         public void Refresh(Boolean vrpCompletedDocuments, Boolean vrpUncompletedDocuments, Boolean vrpCompletingDocuments)
         {
-            if (!Cl_Utilities.IsInDesignMode())
+            if (!Cl_Utilities.IsInDesignMode() && vrcPresenter != null)
             {
                 vrcCompleted = vrpCompletedDocuments;
                 vrcUncompleted = vrpUncompletedDocuments;
@@ -195,7 +195,7 @@ namespace IssueManagement.DocumentList.View
 
         protected override void OnLoad(EventArgs e)
         {
-            if (!Cl_Utilities.IsInDesignMode())
+            if (!Cl_Utilities.IsInDesignMode() && vrcPresenter != null)
             {
                 SetDateControls();
                 SetColumns();
