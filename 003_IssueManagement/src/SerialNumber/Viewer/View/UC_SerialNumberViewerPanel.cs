@@ -46,6 +46,7 @@ namespace IssueManagement.SerialNumber.Viewer.View
                 CreateMenu(GetOperationMenu());
                 btnSearch.Click += (s, e) => RefreshDataSource();
                 frtxtFilter.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) RefreshDataSource(); };
+                RefreshDataSource();
             }
         }
 
