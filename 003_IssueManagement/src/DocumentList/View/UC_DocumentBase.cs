@@ -12,10 +12,8 @@ using elmeTia.Controls.BaseForms.View;
 using elmeTia.Controls.ModulesFormManager.BasePanel.View;
 using elmeTia.Controls.ModulesFormManager.ModulesForm.Utilities.MainMenuBuilder.CrmMainMenuBuilder.ColorSetter;
 using elmeTia.Controls.Utilities;
-using elmeTia.Dictionary.Companies.Entity;
 using elmeTia.Document.Utilities;
 using IssueManagement.DocumentList.Presenter;
-using IssueManagement.Forwarders.Presenter;
 using IssueManagement.Interface;
 using IssueManagement.Panel.Enumeration;
 using IssueManagement.Utilities.Cl_Common;
@@ -165,7 +163,7 @@ namespace IssueManagement.DocumentList.View
         /// </summary>
         public void Refresh(Boolean vrpCompletedDocuments, Boolean vrpUncompletedDocuments, Boolean vrpCompletingDocuments)
         {
-            if (!Cl_Utilities.IsInDesignMode())
+            if (!Cl_Utilities.IsInDesignMode() && vrcPresenter != null)
             {
                 vrcCompleted = vrpCompletedDocuments;
                 vrcUncompleted = vrpUncompletedDocuments;
@@ -197,7 +195,7 @@ namespace IssueManagement.DocumentList.View
 
         protected override void OnLoad(EventArgs e)
         {
-            if (!Cl_Utilities.IsInDesignMode())
+            if (!Cl_Utilities.IsInDesignMode() && vrcPresenter != null)
             {
                 SetDateControls();
                 SetColumns();
