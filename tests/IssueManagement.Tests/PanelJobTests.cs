@@ -1,0 +1,155 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Columns;
+using elmeTia.Controls.ModulesFormManager.BasePanel.View;
+using IssueManagement.Administration.View;
+using IssueManagement.DocumentList.View;
+using IssueManagement.SerialNumber.Viewer.View;
+using IssueManagement.View;
+using IssueManagementAPI.Components.DocumentsUtilities.Entity;
+using Xunit;
+using static IssueManagement.Tests.Screen;
+
+namespace IssueManagement.Tests
+{
+    /// <summary>
+    /// The program's screens as the main window joins them, behind the licence a test assigns.
+    /// </summary>
+    [Collection("Database")]
+    public class PanelJobTests : IDisposable
+    {
+        private static readonly DateTime vrsFrom = new DateTime(2026, 11, 1), vrsTo = new DateTime(2026, 12, 31);
+
+        public PanelJobTests()
+        {
+            Ensure();
+            ModuleState.Set();
+            ModuleState.Messages.Told = null;
+        }
+
+        public void Dispose()
+        {
+            CloseWindows();
+            ModuleState.Set();
+        }
+
+        private static T Listed<T>(T vrpPanel) where T : UC_DocumentBase
+        {
+            vrpPanel.frdatFrom.EditValue = vrsFrom;
+            vrpPanel.frdatTo.EditValue = vrsTo;
+            vrpPanel.RefreshList();
+            return vrpPanel;
+        }
+
+        [Fact]
+        public void J1_TheMainWindowJoinsEveryPanelWithItsMenuAndTheSettingsButNotWithoutALicence()
+        {
+            using (var vrlMain = new Frm_Main())
+            {
+                var vrlPanels = vrlMain.Panels.TabPages.Cast<TabPage>().Select(p => p.Controls[0]).ToList();
+                Assert.Equal(new[] { typeof(UC_BothDocument), typeof(UC_UnCompletedDocument), typeof(UC_CompletingDocuments), typeof(UC_CompletedDocument),
+                    typeof(UC_DocumentsFlag), typeof(UC_SerialNumberViewerPanel), typeof(UC_AutoCompletion) }, vrlPanels.Select(p => p.GetType()));
+                Assert.All(vrlPanels.OfType<UC_BasePanel>(), p => Assert.NotEmpty(p.GetOperationMenu()));
+                Assert.Equal(new[] { "ZK 1/2026" }, Numbers(((UC_DocumentsFlag)vrlPanels[4]).DocumentDataSource));
+                using (var vrlSettings = new Frm_Administration()) Assert.False(vrlSettings.IsDisposed);
+            }
+
+            Cl_Common.Common.CurrentLicense = null;
+            using (var vrlMain = new Frm_Main())
+            {
+                Assert.All(vrlMain.Panels.TabPages.Cast<TabPage>().Select(p => p.Controls[0]).OfType<UC_BasePanel>(), p => Assert.Null(p.Presenter));
+                Assert.Null(((UC_AutoCompletion)vrlMain.Panels.TabPages[6].Controls[0]).Presenter);
+            }
+            using (var vrlSettings = new Frm_Administration()) Assert.True(vrlSettings.IsDisposed);
+        }
+
+        [Fact]
+        public void J2_TheUncompletedPanelListsItsKindsInTheDateRangeAndSortsByNumber()
+        {
+            var vrlPanel = new UC_UnCompletedDocument();
+            using (Host(vrlPanel))
+            {
+                var vrlListed = Numbers(Listed(vrlPanel).DocumentDataSource).ToList();
+                Assert.Contains("ZK 1/2026", vrlListed);
+                Assert.Contains("WZ 5/2026", vrlListed);
+                Assert.DoesNotContain("PA 1/2026", vrlListed);   // receipts are not shown (pa_ShowBillOfSale)
+                Assert.DoesNotContain("ZK 3/2026", vrlListed);   // realized order
+
+                vrlPanel.frdatTo.EditValue = new DateTime(2026, 12, 1);
+                vrlPanel.RefreshList();
+                Assert.Contains("ZK 1/2026", Numbers(vrlPanel.DocumentDataSource));
+                Assert.DoesNotContain("ZK 2/2026", Numbers(vrlPanel.DocumentDataSource));
+
+                vrlPanel.DocumentDataSource = new List<ClE_Document>
+                {
+                    new ClE_Document { Id = 1, Type = 16, FullNumber = "ZK 10/2026" },
+                    new ClE_Document { Id = 2, Type = 16, FullNumber = "ZK 1/2027" },
+                    new ClE_Document { Id = 3, Type = 16, FullNumber = "ZK 9/2026" }
+                };
+                var vrlView = Screen.View(vrlPanel.DocumentsGrid);
+                vrlView.SortInfo.Add(new GridColumnSortInfo(vrlView.Columns.First(c => c.FieldName == "FullNumber"), DevExpress.Data.ColumnSortOrder.Ascending));
+                Assert.Equal(new[] { "ZK 9/2026", "ZK 10/2026", "ZK 1/2027" },
+                    Enumerable.Range(0, vrlView.RowCount).Select(h => ((ClE_Document)vrlView.GetRow(h)).FullNumber));
+            }
+        }
+
+        [Fact]
+        public void J3_ADoubleClickRefusesLockedAndRetailInvoiceDocumentsAndOpensACollectiveInvoiceOneWithItsMessage()
+        {
+            var vrlPanel = new UC_UnCompletedDocument();
+            using (Host(Listed(vrlPanel)))
+            {
+                using (var vrlFactory = Factory(1)) vrlFactory.CreateCompletionBlocker().BlockCompletion(305);
+                try
+                {
+                    vrlPanel.DocumentDataSource = new List<ClE_Document> { Load("WZ 5/2026") };
+                    DoubleClickFocusedRow(vrlPanel.DocumentsGrid);
+                    Assert.Equal("Wybrany dokument jest zablokowany", ModuleState.Messages.Told);
+                }
+                finally
+                {
+                    using (var vrlFactory = Factory(1)) vrlFactory.CreateCompletionBlocker().UnblockCompletion(305);
+                }
+
+                vrlPanel.DocumentDataSource = new List<ClE_Document> { Load("WZ 2/2026") };
+                DoubleClickFocusedRow(vrlPanel.DocumentsGrid);
+                Assert.StartsWith("Do dokumentu wystawiono fakturę detaliczną", ModuleState.Messages.Told);
+                Assert.Empty(Application.OpenForms.OfType<Frm_WithExceptionHandle>());
+
+                vrlPanel.DocumentDataSource = new List<ClE_Document> { Load("WZ 3/2026") };
+                DoubleClickFocusedRow(vrlPanel.DocumentsGrid);
+                Assert.Contains("WZ 4/2026", ModuleState.Messages.Told);
+                Assert.Single(Application.OpenForms.OfType<Frm_WithExceptionHandle>());
+            }
+        }
+
+        [Fact]
+        public void J6_TheMenusUnlockIgnoreAndRestoreADocument()
+        {
+            var vrlPanel = new UC_UnCompletedDocument();
+            var vrlCompleted = new UC_CompletedDocument();
+            using (Host(Listed(vrlPanel)))
+            using (Host(vrlCompleted))
+            {
+                using (var vrlFactory = Factory(1)) vrlFactory.CreateCompletionBlocker().BlockCompletion(305);
+                Select(vrlPanel.DocumentsGrid, d => ((ClE_Document)d).FullNumber == "WZ 5/2026");
+                ClickMenu(vrlPanel, "Odblokuj dokument");
+                Assert.Equal("Poprawnie odblokowano dokument.", ModuleState.Messages.Told);
+                using (var vrlFactory = Factory(2)) Assert.False(vrlFactory.CreateCompletionBlockadeChecker().IsCompletionBlocked(305).IsBlocked);
+
+                Select(vrlPanel.DocumentsGrid, d => ((ClE_Document)d).FullNumber == "ZK 2/2026");
+                ClickMenu(vrlPanel, "Ignoruj dokument");
+                vrlPanel.RefreshList();
+                Assert.DoesNotContain("ZK 2/2026", Numbers(vrlPanel.DocumentDataSource));
+
+                Listed(vrlCompleted);
+                Select(vrlCompleted.DocumentsGrid, d => ((ClE_Document)d).FullNumber == "ZK 2/2026");
+                ClickMenu(vrlCompleted, "Przywróć ignorowany dokument");
+                vrlPanel.RefreshList();
+                Assert.Contains("ZK 2/2026", Numbers(vrlPanel.DocumentDataSource));
+            }
+        }
+    }
+}
