@@ -151,5 +151,43 @@ namespace IssueManagement.Tests
                 Assert.Contains("ZK 2/2026", Numbers(vrlPanel.DocumentDataSource));
             }
         }
+        [Fact]
+        public void J11_SettingsLoadTheParametersRefuseAFlagConditionWithoutAFieldAndSave()
+        {
+            var vrlSettings = new Frm_Administration();
+            try
+            {
+                vrlSettings.Show();
+                Application.DoEvents();
+                Assert.Equal("30", Convert.ToString(((DevExpress.XtraEditors.BaseEdit)Field(vrlSettings, "frtxtDaysFrward")).EditValue));
+                var vrlSaveIncomplete = (DevExpress.XtraEditors.CheckEdit)Field(vrlSettings, "frbitSaveIncompleteSO");
+                var vrlCondition = (DevExpress.XtraEditors.RadioGroup)Field(vrlSettings, "frintSaveIncompleteConditionSO");
+                var vrlFlag = (DevExpress.XtraEditors.LookUpEdit)Field(vrlSettings, "frintSaveIncompleteSOConditionFlag");
+                Assert.False(vrlCondition.Enabled);
+                vrlSaveIncomplete.Checked = true;
+                Assert.True(vrlCondition.Enabled);
+                vrlCondition.EditValue = 1;
+                Assert.True(vrlFlag.Enabled);
+                vrlFlag.EditValue = null;
+
+                var vrlSave = (Button)Field(vrlSettings, "btnSave");
+                vrlSave.PerformClick();
+                Assert.NotEqual(DialogResult.OK, vrlSettings.DialogResult);
+                Assert.Equal("False", Convert.ToString(new Utilities.Parameter.Cl_IssueManagementDesktopParameters()["pa_SaveIncompleteSO"]));
+
+                vrlFlag.EditValue = 22;
+                ((DevExpress.XtraEditors.BaseEdit)Field(vrlSettings, "frintSIdfDate")).EditValue = null;
+                vrlSave.PerformClick();
+                Assert.Equal(DialogResult.OK, vrlSettings.DialogResult);
+                Assert.Equal("True", Convert.ToString(new Utilities.Parameter.Cl_IssueManagementDesktopParameters()["pa_SaveIncompleteSO"]));
+            }
+            finally
+            {
+                vrlSettings.Dispose();
+                Cl_Common.Parameters["pa_SaveIncompleteSO"] = "False";
+                Cl_Common.Parameters["pa_SaveIncompleteConditionSO"] = "0";
+                Cl_Common.Parameters.SaveParameters();
+            }
+        }
     }
 }
