@@ -1,18 +1,21 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using System.Drawing;
-using System.IO;
 using System.Linq;
 using Dapper;
 using DevExpress.XtraReports.UI;
 using elmeTia.Dictionary.Flags.Business;
+using elmeTia.Document.Wrapper.Document;
+using elmeTia.Product.Business;
 using elmeTia.Utilities;
 using IssueManagement.DAL;
 using IssueManagement.DAL.UnitOfWork;
 using IssueManagement.Interface;
+using IssueManagement.Print;
 using IssueManagement.Utilities;
 using IssueManagement.Utilities.Scanner.Events;
+using elmeTia.Utilities.MultiSystem.Utilities;
+using IssueManagementAPI;
 using IssueManagementAPI.Components.DocumentsUtilities.Blockers;
 using IssueManagementAPI.Components.DocumentsUtilities.Blockers.CompletionBlocker;
 using IssueManagementAPI.Components.DocumentsUtilities.Entity;
@@ -22,6 +25,8 @@ using IssueManagementAPI.Components.DocumentsUtilities.LinesLoader.Utilities;
 using IssueManagementAPI.Components.IssueManagement.BufferManager.Utilities;
 using IssueManagementAPI.Components.IssueManagement.SerialNumbersDuplicationChecker;
 using IssueManagementAPI.Components.Print.View;
+using IssueManagementAPI.Constants;
+using ProductSet.API;
 
 namespace IssueManagement.Presenter
 {
@@ -82,6 +87,10 @@ namespace IssueManagement.Presenter
 
         private static int UserId => Cl_ProgramProperties.User.Id;
 
+        private static bool Flag(string vrpName) => bool.TryParse(Convert.ToString(Parameters[vrpName]), out var vrlValue) && vrlValue;
+
+        private static int Number(string vrpName) => int.TryParse(Convert.ToString(Parameters[vrpName]), out var vrlValue) ? vrlValue : 0;
+
         private bool AutoSave => Parameters.Main.AutoSave;
 
         #region Start
@@ -99,6 +108,7 @@ namespace IssueManagement.Presenter
             ChangeFlag(vrpDocument, "CompletingFlag");
 
             var vrlLines = new Cl_LinesLoader(Parameters).LoadExistedLinesFromDocument(vrpDocument).ToList();
+            if (!Parameters.Main.SetAsProduct) vrlLines = vrlLines.SelectMany(SplitSet).ToList();
             foreach (var vrlLine in vrlLines.Where(l => l.IsService)) vrlLine.Scanned = vrlLine.Quantity;
             vrcProducts.AddRange(vrlLines);
             LoadProductData(vrlLines.Where(l => l.ProductId.HasValue).Select(l => l.ProductId.Value).Distinct().ToList());
@@ -107,9 +117,32 @@ namespace IssueManagement.Presenter
             vrcView.ProductDataSource = vrcProducts;
             vrcView.GroupByTypeName = vrcProducts.Select(p => p.TypeName).Distinct().Count() > 1;
             vrcView.AutoSaveCompletion = AutoSave;
-            vrcView.ShowNextProductPicture = Convert.ToBoolean(Parameters["pa_ShowNextProductPicture"]) || Convert.ToBoolean(Parameters["pa_ShowChoosenProduct"]);
+            // Only once: hiding the picture widens the window's groups each time it is set.
+            if (vrcDocuments.Count == 1) vrcView.ShowNextProductPicture = Flag("pa_ShowNextProductPicture") || Flag("pa_ShowChoosenProduct");
             RefreshView(null);
             ShowNextProductImage();
+        }
+
+        /// <summary>
+        /// Komplet wirtualny "rozbity na składniki" (pa_SetAsProduct): zamiast pozycji kompletu jego
+        /// składniki z ilościami z receptury; skanowania składników należą do pozycji kompletu.
+        /// </summary>
+        private static IEnumerable<ClE_Product> SplitSet(ClE_Product vrpLine)
+        {
+            var vrlContainer = new Cl_ProductSetAPI().ProductSetComponentContainerGet(Cl_Connection.ConnectionString, vrpLine.Id);
+            if (!vrlContainer.VirtualSetDecompletation) return new[] { vrpLine };
+            var vrlComponents = vrlContainer.SetComponentQuantityList.ToList();
+            using (var vrlConnection = new SqlConnection(Cl_Connection.ConnectionString))
+            {
+                var vrlProducts = vrlConnection.Query("SELECT tw_Id, tw_Symbol, tw_Nazwa, tw_PodstKodKresk FROM tw_Towar WHERE tw_Id IN @Ids", new { Ids = vrlComponents.Select(c => c.SystemProductId).ToList() })
+                    .ToDictionary(t => (int)t.tw_Id);
+                return vrlComponents.Select(c => new ClE_Product
+                {
+                    Id = vrpLine.Id, DocumentId = vrpLine.DocumentId, Lp = vrpLine.Lp, ProductId = c.SystemProductId, Symbol = (string)vrlProducts[c.SystemProductId].tw_Symbol,
+                    Name = (string)vrlProducts[c.SystemProductId].tw_Nazwa, Barcode = (string)vrlProducts[c.SystemProductId].tw_PodstKodKresk, Quantity = c.Quantity, UoM = c.UoM,
+                    ValueNet = c.NetValue, ValueGross = c.GrossValue, TypeName = vrpLine.TypeName, LineDescription = vrpLine.Symbol + " " + vrpLine.Name
+                }).ToList();
+            }
         }
 
         /// <summary>
@@ -122,8 +155,8 @@ namespace IssueManagement.Presenter
             if (!vrpProductIds.Any()) return;
             var vrlOwnFields = Convert.ToString(Parameters["pa_AnotherBarCode"] ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(f => int.TryParse(f, out var vrlId) ? vrlId : 0).Where(f => f != 0).ToList();
-            int.TryParse(Convert.ToString(Parameters["pa_ProductSerialNumberExtendedField"]), out var vrlSerialField);
-            int.TryParse(Convert.ToString(Parameters["pa_ProductAttribute"]), out var vrlAttribute);
+            var vrlSerialField = Number("pa_ProductSerialNumberExtendedField");
+            var vrlAttribute = Number("pa_ProductAttribute");
             using (var vrlConnection = new SqlConnection(Cl_Connection.ConnectionString))
             {
                 var vrlCodes = vrlConnection.Query<(int ProductId, string Code)>("SELECT kk_IdTowar, kk_Kod FROM tw_KodKreskowy WHERE kk_IdTowar IN @Ids", new { Ids = vrpProductIds }).ToList();
@@ -147,7 +180,7 @@ namespace IssueManagement.Presenter
             int vrlDocumentId = vrpDocument.Id;
             foreach (var vrlBuffer in vrcUnitOfWork.BufferRepository.Find(b => b.SystemDocumentId == vrlDocumentId).ToList().OrderBy(b => b.Id))
             {
-                var vrlLine = vrpLines.FirstOrDefault(l => l.Id == vrlBuffer.LineId);
+                var vrlLine = vrpLines.FirstOrDefault(l => l.Id == vrlBuffer.LineId && (l.ProductId ?? 0) == vrlBuffer.ProductId);
                 if (vrlLine == null) continue;
                 int vrlBufferId = vrlBuffer.Id;
                 var vrlSerialNumbers = vrcUnitOfWork.SerialNumberBufferRepository.Find(s => s.BufferId == vrlBufferId).ToList().OrderBy(s => s.Id).Select(s => s.SerialNumber).ToList();
@@ -180,7 +213,7 @@ namespace IssueManagement.Presenter
 
             var vrlProduct = vrlCandidates.FirstOrDefault(p => p.QuantityLack > 0) ?? vrlCandidates.First();
             var vrlNext = GetNextProduct();
-            if (Convert.ToBoolean(Parameters["pa_CheckScanningOrder"]) && vrlNext != null && vrlProduct != vrlNext)
+            if (Flag("pa_CheckScanningOrder") && vrlNext != null && vrlProduct != vrlNext)
             {
                 Cl_Common.Messages.Warning(string.Format("Zachowaj kolejność skanowania. Następny towar: {0} {1}.", vrlNext.Symbol, vrlNext.Name));
                 return;
@@ -201,10 +234,10 @@ namespace IssueManagement.Presenter
         /// </summary>
         public void OnConcreteProductScanned(ClE_Product vrpProduct, decimal vrpQuantity)
         {
-            var vrlProduct = vrcProducts.FirstOrDefault(p => p.Id == vrpProduct?.Id && p.DocumentId == vrpProduct.DocumentId);
+            var vrlProduct = vrcProducts.FirstOrDefault(p => p.Id == vrpProduct?.Id && p.DocumentId == vrpProduct.DocumentId && p.ProductId == vrpProduct.ProductId);
             if (vrlProduct == null || vrpQuantity <= 0) return;
 
-            if (Convert.ToBoolean(Parameters["pa_BlockCrossScan"]) && vrlProduct.Scanned + vrpQuantity > vrlProduct.Quantity)
+            if (Flag("pa_BlockCrossScan") && vrlProduct.Scanned + vrpQuantity > vrlProduct.Quantity)
             {
                 Cl_Common.Messages.Warning(string.Format("Przekroczono ilość towaru {0} na dokumencie ({1:0.###} {2}).", vrlProduct.Symbol, vrlProduct.Quantity, vrlProduct.UoM));
                 return;
@@ -247,7 +280,7 @@ namespace IssueManagement.Presenter
                 SerialNumber = string.Join(", ", vrpSerialNumbers), QuantityDocument = vrpProduct.Quantity, QuantityScanned = vrpQuantity, QuantityLeft = vrpProduct.QuantityLack
             };
             vrcHistory.Insert(0, vrlHistory);
-            vrcEntries[vrlHistory] = new Cl_ScanEntry { Product = vrpProduct, SerialNumbers = vrpSerialNumbers, Buffer = vrpBuffer };
+            vrcEntries[vrlHistory] = new Cl_ScanEntry { Product = vrpProduct, Quantity = vrpQuantity, SerialNumbers = vrpSerialNumbers, Buffer = vrpBuffer };
         }
 
         /// <summary>
@@ -301,7 +334,7 @@ namespace IssueManagement.Presenter
                 vrlEntry.Buffer = new ClE_Buffer
                 {
                     UserId = UserId, SystemDocumentId = vrlEntry.Product.DocumentId, ProductId = vrlEntry.Product.ProductId ?? 0, LineId = vrlEntry.Product.Id,
-                    Quantity = vrlEntry.Product.Quantity, Scanned = vrcEntries.First(e => e.Value == vrlEntry).Key.QuantityScanned, Timestamp = DateTime.Now
+                    Quantity = vrlEntry.Product.Quantity, Scanned = vrlEntry.Quantity, Timestamp = DateTime.Now
                 };
                 foreach (var vrlSerialNumber in vrlEntry.SerialNumbers)
                     vrlEntry.Buffer.BufferedSerialNumbers.Add(new ClE_SerialNumberBuffer { SerialNumber = vrlSerialNumber, Timestamp = DateTime.Now });
@@ -340,7 +373,7 @@ namespace IssueManagement.Presenter
         /// Niepełną kompletację można zapisać, gdy pozwala na to parametr typu dokumentu
         /// (pa_SaveIncompleteSO dla ZK, pa_SaveIncompleteCompletion dla pozostałych).
         /// </summary>
-        private bool CanSaveIncomplete => vrcDocuments.All(d => Convert.ToBoolean(Parameters[d.Type == 16 ? "pa_SaveIncompleteSO" : "pa_SaveIncompleteCompletion"]));
+        private bool CanSaveIncomplete => vrcDocuments.All(d => Flag(d.Type == 16 ? "pa_SaveIncompleteSO" : "pa_SaveIncompleteCompletion"));
 
         private bool IsComplete => vrcProducts.All(p => p.Scanned >= p.Quantity);
 
@@ -383,15 +416,21 @@ namespace IssueManagement.Presenter
                 SetCompletedOwnFields(vrlDocument, vrlUserName, vrlNow);
                 if (vrlComplete) ChangeFlag(vrlDocument, "FinishedFlag");
                 else RestoreFlag(vrlDocument);
+                if (vrlComplete && vrlDocument.Type == 16) GenerateDocumentAfterSalesOrder(vrlDocument);
             }
             UnblockCompletion();
             vrcHistory.Clear();
             vrcEntries.Clear();
             vrcRemovedBuffers.Clear();
 
+            // Dokument końcowy (powiązany) drukuje system (pa_AutoPrintEndDocument).
             if (Parameters.PrintParameters.AutoPrintAfterCompletionEnded)
-                foreach (var vrlDocument in vrcDocuments) PrintReport(vrlDocument, E_PrintOptions.PrintAutomatically, PrinterName(), true);
-            if (!Convert.ToBoolean(Parameters["pa_DontShowMessageAfterCompletation"]))
+                using (var vrlFactory = new Cl_IssueManagementFactory(Cl_Connection.ConnectionString, Parameters, Parameters, E_SystemType.Integration, UserId))
+                {
+                    var vrlPrinter = new Cl_CompletionDocumentPrinter(vrlFactory.CreateDocumentFinder(), vrlFactory.CreateCompletionPrinter());
+                    foreach (var vrlDocument in vrcDocuments) vrlPrinter.PrintGeneratedDocument(vrlDocument);
+                }
+            if (!Flag("pa_DontShowMessageAfterCompletation"))
                 Cl_Common.Messages.Message("Kompletacja została zapisana.");
             return true;
         }
@@ -413,18 +452,68 @@ namespace IssueManagement.Presenter
             vrcUnblocked = true;
         }
 
+        /// <summary>
+        /// Akcja po kompletacji zamówienia od klienta (pa_ActionAfterCompletionSO): dokument PA, FS
+        /// albo WZ na podstawie zamówienia, wybór pytaniem, albo typ dokumentu z pola własnego
+        /// zamówienia (pa_CreateDocumentOwnField). Kompletacja jest już zapisana, więc błąd systemu
+        /// jest tylko zgłaszany.
+        /// </summary>
+        private static void GenerateDocumentAfterSalesOrder(ClE_Document vrpDocument)
+        {
+            int? vrlType = null;
+            switch ((E_SalesOrderCompletedAction)Number("pa_ActionAfterCompletionSO"))
+            {
+                case E_SalesOrderCompletedAction.GenerateFW: vrlType = 21; break;
+                case E_SalesOrderCompletedAction.GenerateFSA: vrlType = 2; break;
+                case E_SalesOrderCompletedAction.GenerateWZ: vrlType = 11; break;
+                case E_SalesOrderCompletedAction.Ask:
+                    if (Cl_Common.Messages.Question(string.Format("Czy wygenerować fakturę sprzedaży do zamówienia {0}?", vrpDocument.FullNumber))) vrlType = 2;
+                    else if (Cl_Common.Messages.Question(string.Format("Czy wygenerować wydanie zewnętrzne do zamówienia {0}?", vrpDocument.FullNumber))) vrlType = 11;
+                    break;
+                case E_SalesOrderCompletedAction.GenerateDocumentBasedOnOwnField:
+                    using (var vrlConnection = new SqlConnection(Cl_Connection.ConnectionString))
+                        vrlType = vrlConnection.Query<string>("SELECT pwd_Wartosc FROM pwd_WartoscPola WHERE pwd_IdPola = @FieldId AND pwd_IdObiektu = @DocumentId",
+                            new { FieldId = Number("pa_CreateDocumentOwnField"), DocumentId = vrpDocument.Id })
+                            .Select(v => int.TryParse(v, out var vrlValue) ? vrlValue : (int?)null).FirstOrDefault();
+                    break;
+            }
+            if (vrlType != 2 && vrlType != 11 && vrlType != 21) return;
+            try
+            {
+                using (var vrlFactory = new Cl_SferaDocumentFactory())
+                {
+                    var vrlNew = vrlType == 2 ? vrlFactory.CreateSalesInvoice() : vrlType == 11 ? vrlFactory.CreateWarehouseShipment() : vrlFactory.CreateBillOfSale();
+                    vrlFactory.BasedOnAnotherDocument(vrlNew, vrpDocument.Id);
+                    vrlFactory.SaveDocument(vrlNew);
+                }
+            }
+            catch (Exception vrlException)
+            {
+                Cl_Common.Log.HandleException(vrlException);
+            }
+        }
+
         private static void ChangeFlag(ClE_Document vrpDocument, string vrpFlag)
         {
             if (!vrsFlagParameters.TryGetValue(vrpDocument.Type, out var vrlPrefix)) return;
-            if (int.TryParse(Convert.ToString(Parameters["pa_" + vrlPrefix + vrpFlag]), out var vrlFlagId) && vrlFlagId != 0)
+            var vrlFlagId = Number("pa_" + vrlPrefix + vrpFlag);
+            if (vrlFlagId != 0)
                 new ClM_Flags().ChangeFlag(Cl_Connection.ConnectionString, vrpDocument.Id, vrlFlagId, string.Empty);
         }
 
+        /// <summary>
+        /// Flaga sprzed kompletacji; dokument bez flagi traci flagę "kompletowany".
+        /// </summary>
         private void RestoreFlag(ClE_Document vrpDocument)
         {
-            if (vrcPreviousFlags.TryGetValue(vrpDocument.Id, out var vrlFlagId) && vrlFlagId.HasValue)
-                new ClM_Flags().ChangeFlag(Cl_Connection.ConnectionString, vrpDocument.Id, vrlFlagId.Value, string.Empty);
+            if (!vrcPreviousFlags.TryGetValue(vrpDocument.Id, out var vrlFlagId)) return;
             vrcPreviousFlags.Remove(vrpDocument.Id);
+            if (vrlFlagId.HasValue)
+                new ClM_Flags().ChangeFlag(Cl_Connection.ConnectionString, vrpDocument.Id, vrlFlagId.Value, string.Empty);
+            else if (vrsFlagParameters.TryGetValue(vrpDocument.Type, out var vrlPrefix) && Number("pa_" + vrlPrefix + "CompletingFlag") != 0)
+                using (var vrlConnection = new SqlConnection(Cl_Connection.ConnectionString))
+                    vrlConnection.Execute("DELETE FROM flg_Wartosc WHERE flw_IdObiektu = @ObjectId AND flw_IdFlagi = @FlagId",
+                        new { ObjectId = vrpDocument.Id, FlagId = Number("pa_" + vrlPrefix + "CompletingFlag") });
         }
 
         private static void SetCompletedOwnFields(ClE_Document vrpDocument, string vrpUserName, DateTime vrpDate)
@@ -434,7 +523,8 @@ namespace IssueManagement.Presenter
             using (var vrlConnection = new SqlConnection(Cl_Connection.ConnectionString))
                 for (int i = 0; i < 2; i++)
                 {
-                    if (!int.TryParse(Convert.ToString(Parameters[vrlParameters[i]]), out var vrlFieldId) || vrlFieldId == 0) continue;
+                    var vrlFieldId = Number(vrlParameters[i]);
+                    if (vrlFieldId == 0) continue;
                     var vrlValue = new { FieldId = vrlFieldId, ObjectId = vrpDocument.Id, Value = vrlValues[i] };
                     if (vrlConnection.Execute("UPDATE pwd_WartoscPola SET pwd_Wartosc = @Value WHERE pwd_IdPola = @FieldId AND pwd_IdObiektu = @ObjectId", vrlValue) == 0)
                         vrlConnection.Execute("INSERT INTO pwd_WartoscPola (pwd_IdPola, pwd_IdObiektu, pwd_Wartosc) VALUES (@FieldId, @ObjectId, @Value)", vrlValue);
@@ -468,10 +558,7 @@ namespace IssueManagement.Presenter
         public void ShowImageWithEnum(ClE_Product vrpProduct, string vrpText)
         {
             if (vrpProduct?.ProductId == null) return;
-            byte[] vrlPicture;
-            using (var vrlConnection = new SqlConnection(Cl_Connection.ConnectionString))
-                vrlPicture = vrlConnection.Query<byte[]>("SELECT zd_Zdjecie FROM tw_Zdjecie WHERE zd_IdTowar = @ProductId ORDER BY zd_Glowne DESC, zd_Id", new { vrpProduct.ProductId }).FirstOrDefault();
-            vrcView.NextProductImage = vrlPicture == null ? null : Image.FromStream(new MemoryStream(vrlPicture));
+            vrcView.NextProductImage = ClM_ProductImage.MainImageLoad(vrpProduct.ProductId.Value)?.ProductImage;
             vrcView.TextAboveImage = vrpText;
         }
 
@@ -483,19 +570,14 @@ namespace IssueManagement.Presenter
         /// Wydruk kompletacji dokumentu na podaną drukarkę: podgląd, wydruk albo oba.
         /// </summary>
         public void PrintDocument(ClE_Document vrpDocument, E_PrintOptions vrpPrintOptions, string vrpPrinterName)
-            => PrintReport(vrpDocument, vrpPrintOptions, vrpPrinterName, false);
-
-        private static void PrintReport(ClE_Document vrpDocument, E_PrintOptions vrpPrintOptions, string vrpPrinterName, bool vrpCompletionReport)
         {
-            using (var vrlReport = new Rpt_DocumentReport(vrpDocument, Parameters, Parameters, UserId, Cl_Connection.ConnectionString, vrpCompletionReport) { PrinterName = vrpPrinterName })
+            using (var vrlReport = new Rpt_DocumentReport(vrpDocument, Parameters, Parameters, UserId, Cl_Connection.ConnectionString) { PrinterName = vrpPrinterName })
             using (var vrlPrintTool = new ReportPrintTool(vrlReport))
             {
                 if (vrpPrintOptions != E_PrintOptions.ShowPrintPreview) vrlPrintTool.Print();
                 if (vrpPrintOptions != E_PrintOptions.PrintAutomatically) vrlPrintTool.ShowPreviewDialog();
             }
         }
-
-        private static string PrinterName() => new IssueManagementAPI.Components.PrintSettings.Cl_SettingsPrinterManager(Parameters).GetPrinterName();
 
         #endregion
 
@@ -504,6 +586,7 @@ namespace IssueManagement.Presenter
         private class Cl_ScanEntry
         {
             public ClE_Product Product { get; set; }
+            public decimal Quantity { get; set; }
             public List<string> SerialNumbers { get; set; }
             public ClE_Buffer Buffer { get; set; }
         }
