@@ -189,5 +189,27 @@ namespace IssueManagement.Tests
                 Cl_Common.Parameters.SaveParameters();
             }
         }
+        [Fact]
+        public void J10_TheSerialNumberPanelFiltersAndDeletesANumberWithItsWarrantyCardLine()
+        {
+            using (var vrlConnection = new System.Data.SqlClient.SqlConnection(elmeTia.Utilities.Cl_Connection.ConnectionString))
+            using (var vrlCommand = new System.Data.SqlClient.SqlCommand("INSERT INTO zzt_ism_SerialNumberLine (SystemLineId, SerialNumber, UserIdInsert, UserNameInsert, DateInsert, Timestamp) VALUES (1014, @Serial, 2, N'Anna Nowak', GETDATE(), GETDATE()); INSERT INTO tb_war_SerialNumber (wsn_wl_Id, wsn_SerialNumber, wsn_Order) VALUES (1, @Serial, 2)", vrlConnection))
+            {
+                vrlCommand.Parameters.AddWithValue("@Serial", "SN-J10-0001");
+                vrlConnection.Open();
+                vrlCommand.ExecuteNonQuery();
+            }
+            var vrlPanel = new UC_SerialNumberViewerPanel();
+            using (Host(vrlPanel))
+            {
+                ((Control)Field(vrlPanel, "frtxtFilter")).Text = "J10";
+                vrlPanel.RefreshDataSource();
+                Assert.Equal("SN-J10-0001", Assert.Single(vrlPanel.SerialNumbersDataSource).SerialNumber);
+                Assert.Equal("SN-J10-0001", vrlPanel.SelectedSerialNumberLine.SerialNumber);
+
+                ClickMenu(vrlPanel, "Usuń numer seryjny");
+                Assert.Empty(vrlPanel.SerialNumbersDataSource);   // the warranty side refuses a number its card lacks, so the card line is made above
+            }
+        }
     }
 }
