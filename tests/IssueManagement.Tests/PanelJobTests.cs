@@ -211,5 +211,28 @@ namespace IssueManagement.Tests
                 Assert.Empty(vrlPanel.SerialNumbersDataSource);   // the warranty side refuses a number its card lacks, so the card line is made above
             }
         }
+        [Fact]
+        public void J9_InScanModeTheAutomaticPickingRefusesAnOrderWithoutTheToCompletionFlag()
+        {
+            Cl_Common.Parameters["pa_AutoCompletionMode"] = "True";
+            try
+            {
+                var vrlView = new UC_AutoCompletion();
+                using (Host(vrlView))
+                {
+                    Application.DoEvents();
+                    Assert.Equal("Zeskanuj dokument do kompletacji", ((Label)Field(vrlView, "lblTitle")).Text);
+                    var vrlNumber = (Control)Field(vrlView, "frtxtDocumentNo");
+                    vrlNumber.Text = "ZK 2/2026";   // flagged "W kompletacji", not "Do kompletacji"
+                    Call(vrlNumber, "OnKeyPress", new KeyPressEventArgs('\r'));
+                    Assert.Equal("Dokument nie jest przeznaczony do kompletacji.", ModuleState.Messages.Told);
+                    Assert.Empty(Application.OpenForms.OfType<Frm_WithExceptionHandle>());
+                }
+            }
+            finally
+            {
+                Cl_Common.Parameters["pa_AutoCompletionMode"] = "False";
+            }
+        }
     }
 }
