@@ -1,0 +1,238 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Columns;
+using elmeTia.Controls.ModulesFormManager.BasePanel.View;
+using IssueManagement.Administration.View;
+using IssueManagement.DocumentList.View;
+using IssueManagement.SerialNumber.Viewer.View;
+using IssueManagement.View;
+using IssueManagementAPI.Components.DocumentsUtilities.Entity;
+using Xunit;
+using static IssueManagement.Tests.Screen;
+
+namespace IssueManagement.Tests
+{
+    /// <summary>
+    /// The program's screens as the main window joins them, behind the licence a test assigns.
+    /// </summary>
+    [Collection("Database")]
+    public class PanelJobTests : IDisposable
+    {
+        private static readonly DateTime vrsFrom = new DateTime(2026, 11, 1), vrsTo = new DateTime(2026, 12, 31);
+
+        public PanelJobTests()
+        {
+            Ensure();
+            ModuleState.Set();
+            ModuleState.Messages.Told = null;
+        }
+
+        public void Dispose()
+        {
+            CloseWindows();
+            ModuleState.Set();
+        }
+
+        private static T Listed<T>(T vrpPanel) where T : UC_DocumentBase
+        {
+            vrpPanel.frdatFrom.EditValue = vrsFrom;
+            vrpPanel.frdatTo.EditValue = vrsTo;
+            vrpPanel.RefreshList();
+            return vrpPanel;
+        }
+
+        [Fact]
+        public void J1_TheMainWindowJoinsEveryPanelWithItsMenuAndTheSettingsButNotWithoutALicence()
+        {
+            using (var vrlMain = new Frm_Main())
+            {
+                var vrlPanels = vrlMain.Panels.TabPages.Cast<TabPage>().Select(p => p.Controls[0]).ToList();
+                Assert.Equal(new[] { typeof(UC_BothDocument), typeof(UC_UnCompletedDocument), typeof(UC_CompletingDocuments), typeof(UC_CompletedDocument),
+                    typeof(UC_DocumentsFlag), typeof(UC_SerialNumberViewerPanel), typeof(UC_AutoCompletion) }, vrlPanels.Select(p => p.GetType()));
+                Assert.All(vrlPanels.OfType<UC_BasePanel>(), p => Assert.NotEmpty(p.GetOperationMenu()));
+                Assert.Equal(new[] { "ZK 1/2026" }, Numbers(((UC_DocumentsFlag)vrlPanels[4]).DocumentDataSource));
+                using (var vrlSettings = new Frm_Administration()) Assert.False(vrlSettings.IsDisposed);
+            }
+
+            Cl_Common.Common.CurrentLicense = null;
+            using (var vrlMain = new Frm_Main())
+            {
+                Assert.All(vrlMain.Panels.TabPages.Cast<TabPage>().Select(p => p.Controls[0]).OfType<UC_BasePanel>(), p => Assert.Null(p.Presenter));
+                Assert.Null(((UC_AutoCompletion)vrlMain.Panels.TabPages[6].Controls[0]).Presenter);
+            }
+            using (var vrlSettings = new Frm_Administration()) Assert.True(vrlSettings.IsDisposed);
+        }
+
+        [Fact]
+        public void J2_TheUncompletedPanelListsItsKindsInTheDateRangeAndSortsByNumber()
+        {
+            var vrlPanel = new UC_UnCompletedDocument();
+            using (Host(vrlPanel))
+            {
+                var vrlListed = Numbers(Listed(vrlPanel).DocumentDataSource).ToList();
+                Assert.Contains("ZK 1/2026", vrlListed);
+                Assert.Contains("WZ 5/2026", vrlListed);
+                Assert.DoesNotContain("PA 1/2026", vrlListed);   // receipts are not shown (pa_ShowBillOfSale)
+                Assert.DoesNotContain("ZK 3/2026", vrlListed);   // realized order
+
+                vrlPanel.frdatTo.EditValue = new DateTime(2026, 12, 1);
+                vrlPanel.RefreshList();
+                Assert.Contains("ZK 1/2026", Numbers(vrlPanel.DocumentDataSource));
+                Assert.DoesNotContain("ZK 2/2026", Numbers(vrlPanel.DocumentDataSource));
+
+                vrlPanel.DocumentDataSource = new List<ClE_Document>
+                {
+                    new ClE_Document { Id = 1, Type = 16, FullNumber = "ZK 10/2026" },
+                    new ClE_Document { Id = 2, Type = 16, FullNumber = "ZK 1/2027" },
+                    new ClE_Document { Id = 3, Type = 16, FullNumber = "ZK 9/2026" }
+                };
+                var vrlView = Screen.View(vrlPanel.DocumentsGrid);
+                vrlView.SortInfo.Add(new GridColumnSortInfo(vrlView.Columns.First(c => c.FieldName == "FullNumber"), DevExpress.Data.ColumnSortOrder.Ascending));
+                Assert.Equal(new[] { "ZK 9/2026", "ZK 10/2026", "ZK 1/2027" },
+                    Enumerable.Range(0, vrlView.RowCount).Select(h => ((ClE_Document)vrlView.GetRow(h)).FullNumber));
+            }
+        }
+
+        [Fact]
+        public void J3_ADoubleClickRefusesLockedAndRetailInvoiceDocumentsAndOpensACollectiveInvoiceOneWithItsMessage()
+        {
+            var vrlPanel = new UC_UnCompletedDocument();
+            using (Host(Listed(vrlPanel)))
+            {
+                using (var vrlFactory = Factory(1)) vrlFactory.CreateCompletionBlocker().BlockCompletion(305);
+                try
+                {
+                    vrlPanel.DocumentDataSource = new List<ClE_Document> { Load("WZ 5/2026") };
+                    DoubleClickFocusedRow(vrlPanel.DocumentsGrid);
+                    Assert.Equal("Wybrany dokument jest zablokowany", ModuleState.Messages.Told);
+                }
+                finally
+                {
+                    using (var vrlFactory = Factory(1)) vrlFactory.CreateCompletionBlocker().UnblockCompletion(305);
+                }
+
+                vrlPanel.DocumentDataSource = new List<ClE_Document> { Load("WZ 2/2026") };
+                DoubleClickFocusedRow(vrlPanel.DocumentsGrid);
+                Assert.StartsWith("Do dokumentu wystawiono fakturę detaliczną", ModuleState.Messages.Told);
+                Assert.Empty(Application.OpenForms.OfType<Frm_WithExceptionHandle>());
+
+                vrlPanel.DocumentDataSource = new List<ClE_Document> { Load("WZ 3/2026") };
+                DoubleClickFocusedRow(vrlPanel.DocumentsGrid);
+                Assert.Contains("WZ 4/2026", ModuleState.Messages.Told);
+                Assert.Single(Application.OpenForms.OfType<Frm_WithExceptionHandle>());
+            }
+        }
+
+        [Fact]
+        public void J6_TheMenusUnlockIgnoreAndRestoreADocument()
+        {
+            var vrlPanel = new UC_UnCompletedDocument();
+            var vrlCompleted = new UC_CompletedDocument();
+            using (Host(Listed(vrlPanel)))
+            using (Host(vrlCompleted))
+            {
+                using (var vrlFactory = Factory(1)) vrlFactory.CreateCompletionBlocker().BlockCompletion(305);
+                Select(vrlPanel.DocumentsGrid, d => ((ClE_Document)d).FullNumber == "WZ 5/2026");
+                ClickMenu(vrlPanel, "Odblokuj dokument");
+                Assert.Equal("Poprawnie odblokowano dokument.", ModuleState.Messages.Told);
+                using (var vrlFactory = Factory(2)) Assert.False(vrlFactory.CreateCompletionBlockadeChecker().IsCompletionBlocked(305).IsBlocked);
+
+                Select(vrlPanel.DocumentsGrid, d => ((ClE_Document)d).FullNumber == "ZK 2/2026");
+                ClickMenu(vrlPanel, "Ignoruj dokument");
+                vrlPanel.RefreshList();
+                Assert.DoesNotContain("ZK 2/2026", Numbers(vrlPanel.DocumentDataSource));
+
+                Listed(vrlCompleted);
+                Select(vrlCompleted.DocumentsGrid, d => ((ClE_Document)d).FullNumber == "ZK 2/2026");
+                ClickMenu(vrlCompleted, "Przywróć ignorowany dokument");
+                vrlPanel.RefreshList();
+                Assert.Contains("ZK 2/2026", Numbers(vrlPanel.DocumentDataSource));
+            }
+        }
+        [Fact]
+        public void J11_SettingsLoadTheParametersRefuseAFlagConditionWithoutAFieldAndSave()
+        {
+            var vrlSettings = new Frm_Administration();
+            try
+            {
+                vrlSettings.Show();
+                Application.DoEvents();
+                Assert.Equal("30", Convert.ToString(((DevExpress.XtraEditors.BaseEdit)Field(vrlSettings, "frtxtDaysFrward")).EditValue));
+                var vrlSaveIncomplete = (DevExpress.XtraEditors.CheckEdit)Field(vrlSettings, "frbitSaveIncompleteSO");
+                var vrlCondition = (DevExpress.XtraEditors.RadioGroup)Field(vrlSettings, "frintSaveIncompleteConditionSO");
+                var vrlFlag = (DevExpress.XtraEditors.LookUpEdit)Field(vrlSettings, "frintSaveIncompleteSOConditionFlag");
+                Assert.False(vrlCondition.Enabled);
+                vrlSaveIncomplete.Checked = true;
+                Assert.True(vrlCondition.Enabled);
+                vrlCondition.EditValue = 1;
+                Assert.True(vrlFlag.Enabled);
+                vrlFlag.EditValue = null;
+
+                var vrlSave = (Button)Field(vrlSettings, "btnSave");
+                vrlSave.PerformClick();
+                Assert.NotEqual(DialogResult.OK, vrlSettings.DialogResult);
+                Assert.Equal("False", Convert.ToString(new Utilities.Parameter.Cl_IssueManagementDesktopParameters()["pa_SaveIncompleteSO"]));
+
+                vrlFlag.EditValue = 22;
+                ((DevExpress.XtraEditors.BaseEdit)Field(vrlSettings, "frintSIdfDate")).EditValue = null;
+                vrlSave.PerformClick();
+                Assert.Equal(DialogResult.OK, vrlSettings.DialogResult);
+                Assert.Equal("True", Convert.ToString(new Utilities.Parameter.Cl_IssueManagementDesktopParameters()["pa_SaveIncompleteSO"]));
+            }
+            finally
+            {
+                vrlSettings.Dispose();
+                Cl_Common.Parameters["pa_SaveIncompleteSO"] = "False";
+                Cl_Common.Parameters["pa_SaveIncompleteConditionSO"] = "0";
+                Cl_Common.Parameters.SaveParameters();
+            }
+        }
+        [Fact]
+        public void J10_TheSerialNumberPanelFiltersAndDeletesANumberWithItsWarrantyCardLine()
+        {
+            using (var vrlConnection = new System.Data.SqlClient.SqlConnection(elmeTia.Utilities.Cl_Connection.ConnectionString))
+            using (var vrlCommand = new System.Data.SqlClient.SqlCommand("INSERT INTO zzt_ism_SerialNumberLine (SystemLineId, SerialNumber, UserIdInsert, UserNameInsert, DateInsert, Timestamp) VALUES (1014, @Serial, 2, N'Anna Nowak', GETDATE(), GETDATE()); INSERT INTO tb_war_SerialNumber (wsn_wl_Id, wsn_SerialNumber, wsn_Order) VALUES (1, @Serial, 2)", vrlConnection))
+            {
+                vrlCommand.Parameters.AddWithValue("@Serial", "SN-J10-0001");
+                vrlConnection.Open();
+                vrlCommand.ExecuteNonQuery();
+            }
+            var vrlPanel = new UC_SerialNumberViewerPanel();
+            using (Host(vrlPanel))
+            {
+                ((Control)Field(vrlPanel, "frtxtFilter")).Text = "J10";
+                vrlPanel.RefreshDataSource();
+                Assert.Equal("SN-J10-0001", Assert.Single(vrlPanel.SerialNumbersDataSource).SerialNumber);
+                Assert.Equal("SN-J10-0001", vrlPanel.SelectedSerialNumberLine.SerialNumber);
+
+                ClickMenu(vrlPanel, "Usuń numer seryjny");
+                Assert.Empty(vrlPanel.SerialNumbersDataSource);   // the warranty side refuses a number its card lacks, so the card line is made above
+            }
+        }
+        [Fact]
+        public void J9_InScanModeTheAutomaticPickingRefusesAnOrderWithoutTheToCompletionFlag()
+        {
+            Cl_Common.Parameters["pa_AutoCompletionMode"] = "True";
+            try
+            {
+                var vrlView = new UC_AutoCompletion();
+                using (Host(vrlView))
+                {
+                    Application.DoEvents();
+                    Assert.Equal("Zeskanuj dokument do kompletacji", ((Label)Field(vrlView, "lblTitle")).Text);
+                    var vrlNumber = (Control)Field(vrlView, "frtxtDocumentNo");
+                    vrlNumber.Text = "ZK 2/2026";   // flagged "W kompletacji", not "Do kompletacji"
+                    Call(vrlNumber, "OnKeyPress", new KeyPressEventArgs('\r'));
+                    Assert.Equal("Dokument nie jest przeznaczony do kompletacji.", ModuleState.Messages.Told);
+                    Assert.Empty(Application.OpenForms.OfType<Frm_WithExceptionHandle>());
+                }
+            }
+            finally
+            {
+                Cl_Common.Parameters["pa_AutoCompletionMode"] = "False";
+            }
+        }
+    }
+}
