@@ -581,6 +581,12 @@ sealed partial class Engine
                 if (m >= b) throw new SqlErr(102, "Incorrect syntax near '('.", 15);
                 string f = x.S.ToUpperInvariant();
                 if (f == "CAST" || f == "TRY_CAST" || f == "CONVERT" || f == "TRY_CONVERT") { Cast(t, i, m, sb, c, binds, ref flat); i = m; continue; }
+                if (f == "OBJECT_ID")
+                {   // the first argument, a name, is looked up among SQLite's tables and views
+                    int e = i + 2; for (int d = 0; e < m && !(d == 0 && t[e].IsOp(",")); e++) d += t[e].IsOp("(") ? 1 : t[e].IsOp(")") ? -1 : 0;
+                    sb.Append("(SELECT rowid FROM sqlite_master WHERE type IN ('table', 'view') AND lower(name) = lower(replace(");
+                    Emit(t, i + 2, e, sb, c, binds, ref flat); sb.Append(", 'dbo.', '')))"); i = m; continue;
+                }
                 if (f == "SCOPE_IDENTITY" || f == "IDENT_CURRENT") { binds = binds ?? new Dictionary<string, object>(); binds["@__identity"] = Conv.ToSqlite(identity); sb.Append("@__identity"); i = m; continue; }
                 if (IsDatePartFunc(f) && i + 2 < m)
                 {

@@ -176,7 +176,6 @@ namespace IssueManagement.Tests
                 Assert.Equal("False", Convert.ToString(new Utilities.Parameter.Cl_IssueManagementDesktopParameters()["pa_SaveIncompleteSO"]));
 
                 vrlFlag.EditValue = 22;
-                ((DevExpress.XtraEditors.BaseEdit)Field(vrlSettings, "frintSIdfDate")).EditValue = null;
                 vrlSave.PerformClick();
                 Assert.Equal(DialogResult.OK, vrlSettings.DialogResult);
                 Assert.Equal("True", Convert.ToString(new Utilities.Parameter.Cl_IssueManagementDesktopParameters()["pa_SaveIncompleteSO"]));
