@@ -32,10 +32,11 @@ namespace IssueManagement.Print
             {
                 lcReport.PrinterName = vrpPrinterName;
 
-                // Both handled options only open the preview; any other option value leaves the
-                // report unprinted and undisplayed.
                 switch (vrpPrintOptions)
                 {
+                    case E_PrintOptions.PrintAutomatically:
+                        lcPrintTool.Print();
+                        break;
                     case E_PrintOptions.ShowPrintPreview:
                         lcPrintTool.ShowPreviewDialog();
                         break;
