@@ -126,6 +126,44 @@ namespace IssueManagement.Tests
         }
 
         [Fact]
+        public void J3_AScannedNumberOpensItsDocumentOnceAndAnUnknownOneIsReported()
+        {
+            var vrlPanel = new UC_UnCompletedDocument();
+            using (Host(Listed(vrlPanel)))
+            using (var vrlTimer = new Timer { Interval = 100 })
+            {
+                string vrlShown = null;   // the unknown number's modal Frm_MessageBox, closed here as a user would
+                vrlTimer.Tick += (s, e) =>
+                {
+                    var vrlWindow = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    if (vrlWindow == null) return;
+                    vrlShown = string.Join("|", vrlWindow.Controls.OfType<Label>().Select(l => l.Text));
+                    vrlWindow.Close();
+                };
+                vrlTimer.Start();
+                var vrlNumber = (elmeTia.Controls.KeyboardScanner.View.Cl_KeyboardScanner)Field(vrlPanel, "frtxtDocumentNo");
+                Action<string> vrlScan = n =>
+                {
+                    string vrlCode = vrlNumber.Prefix + n + vrlNumber.Suffix;
+                    Call(vrlNumber, "OnKeyPress", new KeyPressEventArgs(vrlCode[0]));   // the first key after a scan starts a new code
+                    vrlNumber.Text = vrlCode.Substring(0, vrlCode.Length - 1);
+                    Call(vrlNumber, "OnKeyPress", new KeyPressEventArgs(vrlCode[vrlCode.Length - 1]));
+                    Application.DoEvents();
+                };
+
+                vrlScan("ZK 1/2026");
+                Assert.Single(Application.OpenForms.OfType<Frm_WithExceptionHandle>());
+                vrlScan("ZK 1/2026");
+                Assert.Equal("Okno kompletacji tego dokumentu jest już otwarte.", ModuleState.Messages.Told);
+                Assert.Null(vrlShown);
+
+                vrlScan("ZK 99/2026");
+                Assert.Equal("Dokument o podanym numerze nie istnieje.", vrlShown);
+                Assert.Single(Application.OpenForms.OfType<Frm_WithExceptionHandle>());
+            }
+        }
+
+        [Fact]
         public void J6_TheMenusUnlockIgnoreAndRestoreADocument()
         {
             var vrlPanel = new UC_UnCompletedDocument();
