@@ -42,6 +42,20 @@ namespace IssueManagement.Tests
             }
         }
 
+        /// <summary>
+        /// The pages (file names) a print wrote into the print-out folder; they are deleted again.
+        /// </summary>
+        public static string[] Printed(System.Action vrpPrint, string vrpPattern = "*.png")
+        {
+            var vrlFolder = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, System.Configuration.ConfigurationManager.AppSettings["PrintOutFolder"]));
+            Directory.CreateDirectory(vrlFolder);
+            var vrlBefore = Directory.GetFiles(vrlFolder, vrpPattern);
+            vrpPrint();
+            var vrlNew = Directory.GetFiles(vrlFolder, vrpPattern).Except(vrlBefore).OrderBy(f => f).ToArray();
+            Array.ForEach(vrlNew, File.Delete);
+            return vrlNew.Select(Path.GetFileName).ToArray();
+        }
+
         public void Dispose()
         {
             Cl_Connection.ConnectionString = null;

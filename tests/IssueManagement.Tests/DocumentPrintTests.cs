@@ -35,19 +35,7 @@ namespace IssueManagement.Tests
             Cl_Common.Parameters.SaveParameters();
         }
 
-        private static string Folder => Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConfigurationManager.AppSettings["PrintOutFolder"]));
-
         /// <summary>The names of the pages the action writes into the print-out folder (the files are removed).</summary>
-        private static string[] Printed(Action vrpPrint)
-        {
-            Directory.CreateDirectory(Folder);
-            var vrlBefore = Directory.GetFiles(Folder, "*.png");
-            vrpPrint();
-            var vrlNew = Directory.GetFiles(Folder, "*.png").Except(vrlBefore).OrderBy(f => f).ToArray();
-            Array.ForEach(vrlNew, File.Delete);
-            return vrlNew.Select(Path.GetFileName).ToArray();
-        }
-
         /// <summary>The completed-documents panel with the document selected (WZ 1 is made for FS 1 and so not listed).</summary>
         private static UC_CompletedDocument Completed(string vrpNumber)
         {
@@ -67,18 +55,18 @@ namespace IssueManagement.Tests
             Cl_Common.Parameters["pa_PrintAfterCompletionStartedOptions"] = "1";   // E_PrintOptions.PrintAutomatically
             Cl_Common.Parameters["pa_AutoPrintEndDocument"] = "True";
 
-            var vrlPages = Printed(() => ClickMenu(vrlPanel, "Drukuj powiązane dokumenty"));
+            var vrlPages = DatabaseFixture.Printed(() => ClickMenu(vrlPanel, "Drukuj powiązane dokumenty"));
             Assert.Null(ModuleState.Messages.Told);
             Assert.Contains(vrlPages, p => p.Contains("Rpt_DocumentReport"));
             Assert.Contains(vrlPages, p => p.StartsWith("FS_1_2026_"));   // WZ 1 was made for FS 1: its protocol goes through the ERP
 
             Cl_Common.Parameters["pa_PrintAfterCompletionStarted"] = "False";
-            vrlPages = Printed(() => ClickMenu(vrlPanel, "Drukuj powiązane dokumenty"));
+            vrlPages = DatabaseFixture.Printed(() => ClickMenu(vrlPanel, "Drukuj powiązane dokumenty"));
             Assert.DoesNotContain(vrlPages, p => p.Contains("Rpt_DocumentReport"));
             Assert.Contains(vrlPages, p => p.StartsWith("FS_1_2026_"));
 
             Cl_Common.Parameters["pa_AutoPrintEndDocument"] = "False";
-            Assert.Empty(Printed(() => ClickMenu(vrlPanel, "Drukuj powiązane dokumenty")));
+            Assert.Empty(DatabaseFixture.Printed(() => ClickMenu(vrlPanel, "Drukuj powiązane dokumenty")));
         }
 
         [Fact]
@@ -89,7 +77,7 @@ namespace IssueManagement.Tests
             Cl_Common.Parameters["pa_DefaultPrinter"] = "Drukarka 2";
             Cl_Common.Parameters.SaveParameters();   // the printing reads the saved settings
 
-            var vrlPages = Printed(() => ClickMenu(vrlPanel, "Drukuj karty gwarancyjne"));
+            var vrlPages = DatabaseFixture.Printed(() => ClickMenu(vrlPanel, "Drukuj karty gwarancyjne"));
             Assert.Null(ModuleState.Messages.Told);
             Assert.Contains("Drukarka_2", Assert.Single(vrlPages));
             Assert.Contains("Rpt_WarrantyCard", vrlPages[0]);
@@ -104,7 +92,7 @@ namespace IssueManagement.Tests
             vrlPanel.RefreshDataSource();
             Assert.Equal("SN-X1-0001", vrlPanel.SelectedSerialNumberLine.SerialNumber);
 
-            var vrlPages = Printed(() => ClickMenu(vrlPanel, "Drukuj kartę gwarancyjną"));
+            var vrlPages = DatabaseFixture.Printed(() => ClickMenu(vrlPanel, "Drukuj kartę gwarancyjną"));
             Assert.Null(ModuleState.Messages.Told);
             Assert.Contains("Rpt_WarrantyCard", Assert.Single(vrlPages));
         }

@@ -52,19 +52,7 @@ namespace IssueManagement.Tests
 
         private int Prints(int vrpCardId) => Convert.ToInt32(vrcDatabase.Sql("SELECT COUNT(*) FROM tb_war_Print WHERE wp_wa_Id = @p0", vrpCardId));
 
-        private static string Folder => Path.GetFullPath(ConfigurationManager.AppSettings["PrintOutFolder"]);
-
         /// <summary>The names of the card pages the print writes into the print-out folder (the files are removed).</summary>
-        private static string[] Printed(Action vrpPrint)
-        {
-            Directory.CreateDirectory(Folder);
-            var vrlBefore = Directory.GetFiles(Folder, "*Rpt_WarrantyCard*.png");
-            vrpPrint();
-            var vrlNew = Directory.GetFiles(Folder, "*Rpt_WarrantyCard*.png").Except(vrlBefore).OrderBy(f => f).ToArray();
-            Array.ForEach(vrlNew, File.Delete);
-            return vrlNew.Select(Path.GetFileName).ToArray();
-        }
-
         private static Rpt_WarrantyCard A4(string vrpSerial) => new Rpt_WarrantyCard(new Cl_ReportData("ABC", "TV-1", vrpSerial, new DateTime(2024, 3, 1)));
 
         private static Rpt_WarrantyCard_a5 A5(string vrpSerial) => new Rpt_WarrantyCard_a5(new Cl_ReportData("ABC", "TV-1", vrpSerial, new DateTime(2024, 3, 1)));
@@ -115,13 +103,13 @@ namespace IssueManagement.Tests
         {
             int vrlCard = CardId(SaveCard(1, "D1"));
 
-            var vrlPages = Printed(() => vrcApi.PrintWarrantyCard(A4("D1"), vrlCard));
+            var vrlPages = DatabaseFixture.Printed(() => vrcApi.PrintWarrantyCard(A4("D1"), vrlCard), "*Rpt_WarrantyCard*.png");
             Assert.Single(vrlPages);
             Assert.Contains("Rpt_WarrantyCard-p001", vrlPages[0]);
             Assert.Equal(1, Prints(vrlCard));
 
             Assert.False(vrcApi.CheckIfSerialNumberPrinted("D1"));
-            vrlPages = Printed(() => vrcApi.PrintWarrantyCard(A5("D1"), "D1", "Drukarka 2"));
+            vrlPages = DatabaseFixture.Printed(() => vrcApi.PrintWarrantyCard(A5("D1"), "D1", "Drukarka 2"), "*Rpt_WarrantyCard*.png");
             Assert.Contains("Rpt_WarrantyCard_a5-Drukarka_2-p001", Assert.Single(vrlPages));
             Assert.True(vrcApi.CheckIfSerialNumberPrinted("D1"));
             Assert.Equal(1, Prints(vrlCard));
@@ -133,18 +121,18 @@ namespace IssueManagement.Tests
             int vrlFirst = CardId(SaveCard(1, "E1")), vrlSecond = CardId(SaveCard(1, "E2"));
             var vrlReports = new[] { new Cl_WarrantyCardReportContainer(A4("E1"), vrlFirst), new Cl_WarrantyCardReportContainer(A5("E2"), vrlSecond) };
 
-            var vrlPages = Printed(() => vrcApi.PrintWarrantyCards(vrlReports));
+            var vrlPages = DatabaseFixture.Printed(() => vrcApi.PrintWarrantyCards(vrlReports), "*Rpt_WarrantyCard*.png");
             Assert.Equal(2, vrlPages.Length);
             Assert.Single(vrlPages.Select(p => p.Substring(0, p.LastIndexOf("-p", StringComparison.Ordinal))).Distinct());
             Assert.Equal(new[] { 1, 1 }, new[] { Prints(vrlFirst), Prints(vrlSecond) });
 
             vrlReports = new[] { new Cl_WarrantyCardReportContainer(A4("E1"), vrlFirst), new Cl_WarrantyCardReportContainer(A4("E2"), vrlSecond) };
-            Assert.Equal(2, Printed(() => vrcApi.PrintWarrantyCards(vrlReports, "E2", "")).Length);
+            Assert.Equal(2, DatabaseFixture.Printed(() => vrcApi.PrintWarrantyCards(vrlReports, "E2", ""), "*Rpt_WarrantyCard*.png").Length);
             Assert.True(vrcApi.CheckIfSerialNumberPrinted("E2"));
             Assert.False(vrcApi.CheckIfSerialNumberPrinted("E1"));
             Assert.Equal(new[] { 1, 1 }, new[] { Prints(vrlFirst), Prints(vrlSecond) });
 
-            Assert.Empty(Printed(() => vrcApi.PrintWarrantyCards(new Cl_WarrantyCardReportContainer[0])));
+            Assert.Empty(DatabaseFixture.Printed(() => vrcApi.PrintWarrantyCards(new Cl_WarrantyCardReportContainer[0]), "*Rpt_WarrantyCard*.png"));
         }
 
         [Fact]
@@ -153,11 +141,11 @@ namespace IssueManagement.Tests
             int vrlDocument = SaveCard(1, "F1", "F2");
             var vrlCard = vrcApi.GetWarrantyList(vrlDocument).Single();
 
-            Printed(() => vrcApi.PrintWarrantyCard(A4("F1"), "F1"));
+            DatabaseFixture.Printed(() => vrcApi.PrintWarrantyCard(A4("F1"), "F1"), "*Rpt_WarrantyCard*.png");
             vrcApi.VerifyIfAllSerialNumberFromWarrantyCardPrinted(vrlCard);
             Assert.Equal(0, Prints(vrlCard.Id));
 
-            Printed(() => vrcApi.PrintWarrantyCard(A4("F2"), "F2"));
+            DatabaseFixture.Printed(() => vrcApi.PrintWarrantyCard(A4("F2"), "F2"), "*Rpt_WarrantyCard*.png");
             vrcApi.VerifyIfAllSerialNumberFromWarrantyCardPrinted(vrlCard);
             Assert.Equal(1, Prints(vrlCard.Id));
         }
