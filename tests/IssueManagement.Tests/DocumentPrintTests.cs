@@ -70,6 +70,13 @@ namespace IssueManagement.Tests
         }
 
         [Fact]
+        public void J8_ThePickingReportPreviewOfTheSelectedDocumentPrintsFromItsWindow()
+        {
+            var vrlPanel = Completed("WZ 1/2026");
+            Assert.Contains("Rpt_DocumentReport", Assert.Single(PrintedFromPreview(() => ClickMenu(vrlPanel, "Pokaż wydruk"))));
+        }
+
+        [Fact]
         public void J8_WarrantyCardsOfACompletedDocumentAreThoseOfItsMainDocumentOnTheChosenPrinter()
         {
             var vrlPanel = Completed("WZ 1/2026");

@@ -22,8 +22,11 @@ namespace IssueManagement.Tests
     {
         private static readonly DateTime vrsFrom = new DateTime(2026, 11, 1), vrsTo = new DateTime(2026, 12, 31);
 
-        public PanelJobTests()
+        private readonly DatabaseFixture vrcDatabase;
+
+        public PanelJobTests(DatabaseFixture vrpDatabase)
         {
+            vrcDatabase = vrpDatabase;
             Ensure();
             ModuleState.Set();
             ModuleState.Messages.Told = null;
@@ -92,6 +95,14 @@ namespace IssueManagement.Tests
                 vrlView.SortInfo.Add(new GridColumnSortInfo(vrlView.Columns.First(c => c.FieldName == "FullNumber"), DevExpress.Data.ColumnSortOrder.Ascending));
                 Assert.Equal(new[] { "ZK 9/2026", "ZK 10/2026", "ZK 1/2027" },
                     Enumerable.Range(0, vrlView.RowCount).Select(h => ((ClE_Document)vrlView.GetRow(h)).FullNumber));
+            }
+
+            using (var vrlMain = new Frm_Main())   // the main window's export previews the selected panel's list
+            {
+                vrlMain.Show();
+                vrlMain.Panels.SelectedIndex = 1;
+                Listed((UC_DocumentBase)vrlMain.Panels.SelectedTab.Controls[0]);
+                Assert.Contains("grcDocuments", Assert.Single(PrintedFromPreview(() => vrlMain.MainMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == "Eksportuj").PerformClick())));
             }
         }
 
@@ -248,6 +259,41 @@ namespace IssueManagement.Tests
                 Assert.Empty(vrlPanel.SerialNumbersDataSource);   // the warranty side refuses a number its card lacks, so the card line is made above
             }
         }
+        [Fact]
+        public void J9_InListModeTheAutomaticPickingOpensTheFlaggedOrderAsCompletingAndStopsWhenCancelled()
+        {
+            vrcDatabase.Sql("UPDATE dok_Dokument SET dok_DataWyst = @p0 WHERE dok_Id = 101", DateTime.Today);   // ZK 1/2026, flagged "Do kompletacji"
+            try
+            {
+                var vrlView = new UC_AutoCompletion();
+                string vrlOpened = null;
+                using (var vrlTimer = new Timer { Interval = 100 })
+                {
+                    vrlTimer.Tick += (s, e) =>   // the picking window opens modally; the user closes it without saving
+                    {
+                        var vrlPicking = Application.OpenForms.OfType<Frm_WithExceptionHandle>().FirstOrDefault();
+                        if (vrlPicking == null) return;
+                        vrlOpened = ((ClE_Document)Field(vrlPicking, "vrcDocument")).FullNumber + " " + Load("ZK 1/2026").FlagText;
+                        vrlPicking.Close();
+                    };
+                    vrlTimer.Start();
+                    using (Host(vrlView))
+                    {
+                        for (int i = 0; i < 50 && vrlOpened == null; i++) { System.Threading.Thread.Sleep(20); Application.DoEvents(); }
+                        Application.DoEvents();
+                        Assert.Equal("ZK 1/2026 W kompletacji", vrlOpened);
+                        Assert.Equal("Anulowano kompletację", ((Label)Field(vrlView, "lblTitle")).Text);
+                        Assert.Equal("Do kompletacji", Load("ZK 1/2026").FlagText);   // a cancelled picking gives the order back to the queue
+                    }
+                }
+            }
+            finally
+            {
+                vrcDatabase.Sql("UPDATE dok_Dokument SET dok_DataWyst = @p0 WHERE dok_Id = 101", new DateTime(2026, 12, 1));
+                vrcDatabase.Sql("UPDATE flg_Wartosc SET flw_IdFlagi = 21 WHERE flw_IdObiektu = 101 AND flw_IdGrupy = 2");
+            }
+        }
+
         [Fact]
         public void J9_InScanModeTheAutomaticPickingRefusesAnOrderWithoutTheToCompletionFlag()
         {

@@ -89,6 +89,24 @@ namespace IssueManagement.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Runs an action that shows a modal print preview, presses its print button as a user would, and returns the pages printed.</summary>
+        public static string[] PrintedFromPreview(Action vrpShow)
+        {
+            using (var vrlTimer = new Timer { Interval = 100 })
+            {
+                vrlTimer.Tick += (s, e) =>
+                {
+                    var vrlPreview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text.StartsWith("Podgląd wydruku"));
+                    if (vrlPreview == null) return;
+                    vrlTimer.Stop();
+                    vrlPreview.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().First(i => i.Text == "Drukuj").PerformClick();
+                    vrlPreview.Close();
+                };
+                vrlTimer.Start();
+                return DatabaseFixture.Printed(vrpShow);
+            }
+        }
+
         public static IEnumerable<string> Numbers(List<ClE_Document> vrpDocuments) => vrpDocuments.Select(d => d.FullNumber);
 
         public static ClE_Document Load(string vrpNumber)

@@ -11,7 +11,8 @@ namespace IssueManagement.View
 {
     /// <summary>
     /// The main window: the shell's part for this module, its panels on tabs (each with its operation
-    /// menu) and the settings. Without a licence the panels stay uninitialised and settings close.
+    /// menu), the export of a panel's list and the settings. Without a licence the panels stay
+    /// uninitialised and settings close.
     /// </summary>
     public class Frm_Main : Form
     {
@@ -30,6 +31,8 @@ namespace IssueManagement.View
             vrlProgram.DropDownItems.Add("Ustawienia", null, (s, e) => ShowSettings());
             vrlProgram.DropDownItems.Add("Zamknij", null, (s, e) => Close());
             vrcMenu.Items.Add(vrlProgram);
+            // The shell's export: a print preview of the list on the selected panel.
+            vrcMenu.Items.Add("Eksportuj", null, (s, e) => (vrcPanels.SelectedTab?.Controls[0] as UC_DocumentBase)?.Export());
 
             int? vrlToCompletionFlag = Cl_Common.Common.CurrentLicense == null ? null : Cl_Common.Parameters.AddionalParameters.SOToCompletionFlag;
             AddPanel("Wszystkie dokumenty", new UC_BothDocument());
