@@ -110,18 +110,7 @@ namespace IssueManagement.Tests
         {
             var vrlPanel = Completed("WZ 1/2026");
             string vrlShown = null;
-            using (var vrlTimer = new Timer { Interval = 100 })
-            {
-                vrlTimer.Tick += (s, e) =>
-                {
-                    var vrlWindow = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                    if (vrlWindow == null) return;
-                    vrlShown = vrlWindow.Text;
-                    vrlWindow.Close();
-                };
-                vrlTimer.Start();
-                ClickMenu(vrlPanel, "Pokaż dokument");
-            }
+            CloseEachShown(f => f.Modal, w => vrlShown = w.Text, () => ClickMenu(vrlPanel, "Pokaż dokument"));
             Assert.Null(ModuleState.Messages.Told);
             Assert.Equal("Dokument WZ 1/2026", vrlShown);
         }

@@ -141,26 +141,17 @@ namespace IssueManagement.Tests
         {
             var vrlPanel = new UC_UnCompletedDocument();
             using (Host(Listed(vrlPanel)))
-            using (var vrlTimer = new Timer { Interval = 100 })
             {
-                string vrlShown = null;   // the unknown number's modal Frm_MessageBox, closed here as a user would
-                vrlTimer.Tick += (s, e) =>
-                {
-                    var vrlWindow = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                    if (vrlWindow == null) return;
-                    vrlShown = string.Join("|", vrlWindow.Controls.OfType<Label>().Select(l => l.Text));
-                    vrlWindow.Close();
-                };
-                vrlTimer.Start();
+                string vrlShown = null;   // the unknown number's modal Frm_MessageBox, closed as a user would
                 var vrlNumber = (elmeTia.Controls.KeyboardScanner.View.Cl_KeyboardScanner)Field(vrlPanel, "frtxtDocumentNo");
-                Action<string> vrlScan = n =>
+                Action<string> vrlScan = n => CloseEachShown(f => f.Modal, w => vrlShown = string.Join("|", w.Controls.OfType<Label>().Select(l => l.Text)), () =>
                 {
                     string vrlCode = vrlNumber.Prefix + n + vrlNumber.Suffix;
                     Call(vrlNumber, "OnKeyPress", new KeyPressEventArgs(vrlCode[0]));   // the first key after a scan starts a new code
                     vrlNumber.Text = vrlCode.Substring(0, vrlCode.Length - 1);
                     Call(vrlNumber, "OnKeyPress", new KeyPressEventArgs(vrlCode[vrlCode.Length - 1]));
                     Application.DoEvents();
-                };
+                });
 
                 vrlScan("ZK 1/2026");
                 Assert.Single(Application.OpenForms.OfType<Frm_WithExceptionHandle>());
@@ -266,17 +257,9 @@ namespace IssueManagement.Tests
             try
             {
                 var vrlView = new UC_AutoCompletion();
-                string vrlOpened = null;
-                using (var vrlTimer = new Timer { Interval = 100 })
+                string vrlOpened = null;   // the picking window opens modally; the user closes it without saving
+                CloseEachShown(f => f is Frm_WithExceptionHandle, w => vrlOpened = ((ClE_Document)Field(w, "vrcDocument")).FullNumber + " " + Load("ZK 1/2026").FlagText, () =>
                 {
-                    vrlTimer.Tick += (s, e) =>   // the picking window opens modally; the user closes it without saving
-                    {
-                        var vrlPicking = Application.OpenForms.OfType<Frm_WithExceptionHandle>().FirstOrDefault();
-                        if (vrlPicking == null) return;
-                        vrlOpened = ((ClE_Document)Field(vrlPicking, "vrcDocument")).FullNumber + " " + Load("ZK 1/2026").FlagText;
-                        vrlPicking.Close();
-                    };
-                    vrlTimer.Start();
                     using (Host(vrlView))
                     {
                         for (int i = 0; i < 50 && vrlOpened == null; i++) { System.Threading.Thread.Sleep(20); Application.DoEvents(); }
@@ -285,7 +268,7 @@ namespace IssueManagement.Tests
                         Assert.Equal("Anulowano kompletację", ((Label)Field(vrlView, "lblTitle")).Text);
                         Assert.Equal("Do kompletacji", Load("ZK 1/2026").FlagText);   // a cancelled picking gives the order back to the queue
                     }
-                }
+                });
             }
             finally
             {

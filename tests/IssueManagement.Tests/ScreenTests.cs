@@ -89,23 +89,32 @@ namespace IssueManagement.Tests
             Application.DoEvents();
         }
 
-        /// <summary>Runs an action that shows a modal print preview, presses its print button as a user would, and returns the pages printed.</summary>
-        public static string[] PrintedFromPreview(Action vrpShow)
+        /// <summary>
+        /// Runs an action during which windows open (modal ones run their own loop); each window that
+        /// vrpWhich picks is handed once to vrpSeen and then closed, as a user would close it.
+        /// </summary>
+        public static void CloseEachShown(Func<Form, bool> vrpWhich, Action<Form> vrpSeen, Action vrpAction)
         {
+            var vrlHandled = new HashSet<Form>();
             using (var vrlTimer = new Timer { Interval = 100 })
             {
                 vrlTimer.Tick += (s, e) =>
                 {
-                    var vrlPreview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text.StartsWith("Podgląd wydruku"));
-                    if (vrlPreview == null) return;
-                    vrlTimer.Stop();
-                    vrlPreview.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().First(i => i.Text == "Drukuj").PerformClick();
-                    vrlPreview.Close();
+                    var vrlWindow = Application.OpenForms.Cast<Form>().FirstOrDefault(f => vrpWhich(f) && !vrlHandled.Contains(f));
+                    if (vrlWindow == null) return;
+                    vrlHandled.Add(vrlWindow);
+                    vrpSeen(vrlWindow);
+                    vrlWindow.Close();
                 };
                 vrlTimer.Start();
-                return DatabaseFixture.Printed(vrpShow);
+                vrpAction();
             }
         }
+
+        /// <summary>Runs an action that shows a modal print preview, presses its print button as a user would, and returns the pages printed.</summary>
+        public static string[] PrintedFromPreview(Action vrpShow) =>
+            DatabaseFixture.Printed(() => CloseEachShown(f => f.Text.StartsWith("Podgląd wydruku"),
+                f => f.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().First(i => i.Text == "Drukuj").PerformClick(), vrpShow));
 
         public static IEnumerable<string> Numbers(List<ClE_Document> vrpDocuments) => vrpDocuments.Select(d => d.FullNumber);
 
