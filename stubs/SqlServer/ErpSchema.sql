@@ -68,7 +68,8 @@ CREATE TABLE tw_Towar (
     tw_SWW nvarchar(20) NULL,
     tw_IdVatSp int NULL,
     tw_IdVatZak int NULL,
-    tw_Masa decimal(18,4) NULL
+    tw_Masa decimal(18,4) NULL,
+    tw_StanMin decimal(18,4) NULL
 );
 CREATE TABLE tw_Grupa (grt_Id int NOT NULL PRIMARY KEY, grt_Nazwa nvarchar(50) NOT NULL);
 CREATE TABLE tw_KodKreskowy (kk_Id int NOT NULL PRIMARY KEY, kk_IdTowar int NOT NULL, kk_Kod nvarchar(20) NOT NULL);

@@ -1,9 +1,12 @@
 // Stand-in for SQL Server, written for this project (SQL Server cannot run here): the T-SQL built-in
 // functions SQLite lacks (GETDATE, DATEADD, CHARINDEX, ...), the helpers the rewriter calls for CAST/CONVERT,
-// and __udf, which runs a scalar user function kept by the stand-in.
+// __udf, which runs a scalar user function kept by the stand-in, and LIKE and the NOCASE collation ignoring
+// case for all letters (Polish too), as SQL Server's case-insensitive collation does.
 using System;
 using System.Globalization;
 using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
 namespace SqlServerStandIn;
@@ -20,7 +23,7 @@ abstract class Fn : SqliteFunction
     public static void RegisterAll()
     {
         foreach (var t in typeof(Fn).Assembly.GetTypes())
-            if (t.IsSubclassOf(typeof(Fn))) RegisterFunction(t);
+            if (t.IsSubclassOf(typeof(SqliteFunction)) && !t.IsAbstract) RegisterFunction(t);
     }
 
     static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
@@ -131,6 +134,14 @@ abstract class Fn : SqliteFunction
                     int start = a.Length > 2 && a[2] != null ? Math.Max(0, (int)L(a[2]) - 1) : 0;
                     return start > s.Length ? 0 : s.IndexOf(find, start, StringComparison.OrdinalIgnoreCase) + 1;
                 }
+            case "like":
+                {
+                    string p = S(a[0]), s = S(a[1]), esc = a.Length > 2 ? S(a[2]) : null; if (p == null || s == null) return null;
+                    var re = new StringBuilder("^");
+                    for (int i = 0; i < p.Length; i++)
+                        re.Append(esc != null && p[i] == esc[0] && i + 1 < p.Length ? Regex.Escape(p[++i].ToString()) : p[i] == '%' ? ".*" : p[i] == '_' ? "." : Regex.Escape(p[i].ToString()));
+                    return Regex.IsMatch(s, re.Append('$').ToString(), RegexOptions.IgnoreCase | RegexOptions.CultureInvariant | RegexOptions.Singleline);
+                }
             case "len": return S(a[0])?.TrimEnd(' ').Length;
             case "__left": { var s = S(a[0]); if (s == null || a[1] == null) return null; int n = (int)Math.Max(0, L(a[1])); return n >= s.Length ? s : s.Substring(0, n); }
             case "__right": { var s = S(a[0]); if (s == null || a[1] == null) return null; int n = (int)Math.Max(0, L(a[1])); return n >= s.Length ? s : s.Substring(s.Length - n); }
@@ -173,6 +184,7 @@ abstract class Fn : SqliteFunction
 [SqliteFunction(Name = "month", Arguments = 1)] sealed class month : Fn { }
 [SqliteFunction(Name = "day", Arguments = 1)] sealed class day : Fn { }
 [SqliteFunction(Name = "charindex", Arguments = -1)] sealed class charindex : Fn { }
+[SqliteFunction(Name = "like", Arguments = -1)] sealed class like : Fn { }
 [SqliteFunction(Name = "len", Arguments = 1)] sealed class len : Fn { }
 [SqliteFunction(Name = "__left", Arguments = 2)] sealed class __left : Fn { }
 [SqliteFunction(Name = "__right", Arguments = 2)] sealed class __right : Fn { }
@@ -185,3 +197,10 @@ abstract class Fn : SqliteFunction
 [SqliteFunction(Name = "__datetime", Arguments = 1)] sealed class __datetime : Fn { }
 [SqliteFunction(Name = "__text", Arguments = -1)] sealed class __text : Fn { }
 [SqliteFunction(Name = "__udf", Arguments = -1)] sealed class __udf : Fn { }
+
+/// <summary>Text columns are declared COLLATE NOCASE; this NOCASE ignores case for all letters, not ASCII ones only.</summary>
+[SqliteFunction(Name = "NOCASE", FuncType = FunctionType.Collation)]
+sealed class NoCase : SqliteFunction
+{
+    public override int Compare(string x, string y) => string.CompareOrdinal(x.ToLowerInvariant(), y.ToLowerInvariant());
+}

@@ -3,6 +3,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using Dapper;
 using elmeTia.Controls.BaseForms.Interface;
+using elmeTia.Product.Business;
 using elmeTia.Product.ComboboxHelpers;
 using elmeTia.Product.Entity;
 using elmeTia.Product.FilterHelpers;
@@ -16,6 +17,7 @@ using elmeTia.Product.Price.Interface;
 using elmeTia.Product.Price.Presenter;
 using elmeTia.Product.Price.Utilities;
 using elmeTia.Product.PriceLevel.Presenter;
+using elmeTia.Product.Utilities;
 using elmeTia.Utilities;
 using elmeTia.Utilities.MultiSystem.Utilities;
 using Xunit;
@@ -41,6 +43,12 @@ namespace IssueManagement.Tests
             public void RefreshDataSource() => Refreshed++;
         }
 
+        private class ProductsView : ListView<ClE_Product>, I_Products
+        {
+            public Cl_ProductFilter Prefilter { get; set; }
+            public System.Func<ClE_Product, bool> Filter { get; set; }
+        }
+
         private class FilterView : I_ProductFilter
         {
             public Cl_ProductFilterEx CreateFilter() => null;
@@ -57,11 +65,15 @@ namespace IssueManagement.Tests
             vrcDatabase = vrpDatabase;
             Cl_ProgramProperties.SystemType = E_SystemType.SubiektCdn;
             Execute(@"DELETE FROM tw_Towar WHERE tw_Id >= 9100; DELETE FROM tc_Cena WHERE tc_IdTowar >= 9100;
-                DELETE FROM dv_Dostawa WHERE dv_Id >= 9100; DELETE FROM tw_Grupa WHERE grt_Id >= 9100;
+                DELETE FROM dv_Dostawa WHERE dv_Id >= 9100; DELETE FROM tw_Grupa WHERE grt_Id >= 9100; DELETE FROM tw_Cecha WHERE ctw_Id >= 9100;
+                DELETE FROM tw_CechaTw WHERE cht_Id >= 9100; DELETE FROM tw_Stan WHERE st_TowId >= 9100;
                 INSERT INTO tw_Grupa (grt_Id, grt_Nazwa) VALUES (9100, N'Grupa testowa');
-                INSERT INTO tw_Towar (tw_Id, tw_Symbol, tw_Nazwa, tw_Rodzaj, tw_JednMiary, tw_IdGrupa) VALUES
-                    (9100, N'TST-A', N'Wiertarka testowa', 1, N'szt', 9100), (9101, N'TST-B', N'Wiertło testowe', 1, N'szt', 9100),
-                    (9102, N'TST-C', N'Wiertarka inna', 2, N'usł', NULL);
+                INSERT INTO tw_Towar (tw_Id, tw_Symbol, tw_Nazwa, tw_Rodzaj, tw_JednMiary, tw_IdGrupa, tw_StanMin) VALUES
+                    (9100, N'TST-A', N'Wiertarka testowa', 1, N'szt', 9100, 5), (9101, N'TST-B', N'Wiertło testowe', 1, N'szt', 9100, 5),
+                    (9102, N'TST-C', N'Wiertarka inna', 2, N'usł', NULL, NULL);
+                INSERT INTO tw_Cecha (ctw_Id, ctw_Nazwa) VALUES (9100, N'Testowa');
+                INSERT INTO tw_CechaTw (cht_Id, cht_IdTowar, cht_IdCecha) VALUES (9100, 9101, 9100), (9101, 9101, 1);
+                INSERT INTO tw_Stan (st_TowId, st_MagId, st_Stan, st_Rezerwacja) VALUES (9100, 1, 3, 0), (9101, 1, 4, 0), (9101, 2, 6, 0);
                 INSERT INTO tc_Cena (tc_IdTowar, tc_Poziom, tc_CenaNetto, tc_CenaBrutto) VALUES (9100, 0, 250, 307.5);
                 INSERT INTO dv_Dostawa (dv_Id, dv_IdTowar, dv_IdMagazynu, dv_IdKontrahenta, dv_Data, dv_Ilosc, dv_IloscPozostala, dv_Cena) VALUES
                     (9100, 9100, 1, 1, '2024-01-10', 5, 0, 180), (9101, 9100, 1, 2, '2024-02-10', 5, 5, 190), (9102, 9100, 1, 1, '2024-03-10', 5, 5, 200);");
@@ -147,6 +159,35 @@ namespace IssueManagement.Tests
             Assert.Equal(new[] { "TST-A", "TST-B" }, vrlView.DataSource.Select(p => p.Symbol));
             Assert.Equal("Grupa testowa", vrlRow.Category);
             Assert.Equal("Towar", vrlRow.ProductKind);
+
+            new ClP_ProductList(vrlView).LoadProducts(new Cl_ProductFilterEx { Name = "WIERTŁO" });
+            Assert.Equal("TST-B", vrlView.DataSource.Single().Symbol);
+        }
+
+        [Fact]
+        public void ProductListsFilterByKindAttributeAndStockStatus()
+        {
+            var vrlList = new ProductListView();
+            new ClP_ProductList(vrlList).LoadProducts(new Cl_ProductFilterEx { ProductKindId = 2, Name = "wiert" });
+            Assert.Equal("TST-C", vrlList.DataSource.Single().Symbol);
+            new ClP_ProductList(vrlList).LoadProducts(new Cl_ProductFilterEx { AttributeId = 9100 });
+            Assert.Equal("TST-B", vrlList.DataSource.Single().Symbol);
+
+            var vrlProducts = new ProductsView();
+            foreach (var (vrlStatus, vrlSymbols) in new[] { (0, "TST-C"), (1, "TST-A TST-B"), (2, "TST-A"), (3, "TST-B") })
+            {
+                vrlProducts.Prefilter = new Cl_ProductFilter { ProductStatusId = vrlStatus };
+                new ClP_Products(vrlProducts).Refresh();
+                Assert.Equal(vrlSymbols, string.Join(" ", vrlProducts.DataSource.Where(p => p.Id >= 9100).Select(p => p.Symbol)));
+            }
+        }
+
+        [Fact]
+        public void ProductAttributesAreLoadedByName()
+        {
+            var vrlProduct = new ClE_Product { Id = 9101 };
+            new ClM_Product().LoadAttributes(Cl_Connection.Connection, vrlProduct);
+            Assert.Equal(new[] { "Testowa", "Wieloczęściowy" }, vrlProduct.GetAttributes().Select(a => a.Name));
         }
     }
 }

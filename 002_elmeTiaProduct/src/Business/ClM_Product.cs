@@ -29,8 +29,8 @@ namespace elmeTia.Product.Business
         }
 
         /// <summary>
-        /// Wiersze listy produktów spełniających filtr (symbol i nazwa - fragment, grupa - 0 to każda,
-        /// identyfikatory - pusta lista to wszystkie), według symbolu.
+        /// Wiersze listy produktów spełniających filtr (symbol i nazwa - fragment, grupa, rodzaj i cecha - 0 to każda,
+        /// status stanu - -1 to każdy, identyfikatory - pusta lista to wszystkie), według symbolu.
         /// </summary>
         public IEnumerable<ClE_ProductViewModel> LoadProductsViewModels(SqlConnection vrpConnection, Cl_ProductFilterEx vrpFilter)
         {
@@ -47,7 +47,7 @@ namespace elmeTia.Product.Business
         public List<ClE_Product> GetProduct(SqlConnection vrpConnection, Cl_ProductFilter vrpFilter)
         {
             var vrlParameters = new DynamicParameters();
-            string vrlWhere = Where(vrpFilter as Cl_ProductFilterEx, vrlParameters);
+            string vrlWhere = Where(vrpFilter, vrlParameters);
             var vrlProducts = vrpConnection.Query(
                 "SELECT t.* FROM tw_Towar t" + vrlWhere + " ORDER BY t.tw_Symbol", vrlParameters)
                 .Cast<IDictionary<string, object>>()
@@ -96,30 +96,59 @@ namespace elmeTia.Product.Business
             return vrlProducts.Values.ToList();
         }
 
-        private static string Where(Cl_ProductFilterEx vrpFilter, DynamicParameters vrpParameters)
+        /// <summary>
+        /// Cechy produktu według nazwy (ClE_Product.GetAttributes zwraca je po tym wczytaniu).
+        /// </summary>
+        public void LoadAttributes(SqlConnection vrpConnection, ClE_Product vrpProduct)
+        {
+            vrpProduct.Attributes = vrpConnection.Query<ClE_ProdAttribute>(
+                "SELECT c.ctw_Id AS Id, c.ctw_Nazwa AS Name FROM tw_Cecha c JOIN tw_CechaTw l ON l.cht_IdCecha = c.ctw_Id WHERE l.cht_IdTowar = @ProductId ORDER BY c.ctw_Nazwa",
+                new { ProductId = vrpProduct.Id }).ToList();
+        }
+
+        private static string Where(Cl_ProductFilter vrpFilter, DynamicParameters vrpParameters)
         {
             var vrlConditions = new List<string>();
             if (vrpFilter != null)
             {
-                if (!string.IsNullOrEmpty(vrpFilter.Symbol))
+                if (vrpFilter.ProductKindId != 0)
+                {
+                    vrlConditions.Add("t.tw_Rodzaj = @KindId");
+                    vrpParameters.Add("KindId", vrpFilter.ProductKindId);
+                }
+                if (vrpFilter.AttributeId != 0)
+                {
+                    vrlConditions.Add("t.tw_Id IN (SELECT cht_IdTowar FROM tw_CechaTw WHERE cht_IdCecha = @AttributeId)");
+                    vrpParameters.Add("AttributeId", vrpFilter.AttributeId);
+                }
+                if (vrpFilter.ProductStatusId != -1)
+                {
+                    // Statusy Cl_ProductStatusList: 0 zerowy, 1 niezerowy, 2 poniżej, 3 powyżej stanu minimalnego.
+                    vrlConditions.Add("ISNULL((SELECT SUM(ts.st_Stan) FROM tw_Stan ts WHERE ts.st_TowId = t.tw_Id), 0)"
+                        + new[] { " = 0", " <> 0", " < ISNULL(t.tw_StanMin, 0)", " > ISNULL(t.tw_StanMin, 0)" }[vrpFilter.ProductStatusId]);
+                }
+            }
+            if (vrpFilter is Cl_ProductFilterEx vrlFilter)
+            {
+                if (!string.IsNullOrEmpty(vrlFilter.Symbol))
                 {
                     vrlConditions.Add("t.tw_Symbol LIKE @Symbol");
-                    vrpParameters.Add("Symbol", "%" + vrpFilter.Symbol + "%");
+                    vrpParameters.Add("Symbol", "%" + vrlFilter.Symbol + "%");
                 }
-                if (!string.IsNullOrEmpty(vrpFilter.Name))
+                if (!string.IsNullOrEmpty(vrlFilter.Name))
                 {
                     vrlConditions.Add("t.tw_Nazwa LIKE @Name");
-                    vrpParameters.Add("Name", "%" + vrpFilter.Name + "%");
+                    vrpParameters.Add("Name", "%" + vrlFilter.Name + "%");
                 }
-                if (vrpFilter.TaxonomyGroupId != 0)
+                if (vrlFilter.TaxonomyGroupId != 0)
                 {
                     vrlConditions.Add("t.tw_IdGrupa = @GroupId");
-                    vrpParameters.Add("GroupId", vrpFilter.TaxonomyGroupId);
+                    vrpParameters.Add("GroupId", vrlFilter.TaxonomyGroupId);
                 }
-                if (vrpFilter.ProductIds != null && vrpFilter.ProductIds.Any())
+                if (vrlFilter.ProductIds != null && vrlFilter.ProductIds.Any())
                 {
                     vrlConditions.Add("t.tw_Id IN @ProductIds");
-                    vrpParameters.Add("ProductIds", vrpFilter.ProductIds.ToArray());
+                    vrpParameters.Add("ProductIds", vrlFilter.ProductIds.ToArray());
                 }
             }
             return vrlConditions.Count == 0 ? string.Empty : " WHERE " + string.Join(" AND ", vrlConditions);
