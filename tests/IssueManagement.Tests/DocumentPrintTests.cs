@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using IssueManagement.DocumentList.View;
 using IssueManagement.SerialNumber.Viewer.View;
 using IssueManagementAPI.Components.DocumentsUtilities.Entity;
+using IssueManagementAPI.Components.Print.View;
 using Xunit;
 using static IssueManagement.Tests.Screen;
 
@@ -28,7 +29,7 @@ namespace IssueManagement.Tests
         public void Dispose()
         {
             CloseWindows();
-            foreach (var vrlKey in new[] { "pa_PrintAfterCompletionStarted", "pa_AutoPrintEndDocument" }) Cl_Common.Parameters[vrlKey] = "False";
+            foreach (var vrlKey in new[] { "pa_PrintAfterCompletionStarted", "pa_AutoPrintEndDocument", "pa_PrintDescFromProduct" }) Cl_Common.Parameters[vrlKey] = "False";
             Cl_Common.Parameters["pa_PrintAfterCompletionStartedOptions"] = "0";
             Cl_Common.Parameters["pa_PrinterType"] = "0";
             Cl_Common.Parameters["pa_DefaultPrinter"] = "";
@@ -113,6 +114,15 @@ namespace IssueManagement.Tests
             CloseEachShown(f => f.Modal, w => vrlShown = w.Text, () => ClickMenu(vrlPanel, "Pokaż dokument"));
             Assert.Null(ModuleState.Messages.Told);
             Assert.Equal("Dokument WZ 1/2026", vrlShown);
+        }
+
+        /// <summary>J8: with pa_PrintDescFromProduct the picking report, as the panel builds it, shows the product card's description.</summary>
+        [Fact]
+        public void J8_ThePickingReportShowsTheProductCardsDescriptionWhenSet()
+        {
+            Cl_Common.Parameters["pa_PrintDescFromProduct"] = "True";
+            using (var vrlReport = new Rpt_DocumentReport(Load("WZ 2/2026"), Cl_Common.Parameters, Cl_Common.Parameters, 2, elmeTia.Utilities.Cl_Connection.ConnectionString))
+                Assert.Contains(vrlReport.Bands[0].Controls, c => ((DevExpress.XtraReports.UI.XRLabel)c).Text == "     Ładowarka USB - opis");
         }
     }
 }

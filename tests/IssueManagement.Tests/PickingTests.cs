@@ -158,6 +158,22 @@ namespace IssueManagement.Tests
             Assert.Equal(1018, Query<int>("SELECT SystemLineId FROM zzt_ism_SerialNumberLine WHERE SerialNumber = 'SN-BT-0001'", null));
         }
 
+        [Fact]
+        public void AVirtualSetStaysOneLineWhenVirtualSetsAreNotHandled()
+        {
+            Cl_Common.Parameters["pa_HandleVirtualProductSet"] = "False";
+            try
+            {
+                var (vrlWindow, vrlPresenter) = Open(Document("ZK 2/2026"));
+                Assert.Equal(new[] { "SLU-01", "KAB-01", "ZEST-01" }, vrlWindow.ProductDataSource.Select(p => p.Symbol));
+                vrlPresenter.CancelCompletion(null);
+            }
+            finally
+            {
+                Cl_Common.Parameters["pa_HandleVirtualProductSet"] = "True";
+            }
+        }
+
         private class Cl_Window : I_StandardScanner, I_SerialNumbersScanning
         {
             public Queue<IEnumerable<string>> SerialNumbers { get; } = new Queue<IEnumerable<string>>();

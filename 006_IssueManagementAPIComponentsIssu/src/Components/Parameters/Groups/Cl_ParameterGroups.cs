@@ -119,6 +119,7 @@ namespace IssueManagementAPI.Components.Parameters.Groups
         public string WorkstationPrinter => Text("pa_WorkstationPrinter");
         public bool PrintShowBarcode => Bool("pa_PrintShowBarcode");
         public bool PrintShowService => Bool("pa_PrintShowService");
+        public bool PrintDescFromProduct => Bool("pa_PrintDescFromProduct");
     }
 
     /// <summary>

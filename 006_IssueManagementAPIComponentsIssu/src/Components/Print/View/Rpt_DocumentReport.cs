@@ -14,8 +14,9 @@ using IssueManagementAPI.Components.UserGetter;
 namespace IssueManagementAPI.Components.Print.View
 {
     /// <summary>
-    /// Wydruk kompletacji dokumentu: nagłówek i pozycje do skompletowania (kod kreskowy i usługi wg
-    /// parametrów wydruku); jako protokół kompletacji także przebieg kompletacji i numery seryjne pozycji.
+    /// Wydruk kompletacji dokumentu: nagłówek i pozycje do skompletowania (kod kreskowy, usługi i opis z
+    /// kartoteki towaru zamiast opisu pozycji wg parametrów wydruku); jako protokół kompletacji także
+    /// przebieg kompletacji i numery seryjne pozycji.
     /// Jedna etykieta na wiersz wydruku.
     /// </summary>
     public class Rpt_DocumentReport : XtraReport
@@ -37,6 +38,10 @@ namespace IssueManagementAPI.Components.Print.View
 
             var vrlPrint = vrpParameters.PrintParameters;
             var vrlLines = new Cl_LinesLoader(vrpParameters).LoadExistedLinesFromDocument(vrpDocument).Where(l => !l.IsService || vrlPrint.PrintShowService).ToList();
+            if (vrlPrint.PrintDescFromProduct)
+                using (var vrlConnection = new SqlConnection(vrpConnectionString))
+                    foreach (var vrlLine in vrlLines.Where(l => l.ProductId.HasValue))
+                        vrlLine.LineDescription = vrlConnection.ExecuteScalar<string>("SELECT tw_Opis FROM tw_Towar WHERE tw_Id = @Id", new { Id = vrlLine.ProductId });
             var vrlSerialNumbers = vrpCompletionReport && vrlLines.Any() ? LoadSerialNumbers(vrpConnectionString, vrlLines.Select(l => l.Id)) : new List<ClE_SerialNumberLine>();
             foreach (var vrlLine in vrlLines)
             {
