@@ -6,7 +6,7 @@ namespace IssueManagement.Tests
 {
     /// <summary>
     /// What the shell sets for the module, as a test sets it: user Anna Nowak (program and ERP user 2), a
-    /// licence with the warranty-card program, and messages that answer yes and keep the last text.
+    /// licence with the warranty-card and product-set programs, and messages that answer yes and keep the last text.
     /// </summary>
     public static class ModuleState
     {
@@ -15,7 +15,7 @@ namespace IssueManagement.Tests
         public static void Set()
         {
             Cl_ProgramProperties.User = Cl_ProgramProperties.SystemUser = new Cl_User { Id = 2, FirstName = "Anna", LastName = "Nowak" };
-            Cl_Common.Common.CurrentLicense = new Cl_License { System = E_SystemType.Integration, ProgramId = 24, AddOnPrograms = { E_AddOnProgram.WarrantyCards } };
+            Cl_Common.Common.CurrentLicense = new Cl_License { System = E_SystemType.Integration, ProgramId = 24, AddOnPrograms = { E_AddOnProgram.WarrantyCards, E_AddOnProgram.ProductModules } };
             Cl_Common.Messages = Messages;
         }
 

@@ -108,7 +108,7 @@ namespace IssueManagement.Presenter
             ChangeFlag(vrpDocument, "CompletingFlag");
 
             var vrlLines = new Cl_LinesLoader(Parameters).LoadExistedLinesFromDocument(vrpDocument).ToList();
-            if (Flag("pa_HandleVirtualProductSet") && !Parameters.Main.SetAsProduct) vrlLines = vrlLines.SelectMany(SplitSet).ToList();
+            if (Flag("pa_HandleVirtualProductSet") && Parameters.IntegrationParameters.IsProductModulesProgramExists() && !Parameters.Main.SetAsProduct) vrlLines = vrlLines.SelectMany(SplitSet).ToList();
             foreach (var vrlLine in vrlLines.Where(l => l.IsService)) vrlLine.Scanned = vrlLine.Quantity;
             vrcProducts.AddRange(vrlLines);
             LoadProductData(vrlLines.Where(l => l.ProductId.HasValue).Select(l => l.ProductId.Value).Distinct().ToList());
