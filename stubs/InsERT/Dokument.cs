@@ -1,9 +1,10 @@
 // Stand-in for the ERP's COM interop, written for this project from its callers: a document of the
-// session with its lines. Wczytaj reads the header and lines from dok_Dokument / dok_Pozycja
-// (ErpSchema.sql); new documents get their number and identifier when saved into the session.
+// session with its lines. Wczytaj reads the header, lines and own fields from dok_Dokument / dok_Pozycja /
+// pwd_WartoscPola (ErpSchema.sql); Zapisz writes them there, a new document with its identifier and number.
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Linq;
 using System.Runtime.CompilerServices;
 
@@ -25,7 +26,6 @@ namespace InsERT
         private readonly string vrcSymbol;
         private Dictionary<string, object> vrcOwnFields = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
         private object vrcCategory;
-        private bool vrcNew;
 
         internal Dokument(Sesja vrpSession, int vrpType, int vrpSubtype, string vrpSymbol)
         {
@@ -33,7 +33,6 @@ namespace InsERT
             Typ = vrpType;
             Podtyp = vrpSubtype;
             vrcSymbol = vrpSymbol ?? (vrcKinds.TryGetValue(vrpType, out var vrlKind) ? vrlKind.Item1 : "D" + vrpType);
-            vrcNew = true;
             NumerPelny = "";
             DataWystawienia = DateTime.Today;
             StatusDokumentu = (int)SubiektDokumentStatusEnum.gtaSubiektDokumentStatusWywolany;
@@ -84,45 +83,53 @@ namespace InsERT
                 throw new InvalidOperationException("Dokument " + vrcSymbol + " nie zawiera pozycji.");
         }
 
+        /// <summary>
+        /// Zapisuje nagłówek, pozycje i pola własne w bazie. Nowy dokument dostaje kolejny identyfikator i kolejny
+        /// numer swojego symbolu w roku wystawienia; dokumenty źródłowe wskazują na niego (dok_DoDokId).
+        /// </summary>
         public void Zapisz()
         {
             ZapiszSymulacja();
-            if (Identyfikator == null || Lines.List.Any(p => p.Id == null))
-            {
-                using (var vrlConnection = vrcSession.Open())
-                using (var vrlCommand = new SqlCommand("SELECT (SELECT MAX(dok_Id) FROM dok_Dokument), (SELECT MAX(ob_Id) FROM dok_Pozycja), (SELECT COUNT(*) FROM dok_Dokument WHERE dok_Typ = @typ)", vrlConnection))
-                {
-                    vrlCommand.Parameters.AddWithValue("@typ", Typ);
-                    using (var vrlReader = vrlCommand.ExecuteReader())
-                    {
-                        vrlReader.Read();
-                        vrcSession.LastDocumentId = Math.Max(vrcSession.LastDocumentId, Int(vrlReader[0]));
-                        vrcSession.LastLineId = Math.Max(vrcSession.LastLineId, Int(vrlReader[1]));
-                        if (Identyfikator == null)
-                        {
-                            int vrlNumber = Int(vrlReader[2]) + 1 + vrcSession.Saved.Values.Count(d => d.vrcNew && d.Typ == Typ);
-                            Identyfikator = ++vrcSession.LastDocumentId;
-                            NumerPelny = vrcSymbol + " " + vrlNumber + "/" + Convert.ToDateTime(DataWystawienia).Year;
-                        }
-                    }
-                }
-                foreach (var vrlLine in Lines.List.Where(p => p.Id == null))
-                    vrlLine.Id = ++vrcSession.LastLineId;
-            }
             if (AutoPrzeliczanie)
                 Przelicz();
-            vrcSession.Saved[(int)Identyfikator] = Copy();
+            using (var vrlConnection = vrcSession.Open())
+            {
+                if (Identyfikator == null)
+                {
+                    int vrlYear = Convert.ToDateTime(DataWystawienia).Year;
+                    int vrlNumber = Int(Sesja.Sql(vrlConnection, "SELECT ISNULL(MAX(dok_Nr), 0) + 1 FROM dok_Dokument WHERE dok_Typ = @p0 AND YEAR(dok_DataWyst) = @p1 AND dok_NrPelny LIKE @p2",
+                        Typ, vrlYear, vrcSymbol + " %"));
+                    Identyfikator = Int(Sesja.Sql(vrlConnection, "SELECT ISNULL(MAX(dok_Id), 0) + 1 FROM dok_Dokument"));
+                    NumerPelny = vrcSymbol + " " + vrlNumber + "/" + vrlYear;
+                    Sesja.Sql(vrlConnection, "INSERT INTO dok_Dokument (dok_Id, dok_Typ, dok_Podtyp, dok_Nr) VALUES (@p0, @p1, @p2, @p3)", Identyfikator, Typ, Podtyp, vrlNumber);
+                }
+                Lines.Save(vrlConnection, "dok_Pozycja", "ob_DokId", Identyfikator);
+                Sesja.Sql(vrlConnection, @"UPDATE dok_Dokument SET dok_NrPelny = @p1, dok_NrOryginalny = @p2, dok_DataWyst = @p3, dok_TerminRealizacji = @p4, dok_KatId = @p5,
+                    dok_Wystawil = @p6, dok_Uwagi = @p7, dok_PlatnikId = @p8, dok_OdbiorcaId = @p9, dok_Status = @p10, dok_MagId = @p11, dok_MagOdbiorczyId = @p12,
+                    dok_Waluta = @p13, dok_WalutaKurs = @p14, dok_WalutaDataKursu = @p15, dok_WartNetto = @p16, dok_WartBrutto = (SELECT ISNULL(ROUND(SUM(ob_Ilosc * ob_CenaNetto
+                    * (100 - ISNULL(ob_Rabat, 0)) / 100 * (100 + ISNULL(vat_Stawka, 0)) / 100), 2), 0) FROM dok_Pozycja LEFT JOIN vat_Stawka ON vat_Id = ob_VatId WHERE ob_DokId = @p0)
+                    WHERE dok_Id = @p0;
+                    UPDATE dok_Dokument SET dok_WartVat = dok_WartBrutto - dok_WartNetto WHERE dok_Id = @p0",
+                    Identyfikator, NumerPelny, NumerOryginalny, DataWystawienia, TerminRealizacji, KategoriaId, Wystawil, Uwagi, KontrahentId, OdbiorcaId,
+                    StatusDokumentu, MagazynNadawczyId, MagazynOdbiorczyId, WalutaSymbol, WalutaKurs, WalutaDataKursu, Math.Round(NetValue, 2));
+                foreach (var vrlSource in DokumentyZrodlowe)
+                    Sesja.Sql(vrlConnection, "UPDATE dok_Dokument SET dok_DoDokId = @p0 WHERE dok_Id = @p1", Identyfikator, vrlSource);
+                foreach (var vrlField in vrcOwnFields)
+                    Sesja.Sql(vrlConnection, @"DELETE FROM pwd_WartoscPola WHERE pwd_IdObiektu = @p0 AND pwd_IdPola IN (SELECT pwp_Id FROM pwp_PoleWlasne WHERE pwp_TypObiektu = @p1 AND pwp_Nazwa = @p2);
+                        INSERT INTO pwd_WartoscPola (pwd_IdPola, pwd_IdObiektu, pwd_Wartosc) SELECT pwp_Id, @p0, @p3 FROM pwp_PoleWlasne WHERE pwp_TypObiektu = @p1 AND pwp_Nazwa = @p2",
+                        Identyfikator, ObiektId, vrlField.Key, vrlField.Value is DateTime vrlDate ? vrlDate.ToString("yyyy-MM-dd HH:mm:ss") : vrlField.Value == null ? null : Convert.ToString(vrlField.Value, CultureInfo.InvariantCulture));
+            }
         }
 
-        /// <summary>Usuwa dokument z sesji (parametru stand-in nie rozróżnia).</summary>
+        /// <summary>Usuwa dokument z bazy z pozycjami i polami własnymi; jego źródła przestają na niego wskazywać (parametru stand-in nie rozróżnia).</summary>
         public void Usun(bool parametr)
         {
-            vrcSession.Check(this);
             if (Identyfikator == null)
                 return;
-            vrcSession.Saved.Remove((int)Identyfikator);
-            if (!vrcNew)
-                vrcSession.Deleted.Add((int)Identyfikator);
+            using (var vrlConnection = vrcSession.Open())
+                Sesja.Sql(vrlConnection, @"UPDATE dok_Dokument SET dok_DoDokId = NULL WHERE dok_DoDokId = @p0; DELETE FROM dok_Pozycja WHERE ob_DokId = @p0;
+                    DELETE FROM pwd_WartoscPola WHERE pwd_IdObiektu = @p0 AND pwd_IdPola IN (SELECT pwp_Id FROM pwp_PoleWlasne WHERE pwp_TypObiektu = @p1);
+                    DELETE FROM dok_Dokument WHERE dok_Id = @p0", Identyfikator, ObiektId);
         }
 
         /// <summary>Przenosi kontrahenta, odbiorcę i pozycje dokumentu źródłowego i dopisuje go do źródeł.</summary>
@@ -154,21 +161,11 @@ namespace InsERT
 
         public void DrukujDoPlikuWgWzorca(int wzorzecId, string sciezka, TypPlikuEnum typ) => Wydruk.ToFile(this, wzorzecId, sciezka, typ);
 
-        internal Dokument Copy()
-        {
-            var vrlCopy = (Dokument)MemberwiseClone();
-            vrlCopy.vrcOwnFields = new Dictionary<string, object>(vrcOwnFields, StringComparer.OrdinalIgnoreCase);
-            vrlCopy.DokumentyZrodlowe = (int[])DokumentyZrodlowe.Clone();
-            vrlCopy.Lines = new Pozycje(vrlCopy);
-            vrlCopy.Lines.CopyFrom(Lines, true);
-            return vrlCopy;
-        }
-
         internal static object Nullable(object vrpValue) => vrpValue is DBNull ? null : vrpValue;
 
         internal static int Int(object vrpValue) => vrpValue is DBNull || vrpValue == null ? 0 : Convert.ToInt32(vrpValue);
 
-        /// <summary>Nagłówek, pozycje i dokumenty źródłowe dokumentu z bazy; null, gdy go nie ma.</summary>
+        /// <summary>Nagłówek, pozycje, dokumenty źródłowe i pola własne dokumentu z bazy; null, gdy go nie ma.</summary>
         internal static Dokument Read(Sesja vrpSession, SqlConnection vrpConnection, int vrpId)
         {
             Dokument vrlDocument;
@@ -182,36 +179,19 @@ namespace InsERT
                     object F(int i) => Nullable(vrlReader[i]);
                     vrlDocument = new Dokument(vrpSession, Int(vrlReader[0]), Int(vrlReader[1]), null)
                     {
-                        vrcNew = false, Identyfikator = vrpId, NumerPelny = F(2) ?? "", NumerOryginalny = F(3),
+                        Identyfikator = vrpId, NumerPelny = F(2) ?? "", NumerOryginalny = F(3),
                         DataWystawienia = F(4), TerminRealizacji = F(5), KategoriaId = F(6), Wystawil = F(7), Uwagi = F(8),
                         KontrahentId = F(9), OdbiorcaId = F(10), StatusDokumentu = F(11), MagazynNadawczyId = F(12),
                         MagazynOdbiorczyId = F(13), WalutaSymbol = F(14), WalutaKurs = F(15), WalutaDataKursu = F(16)
                     };
                 }
             }
-            using (var vrlCommand = new SqlCommand("SELECT ob_Id, ob_TowId, ob_Opis, ob_Ilosc, ob_Jm, ob_CenaNetto, ob_Rabat, ob_VatId, ob_Termin, ob_UslJednNazwa FROM dok_Pozycja WHERE ob_DokId = @id ORDER BY ob_Id", vrpConnection))
-            {
-                vrlCommand.Parameters.AddWithValue("@id", vrpId);
-                using (var vrlReader = vrlCommand.ExecuteReader())
-                    while (vrlReader.Read())
-                    {
-                        object F(int i) => Nullable(vrlReader[i]);
-                        vrlDocument.Lines.List.Add(new Pozycja(vrlDocument.Lines, F(1))
-                        {
-                            Id = F(0), Opis = F(2), IloscJm = F(3), Jm = F(4), CenaNettoPrzedRabatem = F(5),
-                            RabatProcent = F(6), VatId = F(7), Termin = F(8), UslJednNazwa = F(9)
-                        });
-                    }
-            }
-            using (var vrlCommand = new SqlCommand("SELECT dok_Id FROM dok_Dokument WHERE dok_DoDokId = @id ORDER BY dok_Id", vrpConnection))
-            {
-                vrlCommand.Parameters.AddWithValue("@id", vrpId);
-                var vrlSources = new List<int>();
-                using (var vrlReader = vrlCommand.ExecuteReader())
-                    while (vrlReader.Read())
-                        vrlSources.Add(Int(vrlReader[0]));
-                vrlDocument.DokumentyZrodlowe = vrlSources.ToArray();
-            }
+            vrlDocument.Lines.Read(vrpConnection, "dok_Pozycja", "ob_DokId", vrpId);
+            var vrlSources = new List<int>();
+            Sesja.Rows(vrpConnection, "SELECT dok_Id FROM dok_Dokument WHERE dok_DoDokId = @p0 ORDER BY dok_Id", r => vrlSources.Add(Int(r[0])), vrpId);
+            vrlDocument.DokumentyZrodlowe = vrlSources.ToArray();
+            Sesja.Rows(vrpConnection, "SELECT p.pwp_Nazwa, w.pwd_Wartosc FROM pwd_WartoscPola w JOIN pwp_PoleWlasne p ON p.pwp_Id = w.pwd_IdPola WHERE p.pwp_TypObiektu = @p0 AND w.pwd_IdObiektu = @p1",
+                r => vrlDocument.vrcOwnFields[(string)r[0]] = Nullable(r[1]), vrlDocument.ObiektId, vrpId);
             vrlDocument.Przelicz();
             return vrlDocument;
         }
@@ -247,12 +227,39 @@ namespace InsERT
             Changed();
         }
 
-        /// <summary>Dopisuje kopie pozycji; bez identyfikatorów, gdy to pozycje innego dokumentu.</summary>
-        internal void CopyFrom(Pozycje vrpSource, bool vrpKeepIds = false)
+        /// <summary>Dopisuje kopie pozycji innego dokumentu (bez identyfikatorów).</summary>
+        internal void CopyFrom(Pozycje vrpSource)
         {
             foreach (var vrlLine in vrpSource.List)
-                List.Add(vrlLine.Copy(this, vrpKeepIds));
+                List.Add(vrlLine.Copy(this));
             Changed();
+        }
+
+        /// <summary>Wczytuje pozycje właściciela z tabeli pozycji (dok_Pozycja, sz_Pozycja), w kolejności ob_Id.</summary>
+        internal void Read(SqlConnection vrpConnection, string vrpTable, string vrpOwnerColumn, object vrpOwnerId)
+        {
+            Sesja.Rows(vrpConnection, "SELECT ob_Id, ob_TowId, ob_Opis, ob_Ilosc, ob_Jm, ob_CenaNetto, ob_Rabat, ob_VatId, ob_Termin, ob_UslJednNazwa FROM " + vrpTable
+                + " WHERE " + vrpOwnerColumn + " = @p0 ORDER BY ob_Id", r =>
+                {
+                    object F(int i) => Dokument.Nullable(r[i]);
+                    List.Add(new Pozycja(this, F(1))
+                    {
+                        Id = F(0), Opis = F(2), IloscJm = F(3), Jm = F(4), CenaNettoPrzedRabatem = F(5), RabatProcent = F(6), VatId = F(7), Termin = F(8), UslJednNazwa = F(9)
+                    });
+                }, vrpOwnerId);
+        }
+
+        /// <summary>Zapisuje pozycje właściciela w tabeli pozycji w miejsce poprzednich; nowe dostają kolejny identyfikator.</summary>
+        internal void Save(SqlConnection vrpConnection, string vrpTable, string vrpOwnerColumn, object vrpOwnerId)
+        {
+            Sesja.Sql(vrpConnection, "DELETE FROM " + vrpTable + " WHERE " + vrpOwnerColumn + " = @p0", vrpOwnerId);
+            foreach (var vrlLine in List)
+            {
+                vrlLine.Id = vrlLine.Id ?? Dokument.Int(Sesja.Sql(vrpConnection, "SELECT ISNULL(MAX(ob_Id), 0) + 1 FROM " + vrpTable));
+                Sesja.Sql(vrpConnection, "INSERT INTO " + vrpTable + " (ob_Id, " + vrpOwnerColumn + ", ob_TowId, ob_Opis, ob_Ilosc, ob_Jm, ob_CenaNetto, ob_Rabat, ob_VatId, ob_Termin, ob_UslJednNazwa)"
+                    + " VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10)", vrlLine.Id, vrpOwnerId, vrlLine.TowarId, vrlLine.Opis, vrlLine.IloscJm, vrlLine.Jm,
+                    vrlLine.CenaNettoPrzedRabatem, vrlLine.RabatProcent, vrlLine.VatId, vrlLine.Termin, vrlLine.UslJednNazwa);
+            }
         }
 
         private void Changed() => vrcDocument?.Changed();
@@ -297,13 +304,12 @@ namespace InsERT
 
         private static decimal Dec(object vrpValue) => vrpValue == null ? 0 : Convert.ToDecimal(vrpValue);
 
-        internal Pozycja Copy(Pozycje vrpOwner, bool vrpKeepId)
+        internal Pozycja Copy(Pozycje vrpOwner)
         {
             var vrlCopy = (Pozycja)MemberwiseClone();
             vrlCopy.vrcOwner = vrpOwner;
             vrlCopy.vrcOwnFields = new Dictionary<string, object>(vrcOwnFields, StringComparer.OrdinalIgnoreCase);
-            if (!vrpKeepId)
-                vrlCopy.Id = null;
+            vrlCopy.Id = null;
             return vrlCopy;
         }
     }

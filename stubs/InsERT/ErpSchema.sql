@@ -1,5 +1,6 @@
 -- Stand-in for the ERP's database, written for this project: the ERP tables and columns that the ERP
--- interop stand-in (stubs/InsERT) reads. Column names follow the ones the project's code and SQL use
+-- interop stand-in (stubs/InsERT) reads and writes (it also writes dok_Nr, the dok_Wart* values and own fields,
+-- which stubs/SqlServer/ErpSchema.sql adds). Column names follow the ones the project's code and SQL use
 -- (dok_, ob_, dd_), the rest are plain names in the same convention.
 
 -- Document headers (SuDokumentyManager.Wczytaj). dok_DoDokId: the document this one went into, so the
@@ -31,6 +32,21 @@ CREATE TABLE dok_Dokument (
 CREATE TABLE dok_Pozycja (
     ob_Id int NOT NULL PRIMARY KEY,
     ob_DokId int NOT NULL,
+    ob_TowId int NULL,
+    ob_Opis nvarchar(255) NULL,
+    ob_Ilosc decimal(18,4) NULL,
+    ob_Jm nvarchar(10) NULL,
+    ob_CenaNetto money NULL,
+    ob_Rabat decimal(18,4) NULL,
+    ob_VatId int NULL,
+    ob_Termin datetime NULL,
+    ob_UslJednNazwa nvarchar(50) NULL
+);
+
+-- Offer lines of sales chances (sz_Szansa; SzansaSprzedazy.Oferta), as dok_Pozycja's lines of ob_SzId.
+CREATE TABLE sz_Pozycja (
+    ob_Id int NOT NULL PRIMARY KEY,
+    ob_SzId int NOT NULL,
     ob_TowId int NULL,
     ob_Opis nvarchar(255) NULL,
     ob_Ilosc decimal(18,4) NULL,

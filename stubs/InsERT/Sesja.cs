@@ -1,25 +1,17 @@
 // Stand-in for the ERP's COM interop, written for this project from its callers: the session GT.Uruchom
-// returns and its managers. Documents are read from the ERP database; what the code adds or saves is
-// kept by the session in memory (the ERP database is not written).
+// returns and its managers. Documents and sales chances are read from and saved into the ERP tables.
 using System;
-using System.Collections.Generic;
 using System.Data.SqlClient;
 
 namespace InsERT
 {
-    /// <summary>Sesja systemu: menadżery, bieżący magazyn, dokumenty zapisane w tej sesji.</summary>
+    /// <summary>Sesja systemu: menadżery i bieżący magazyn.</summary>
     internal sealed class Sesja : Subiekt
     {
         private readonly string vrcConnectionString;
         private readonly DokumentyManager vrcDocuments;
         private readonly SzanseManager vrcChances;
         private bool vrcEnded;
-
-        /// <summary>Dokumenty zapisane w sesji (nowe i zmienione), wg identyfikatora.</summary>
-        internal readonly Dictionary<int, Dokument> Saved = new Dictionary<int, Dokument>();
-        /// <summary>Dokumenty bazy usunięte w sesji.</summary>
-        internal readonly HashSet<int> Deleted = new HashSet<int>();
-        internal int LastDocumentId, LastLineId;
 
         internal Sesja(string vrpConnectionString)
         {
@@ -37,11 +29,7 @@ namespace InsERT
         public bool PlusNiebieski => GT.PlusNiebieski;
         public bool PlusCzerwony => GT.PlusCzerwony;
 
-        public void Zakoncz()
-        {
-            vrcEnded = true;
-            Saved.Clear();
-        }
+        public void Zakoncz() => vrcEnded = true;
 
         internal T Check<T>(T vrpValue)
         {
@@ -56,6 +44,30 @@ namespace InsERT
             var vrlConnection = new SqlConnection(vrcConnectionString);
             vrlConnection.Open();
             return vrlConnection;
+        }
+
+        /// <summary>Wykonuje SQL z wartościami @p0, @p1, ...; zwraca pierwszą kolumnę pierwszego wiersza.</summary>
+        internal static object Sql(SqlConnection vrpConnection, string vrpSql, params object[] vrpValues)
+        {
+            using (var vrlCommand = Command(vrpConnection, vrpSql, vrpValues))
+                return vrlCommand.ExecuteScalar();
+        }
+
+        /// <summary>Wykonuje zapytanie z wartościami @p0, @p1, ... i podaje każdy wiersz vrpRow.</summary>
+        internal static void Rows(SqlConnection vrpConnection, string vrpSql, Action<SqlDataReader> vrpRow, params object[] vrpValues)
+        {
+            using (var vrlCommand = Command(vrpConnection, vrpSql, vrpValues))
+            using (var vrlReader = vrlCommand.ExecuteReader())
+                while (vrlReader.Read())
+                    vrpRow(vrlReader);
+        }
+
+        private static SqlCommand Command(SqlConnection vrpConnection, string vrpSql, object[] vrpValues)
+        {
+            var vrlCommand = new SqlCommand(vrpSql, vrpConnection);
+            for (int i = 0; i < vrpValues.Length; i++)
+                vrlCommand.Parameters.AddWithValue("@p" + i, vrpValues[i] ?? DBNull.Value);
+            return vrlCommand;
         }
 
         private sealed class Kontrahenci : KontrahenciManager { }
@@ -99,24 +111,21 @@ namespace InsERT
 
         public object Wczytaj(int id) => Load(id);
 
-        /// <summary>Kopia dokumentu zapisanego w sesji albo dokument z bazy; null, gdy go nie ma.</summary>
+        /// <summary>Dokument z bazy; null, gdy go nie ma.</summary>
         internal Dokument Load(int vrpId)
         {
-            vrcSession.Check(this);
-            if (vrcSession.Deleted.Contains(vrpId))
-                return null;
-            if (vrcSession.Saved.TryGetValue(vrpId, out var vrlSaved))
-                return vrlSaved.Copy();
             using (var vrlConnection = vrcSession.Open())
                 return Dokument.Read(vrcSession, vrlConnection, vrpId);
         }
     }
 
-    /// <summary>Menadżer szans sprzedaży: szanse żyją w sesji.</summary>
+    /// <summary>
+    /// Menadżer szans sprzedaży: szansa z scenariuszem i etapem w sz_Szansa, pozycje oferty w sz_Pozycja.
+    /// Szansa dodana tu nie ma nazwy: zapis nadaje jej nazwę z numerem.
+    /// </summary>
     internal sealed class SzanseManager : SzanseSprzedazyManager
     {
         private readonly Sesja vrcSession;
-        private readonly Dictionary<int, Szansa> vrcSaved = new Dictionary<int, Szansa>();
 
         internal SzanseManager(Sesja vrpSession)
         {
@@ -127,23 +136,36 @@ namespace InsERT
 
         public SzansaSprzedazy WczytajSzanse(object Id)
         {
-            vrcSession.Check(this);
-            return vrcSaved.TryGetValue(Convert.ToInt32(Id), out var vrlChance) ? vrlChance.Copy() : null;
+            using (var vrlConnection = vrcSession.Open())
+            {
+                Szansa vrlChance = null;
+                Sesja.Rows(vrlConnection, "SELECT sz_Id, sz_IdScenariusza, sz_IdEtapu FROM sz_Szansa WHERE sz_Id = @p0",
+                    r => vrlChance = new Szansa(this) { Identyfikator = r[0], Scenariusz = Dokument.Int(r[1]), Etap = Dokument.Int(r[2]) }, Id);
+                vrlChance?.Lines.Read(vrlConnection, "sz_Pozycja", "ob_SzId", Id);
+                return vrlChance;
+            }
         }
 
         internal void Save(Szansa vrpChance)
         {
-            vrcSession.Check(this);
-            if (vrpChance.Identyfikator == null)
-                vrpChance.Identyfikator = vrcSaved.Count + 1;
-            vrcSaved[(int)vrpChance.Identyfikator] = vrpChance.Copy();
+            using (var vrlConnection = vrcSession.Open())
+            {
+                if (vrpChance.Identyfikator == null)
+                {
+                    vrpChance.Identyfikator = Dokument.Int(Sesja.Sql(vrlConnection, "SELECT ISNULL(MAX(sz_Id), 0) + 1 FROM sz_Szansa"));
+                    Sesja.Sql(vrlConnection, "INSERT INTO sz_Szansa (sz_Id, sz_Nazwa, sz_Status, sz_DataOtwarcia) VALUES (@p0, @p1, 0, @p2)",
+                        vrpChance.Identyfikator, "Szansa sprzedaży " + vrpChance.Identyfikator, DateTime.Today);
+                }
+                Sesja.Sql(vrlConnection, "UPDATE sz_Szansa SET sz_IdScenariusza = @p1, sz_IdEtapu = @p2 WHERE sz_Id = @p0", vrpChance.Identyfikator, vrpChance.Scenariusz, vrpChance.Etap);
+                vrpChance.Lines.Save(vrlConnection, "sz_Pozycja", "ob_SzId", vrpChance.Identyfikator);
+            }
         }
     }
 
     internal sealed class Szansa : SzansaSprzedazy
     {
         private readonly SzanseManager vrcManager;
-        private OfertaSprzedazy vrcOffer = new OfertaSprzedazy();
+        private readonly OfertaSprzedazy vrcOffer = new OfertaSprzedazy();
 
         internal Szansa(SzanseManager vrpManager)
         {
@@ -154,16 +176,9 @@ namespace InsERT
         public int Scenariusz { get; set; }
         public int Etap { get; set; }
         public Oferta Oferta => vrcOffer;
+        internal Pozycje Lines => vrcOffer.Lines;
 
         public void Zapisz() => vrcManager.Save(this);
-
-        internal Szansa Copy()
-        {
-            var vrlCopy = (Szansa)MemberwiseClone();
-            vrlCopy.vrcOffer = new OfertaSprzedazy();
-            vrlCopy.vrcOffer.Lines.CopyFrom(vrcOffer.Lines);
-            return vrlCopy;
-        }
     }
 
     internal sealed class OfertaSprzedazy : Oferta

@@ -1,15 +1,23 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Linq;
+using elmeTia.Controls.BaseForms.Interface;
+using elmeTia.Controls.BaseLookUp.Presenter;
+using elmeTia.Document.Business;
+using elmeTia.Document.Entity;
+using elmeTia.Document.Utilities;
 using elmeTia.Document.Wrapper.Document;
 using elmeTia.Document.Wrapper.SalesChance;
 using elmeTia.SystemInterfaces.Document;
+using elmeTia.Utilities;
+using IssueManagement.Sfera.Utilities;
 using Xunit;
 
 namespace IssueManagement.Tests
 {
-    /// <summary>J14: ERP documents and sales chances through 001's interop wrappers, on the ERP stand-in.</summary>
+    /// <summary>J14: ERP documents and sales chances through 001's interop wrappers, on the ERP stand-in; J16's log-in.</summary>
     [Collection("Database")]
     public class ErpDocumentTests
     {
@@ -31,6 +39,7 @@ namespace IssueManagement.Tests
             using (var vrlFactory = new Cl_SferaDocumentFactory())
             {
                 var vrlOrder = vrlFactory.CreateSalesOrder(1);
+                vrlOrder.IssueDate = new DateTime(2026, 12, 20);
                 vrlOrder.CustomerId = 2;
                 vrlOrder.Remarks = "Pilne";
                 vrlFactory.AddPositionToDocument(vrlOrder, 1);
@@ -38,13 +47,15 @@ namespace IssueManagement.Tests
                 vrlOrder.OwnFields.Single(f => f.Symbol == "Skompletował").Value = "Jan";
                 vrlFactory.SaveDocument(vrlOrder);
 
-                Assert.True(vrlOrder.Id > 0);
-                var vrlLoaded = vrlFactory.LoadDocument(vrlOrder.Id);
-                Assert.Equal(new object[] { vrlOrder.FullNumber, 2, "Pilne", 1, 1, "Jan" }, new object[] { vrlLoaded.FullNumber, vrlLoaded.CustomerId,
-                    vrlLoaded.Remarks, vrlLoaded.WarehouseId, vrlLoaded.Positions.Count(), vrlLoaded.OwnFields.Single(f => f.Symbol == "Skompletował").Value });
-                Assert.StartsWith("ZK ", vrlLoaded.FullNumber);
-
-                vrlFactory.DeleteDocument(vrlLoaded);
+                Assert.Equal("ZK 5/2026", vrlOrder.FullNumber);   // after ZK 4/2026
+                Assert.Equal(vrlOrder.FullNumber, Assert.Single(new ClM_Document().DocumentLoad(new Cl_DocumentFilter { DocumentId = vrlOrder.Id })).FullNumber);
+                using (var vrlSession = new Cl_SferaDocumentFactory())
+                {
+                    var vrlLoaded = vrlSession.LoadDocument(vrlOrder.Id);
+                    Assert.Equal(new object[] { vrlOrder.FullNumber, 2, "Pilne", 1, 1, "Jan" }, new object[] { vrlLoaded.FullNumber, vrlLoaded.CustomerId,
+                        vrlLoaded.Remarks, vrlLoaded.WarehouseId, vrlLoaded.Positions.Count(), vrlLoaded.OwnFields.Single(f => f.Symbol == "Skompletował").Value });
+                    vrlSession.DeleteDocument(vrlLoaded);
+                }
                 Assert.Null(vrlFactory.LoadDocument(vrlOrder.Id));
             }
         }
@@ -102,10 +113,33 @@ namespace IssueManagement.Tests
                 vrlChance.StageId = 2;
                 vrlFactory.SaveSalesChance(vrlChance);
 
-                var vrlLoaded = vrlFactory.LoadSalesChance(vrlChance.Id);
-                Assert.Equal(new[] { 1, 2 }, new[] { vrlLoaded.ScenarioId, vrlLoaded.StageId });
+                using (var vrlSession = new Cl_SferaSalesChanceFactory())
+                {
+                    var vrlLoaded = vrlSession.LoadSalesChance(vrlChance.Id);
+                    var vrlLines = (IEnumerable<I_DocumentPosition>)vrlLoaded.Offer.GetType().GetProperty("Positions").GetValue(vrlLoaded.Offer);
+                    Assert.Equal(new[] { 1, 2, 1 }, new[] { vrlLoaded.ScenarioId, vrlLoaded.StageId, vrlLines.Count() });
+                }
                 Assert.Throws<ArgumentException>(() => vrlFactory.LoadSalesChance(vrlChance.Id + 1));
+                var vrlList = new Cl_List();
+                ((ClP_BaseLookUp<ClE_SalesChance>)Activator.CreateInstance(typeof(ClM_SalesChance).Assembly.GetType("elmeTia.Document.SalesChance.Presenter.ClP_SalesChanceLookUp"), vrlList)).LoadDataSource();
+                Assert.Contains(vrlList.DataSource, c => c.Id == vrlChance.Id && c.Scenario == 1 && c.Stage == 2);
             }
+        }
+
+        private class Cl_List : I_BaseList<ClE_SalesChance>
+        {
+            public List<ClE_SalesChance> DataSource { get; set; }
+        }
+
+        /// <summary>J16: Cl_Sfera logs into the ERP stand-in and disconnects from it.</summary>
+        [Fact]
+        public void TheErpHelperConnectsAddsATransferAndDisconnects()
+        {
+            var vrlSfera = new Cl_Sfera(Cl_Sfera.E_System.SubiektGT);
+            Assert.Equal(0, vrlSfera.Connect(Cl_Connection.ConnectionString + "Persist Security Info=True;", "Szef", "", 1));
+            Assert.Equal(9, vrlSfera.DodajMM().Typ);
+            vrlSfera.Disconnect();
+            Assert.Throws<Exception>(() => vrlSfera.DodajMM());   // "Niezainicjowana Sfera."
         }
     }
 }

@@ -485,6 +485,7 @@ namespace IssueManagement.Presenter
                     var vrlNew = vrlType == 2 ? vrlFactory.CreateSalesInvoice() : vrlType == 11 ? vrlFactory.CreateWarehouseShipment() : vrlFactory.CreateBillOfSale();
                     vrlFactory.BasedOnAnotherDocument(vrlNew, vrpDocument.Id);
                     vrlFactory.SaveDocument(vrlNew);
+                    vrpDocument.DocumentRelativeId = vrlNew.Id;
                 }
             }
             catch (Exception vrlException)

@@ -179,13 +179,19 @@ namespace IssueManagement.Sfera.Utilities
 
         private void ReleaseSferaCOM()
         {
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(vrcSfera);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(vrcSfera))
+            {
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(vrcSfera);
+            }
             vrcSfera = null;
         }
 
         private void ReleaseGTCOM()
         {
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(vrcGT);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(vrcGT))
+            {
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(vrcGT);
+            }
             vrcGT = null;
         }
 
