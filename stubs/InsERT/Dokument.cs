@@ -107,7 +107,7 @@ namespace InsERT
                 Sesja.Sql(vrlConnection, @"UPDATE dok_Dokument SET dok_NrPelny = @p1, dok_NrOryginalny = @p2, dok_DataWyst = @p3, dok_TerminRealizacji = @p4, dok_KatId = @p5,
                     dok_Wystawil = @p6, dok_Uwagi = @p7, dok_PlatnikId = @p8, dok_OdbiorcaId = @p9, dok_Status = @p10, dok_MagId = @p11, dok_MagOdbiorczyId = @p12,
                     dok_Waluta = @p13, dok_WalutaKurs = @p14, dok_WalutaDataKursu = @p15, dok_WartNetto = @p16, dok_WartBrutto = (SELECT ISNULL(ROUND(SUM(ob_Ilosc * ob_CenaNetto
-                    * (100 - ISNULL(ob_Rabat, 0)) / 100 * (100 + ISNULL(vat_Stawka, 0)) / 100), 2), 0) FROM dok_Pozycja LEFT JOIN vat_Stawka ON vat_Id = ob_VatId WHERE ob_DokId = @p0)
+                    * (100 - ISNULL(ob_Rabat, 0)) / 100.0 * (100 + ISNULL(vat_Stawka, 0)) / 100.0), 2), 0) FROM dok_Pozycja LEFT JOIN vat_Stawka ON vat_Id = ob_VatId WHERE ob_DokId = @p0)
                     WHERE dok_Id = @p0;
                     UPDATE dok_Dokument SET dok_WartVat = dok_WartBrutto - dok_WartNetto WHERE dok_Id = @p0",
                     Identyfikator, NumerPelny, NumerOryginalny, DataWystawienia, TerminRealizacji, KategoriaId, Wystawil, Uwagi, KontrahentId, OdbiorcaId,

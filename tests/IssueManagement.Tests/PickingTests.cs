@@ -163,7 +163,7 @@ namespace IssueManagement.Tests
         {
             using (var vrlConnection = new SqlConnection(Cl_Connection.ConnectionString))
                 vrlConnection.Execute(@"INSERT INTO dok_Dokument (dok_Id, dok_Typ, dok_Podtyp, dok_NrPelny, dok_DataWyst, dok_MagId, dok_PlatnikId, dok_Status) VALUES (99001, 16, 0, N'ZK 99001', '2031-07-01', 1, 2, 7);
-                    INSERT INTO dok_Pozycja (ob_Id, ob_DokId, ob_TowId, ob_Ilosc, ob_Jm, ob_CenaNetto) VALUES (990011, 99001, 3, 2, N'szt', 15)");
+                    INSERT INTO dok_Pozycja (ob_Id, ob_DokId, ob_TowId, ob_Ilosc, ob_Jm, ob_CenaNetto, ob_VatId) VALUES (990011, 99001, 3, 2, N'szt', 15, 1)");
             Cl_Common.Parameters["pa_ActionAfterCompletionSO"] = "3";   // E_SalesOrderCompletedAction.GenerateWZ
             Cl_Common.Parameters["pa_AutoPrintEndDocument"] = "True";
             try
@@ -176,7 +176,7 @@ namespace IssueManagement.Tests
 
                 var vrlShipment = Document(Document("ZK 99001").DocumentRelative);   // the order went into it
                 Assert.Matches(@"^WZ \d+/" + System.DateTime.Today.Year + "$", vrlShipment.FullNumber);
-                Assert.Equal(new object[] { 11, 2, 30m }, new object[] { vrlShipment.Type, vrlShipment.CustomerId, vrlShipment.ValueNet });
+                Assert.Equal(new object[] { 11, 2, 30m, 36.9m }, new object[] { vrlShipment.Type, vrlShipment.CustomerId, vrlShipment.ValueNet, vrlShipment.ValueGross });
                 Assert.Contains(vrlPages, p => p.StartsWith(vrlShipment.FullNumber.Replace(' ', '_').Replace('/', '_') + "_"));
             }
             finally
