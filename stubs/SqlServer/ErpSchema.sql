@@ -3,7 +3,7 @@
 -- (dok_Dokument, dok_Pozycja, dd_DokumentDefiniowalny; load that file first). Names follow the
 -- prefixes the project's code uses (dok_, ob_, dd_, jm_, pwp_, kat_).
 -- Codes: dok_Typ = elmeTia E_Type (FZ 1, FS 2, MM 9, PZ 10, WZ 11, PW 12, RW 13, ZK 16, PA 21);
--- dok_Podtyp (E_SubType) of FS: 0 standard, 4 retail invoice, 5 collective invoice; of ZK: 0 standard, 1 advance
+-- dok_Podtyp (E_SubType) of FS: 0 standard, 4 retail invoice, 5 collective invoice, 7 final advance invoice; of ZK: 0 standard, 1 advance
 -- order; dok_Status = SubiektDokumentStatusEnum (ZK: 5 unrealized, 6 no reservation, 7 reserved,
 -- 8 realized). Flag groups (flg_IdGrupy): 1 purchase orders, 2 sales orders, 3 invoices,
 -- 4 warehouse shipments, 5 bills of sale, 6 receipts, 7 warehouse documents.

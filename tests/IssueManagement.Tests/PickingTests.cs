@@ -36,7 +36,7 @@ namespace IssueManagement.Tests
                 return vrlFactory.CreateDocumentsLoader().LoadDocument(vrpNumber);
         }
 
-        private static (Cl_Window Window, ClP_StandardScanner Presenter) Open(ClE_Document vrpDocument)
+        internal static (Cl_Window Window, ClP_StandardScanner Presenter) Open(ClE_Document vrpDocument)
         {
             var vrlWindow = new Cl_Window();
             var vrlPresenter = new ClP_StandardScanner(vrlWindow, vrpDocument, new Cl_IssueManagementUnitOfWork(Cl_Connection.ConnectionString));
@@ -44,9 +44,9 @@ namespace IssueManagement.Tests
             return (vrlWindow, vrlPresenter);
         }
 
-        private static void Scan(ClP_BaseScanner vrpPresenter, string vrpCode) => vrpPresenter.OnBarcodeScanned(new Cl_ScannerEventArgs(vrpCode));
+        internal static void Scan(ClP_BaseScanner vrpPresenter, string vrpCode) => vrpPresenter.OnBarcodeScanned(new Cl_ScannerEventArgs(vrpCode));
 
-        private static T Query<T>(string vrpSql, object vrpParameters)
+        internal static T Query<T>(string vrpSql, object vrpParameters)
         {
             using (var vrlConnection = new SqlConnection(Cl_Connection.ConnectionString)) return vrlConnection.Query<T>(vrpSql, vrpParameters).FirstOrDefault();
         }
@@ -158,7 +158,7 @@ namespace IssueManagement.Tests
             Assert.Equal(1018, Query<int>("SELECT SystemLineId FROM zzt_ism_SerialNumberLine WHERE SerialNumber = 'SN-BT-0001'", null));
         }
 
-        private class Cl_Window : I_StandardScanner, I_SerialNumbersScanning
+        internal class Cl_Window : I_StandardScanner, I_SerialNumbersScanning
         {
             public Queue<IEnumerable<string>> SerialNumbers { get; } = new Queue<IEnumerable<string>>();
             public int SerialNumbersAsked { get; private set; }

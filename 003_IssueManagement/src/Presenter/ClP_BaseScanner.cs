@@ -1,21 +1,27 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Linq;
+using Autofac;
 using Dapper;
 using DevExpress.XtraReports.UI;
 using elmeTia.Dictionary.Flags.Business;
+using elmeTia.Document.Utilities;
 using elmeTia.Document.Wrapper.Document;
 using elmeTia.Product.Business;
 using elmeTia.Utilities;
+using inWarrantyCard.Container;
 using IssueManagement.DAL;
 using IssueManagement.DAL.UnitOfWork;
 using IssueManagement.Interface;
+using IssueManagement.InversionOfControl;
 using IssueManagement.Print;
 using IssueManagement.Utilities;
 using IssueManagement.Utilities.Scanner.Events;
 using elmeTia.Utilities.MultiSystem.Utilities;
 using IssueManagementAPI;
+using IssueManagementAPI.Components.DocumentsUtilities;
 using IssueManagementAPI.Components.DocumentsUtilities.Blockers;
 using IssueManagementAPI.Components.DocumentsUtilities.Blockers.CompletionBlocker;
 using IssueManagementAPI.Components.DocumentsUtilities.Entity;
@@ -23,8 +29,11 @@ using IssueManagementAPI.Components.DocumentsUtilities.LinesLoader;
 using IssueManagementAPI.Components.DocumentsUtilities.LinesLoader.Entity;
 using IssueManagementAPI.Components.DocumentsUtilities.LinesLoader.Utilities;
 using IssueManagementAPI.Components.IssueManagement.BufferManager.Utilities;
+using IssueManagementAPI.Components.IssueManagement.CompletionManagers.EndManager.EndCompletionDatabaseActions.WarriantyCards;
+using IssueManagementAPI.Components.IssueManagement.DocumentOperations;
 using IssueManagementAPI.Components.IssueManagement.SerialNumbersDuplicationChecker;
 using IssueManagementAPI.Components.Print.View;
+using IssueManagementAPI.Components.PrintSettings;
 using IssueManagementAPI.Constants;
 using ProductSet.API;
 
@@ -97,15 +106,19 @@ namespace IssueManagement.Presenter
 
         /// <summary>
         /// Blokuje dokument dla tego użytkownika, ustawia mu flagę "kompletowany", wczytuje pozycje
-        /// (usługi od razu jako skompletowane) i bufor poprzedniej, przerwanej kompletacji.
+        /// (usługi od razu jako skompletowane) i bufor poprzedniej, przerwanej kompletacji; przy
+        /// pa_PrintAfterCompletionStarted drukuje protokół z opcjami pa_PrintAfterCompletionStartedOptions.
         /// </summary>
         public void OnStartCompleting(ClE_Document vrpDocument)
         {
             vrcBlocker.BlockCompletion(vrpDocument.Id);
             vrcDocuments.Add(vrpDocument);
             vrcStartDates[vrpDocument.Id] = DateTime.Now;
-            vrcPreviousFlags[vrpDocument.Id] = vrpDocument.FlagId;
-            ChangeFlag(vrpDocument, "CompletingFlag");
+            foreach (var vrlDocument in WithRelated(vrpDocument).Where(d => !vrcPreviousFlags.ContainsKey(d.Id)).ToList())
+            {
+                vrcPreviousFlags[vrlDocument.Id] = vrlDocument.FlagId;
+                ChangeFlag(vrlDocument, "CompletingFlag");
+            }
 
             var vrlLines = new Cl_LinesLoader(Parameters).LoadExistedLinesFromDocument(vrpDocument).ToList();
             if (!Parameters.Main.SetAsProduct) vrlLines = vrlLines.SelectMany(SplitSet).ToList();
@@ -121,7 +134,16 @@ namespace IssueManagement.Presenter
             if (vrcDocuments.Count == 1) vrcView.ShowNextProductPicture = Flag("pa_ShowNextProductPicture") || Flag("pa_ShowChoosenProduct");
             RefreshView(null);
             ShowNextProductImage();
+            if (Flag("pa_PrintAfterCompletionStarted"))
+                new Cl_CompletionReportPrinter(new Cl_DocumentFinder(vrcUnitOfWork, new Cl_DocumentsLoader(vrcUnitOfWork, Parameters)))
+                    .PrintDocument(vrpDocument, (E_PrintOptions)Number("pa_PrintAfterCompletionStartedOptions"), new Cl_SettingsPrinterManager(Parameters).GetPrinterName());
         }
+
+        /// <summary>
+        /// Przy pa_CompleteDocumentOnlyWithFlag kompletuje się tylko dokument z flagą "do kompletacji" swojego typu.
+        /// </summary>
+        public static bool IsToCompletion(ClE_Document vrpDocument) => !Flag("pa_CompleteDocumentOnlyWithFlag")
+            || vrsFlagParameters.TryGetValue(vrpDocument.Type, out var vrlPrefix) && vrpDocument.FlagId == Number("pa_" + vrlPrefix + "ToCompletionFlag");
 
         /// <summary>
         /// Komplet wirtualny "rozbity na składniki" (pa_SetAsProduct): zamiast pozycji kompletu jego
@@ -169,7 +191,7 @@ namespace IssueManagement.Presenter
                 }
                 if (vrlSerialField != 0)
                     foreach (var vrlValue in vrlConnection.Query<(int ProductId, string Value)>("SELECT pwd_IdObiektu, pwd_Wartosc FROM pwd_WartoscPola WHERE pwd_IdPola = @Field AND pwd_IdObiektu IN @Ids", new { Field = vrlSerialField, Ids = vrpProductIds }))
-                        if (!string.IsNullOrWhiteSpace(vrlValue.Value) && !new[] { "nie", "0", "false" }.Contains(vrlValue.Value.Trim().ToLower())) vrcSerialNumberProducts.Add(vrlValue.ProductId);
+                        if (IsSet(vrlValue.Value)) vrcSerialNumberProducts.Add(vrlValue.ProductId);
                 if (vrlAttribute != 0)
                     vrcMultiPieceProducts.UnionWith(vrlConnection.Query<int>("SELECT cht_IdTowar FROM tw_CechaTw WHERE cht_IdCecha = @Attribute AND cht_IdTowar IN @Ids", new { Attribute = vrlAttribute, Ids = vrpProductIds }));
             }
@@ -371,9 +393,12 @@ namespace IssueManagement.Presenter
 
         /// <summary>
         /// Niepełną kompletację można zapisać, gdy pozwala na to parametr typu dokumentu
-        /// (pa_SaveIncompleteSO dla ZK, pa_SaveIncompleteCompletion dla pozostałych).
+        /// (pa_SaveIncompleteSO dla ZK, pa_SaveIncompleteCompletion dla pozostałych); ZK przy
+        /// pa_SaveIncompleteConditionSO 1 tylko z ustawionym polem własnym pa_SaveIncompleteSOConditionFlag.
         /// </summary>
-        private bool CanSaveIncomplete => vrcDocuments.All(d => Flag(d.Type == 16 ? "pa_SaveIncompleteSO" : "pa_SaveIncompleteCompletion"));
+        private bool CanSaveIncomplete => vrcDocuments.All(d => d.Type == 16
+            ? Flag("pa_SaveIncompleteSO") && (Number("pa_SaveIncompleteConditionSO") != 1 || IsSet(OwnField("pa_SaveIncompleteSOConditionFlag", d.Id)))
+            : Flag("pa_SaveIncompleteCompletion"));
 
         private bool IsComplete => vrcProducts.All(p => p.Scanned >= p.Quantity);
 
@@ -414,10 +439,14 @@ namespace IssueManagement.Presenter
             {
                 var vrlComplete = vrcProducts.Where(p => p.DocumentId == vrlDocument.Id).All(p => p.Scanned >= p.Quantity);
                 SetCompletedOwnFields(vrlDocument, vrlUserName, vrlNow);
-                if (vrlComplete) ChangeFlag(vrlDocument, "FinishedFlag");
-                else RestoreFlag(vrlDocument);
+                InsertWarrantyCard(vrlDocument, vrlNow);
+                foreach (var vrlRelated in WithRelated(vrlDocument))
+                    if (vrlComplete) ChangeFlag(vrlRelated, "FinishedFlag");
+                    else RestoreFlag(vrlRelated);
                 if (vrlComplete && vrlDocument.Type == 16) GenerateDocumentAfterSalesOrder(vrlDocument);
             }
+            // pa_BlockDocumentAfterCompletation: dokument zostaje zablokowany, aż ktoś go odblokuje.
+            if (Flag("pa_BlockDocumentAfterCompletation")) vrcUnblocked = true;
             UnblockCompletion();
             vrcHistory.Clear();
             vrcEntries.Clear();
@@ -441,7 +470,7 @@ namespace IssueManagement.Presenter
         /// </summary>
         public void CancelCompletion(ClE_Document vrpDocument)
         {
-            foreach (var vrlDocument in vrcDocuments.Where(d => vrcPreviousFlags.ContainsKey(d.Id))) RestoreFlag(vrlDocument);
+            foreach (var vrlDocument in vrcDocuments.Where(d => vrcPreviousFlags.ContainsKey(d.Id)).SelectMany(WithRelated).ToList()) RestoreFlag(vrlDocument);
             UnblockCompletion();
         }
 
@@ -493,6 +522,42 @@ namespace IssueManagement.Presenter
             }
         }
 
+        /// <summary>
+        /// Karta gwarancyjna dokumentu (pa_HandleWarrantyCards i program kart w licencji), zapisana dla
+        /// dokumentu głównego, jak ją drukuje panel: pozycja na każdą pozycję z zeskanowanymi numerami
+        /// seryjnymi; ilość z pola własnego pozycji pa_ExtendedFieldQuantityWarrantyCards, gdy je ustawiono.
+        /// </summary>
+        private void InsertWarrantyCard(ClE_Document vrpDocument, DateTime vrpDate)
+        {
+            var vrlLines = vrcEntries.Values.Where(e => e.Product.DocumentId == vrpDocument.Id && e.SerialNumbers.Any()).GroupBy(e => e.Product).ToList();
+            if (!vrlLines.Any() || !Parameters.IntegrationParameters.HandleWarrantyCards || !Parameters.IntegrationParameters.IsWarrantyCardProgramExists()) return;
+            bool vrlMain = vrpDocument.DocumentRelativeId == 0;
+            var vrlCard = new Cl_WarrantyContainer(vrlMain ? vrpDocument.Id : vrpDocument.DocumentRelativeId, vrlMain ? vrpDocument.FullNumber : vrpDocument.DocumentRelative, vrpDocument.CustomerId, vrpDate);
+            using (var vrlConnection = new SqlConnection(Cl_Connection.ConnectionString))
+                foreach (var vrlLine in vrlLines)
+                {
+                    var vrlQuantity = decimal.TryParse(OwnField("pa_ExtendedFieldQuantityWarrantyCards", vrlLine.Key.Id), NumberStyles.Number, CultureInfo.InvariantCulture, out var vrlValue) ? vrlValue : vrlLine.Sum(e => e.Quantity);
+                    var vrlManufacturer = vrlConnection.Query<string>("SELECT kh_NazwaPelna FROM tw_Towar JOIN kh_Kontrahent ON kh_Id = tw_IdProducenta WHERE tw_Id = @Id", new { Id = vrlLine.Key.ProductId }).FirstOrDefault();
+                    var vrlWarrantyLine = new Cl_WarrantyLineContainer(vrlLine.Key.ProductId ?? 0, vrlLine.Key.Id, vrlQuantity, vrlManufacturer, vrlLine.Key.Barcode, vrlLine.Key.Symbol, vrlLine.Key.Name, null, vrlLine.Key.Lp);
+                    foreach (var vrlSerialNumber in vrlLine.SelectMany(e => e.SerialNumbers)) vrlWarrantyLine.AddSerialNumber(vrlSerialNumber);
+                    vrlCard.AddWarrantyLine(vrlWarrantyLine);
+                }
+            using (var vrlScope = Cl_IssueManagementContainerBuilder.GetContainer().BeginLifetimeScope())
+                vrlScope.Resolve<I_WarriantyCardAPIWrapper>().GetAPI().InsertWarrantyCard(vrlCard);
+        }
+
+        /// <summary>
+        /// Dokument, a przy pa_ChangeFlagOnParentOrChildDocument także dokumenty z nim powiązane
+        /// (dok_DoDokId w obie strony): flagi kompletacji dostają wszystkie.
+        /// </summary>
+        private IEnumerable<ClE_Document> WithRelated(ClE_Document vrpDocument)
+        {
+            if (!Flag("pa_ChangeFlagOnParentOrChildDocument")) return new[] { vrpDocument };
+            int vrlId = vrpDocument.Id, vrlParentId = vrpDocument.DocumentRelativeId;
+            var vrlIds = vrcUnitOfWork.DocumentRepository.Find(d => d.Id == vrlParentId || d.RelativeDocumentId == vrlId).Select(d => d.Id).ToList();
+            return new[] { vrpDocument }.Concat(new Cl_DocumentsLoader(vrcUnitOfWork, Parameters).LoadDocuments(vrlIds));
+        }
+
         private static void ChangeFlag(ClE_Document vrpDocument, string vrpFlag)
         {
             if (!vrsFlagParameters.TryGetValue(vrpDocument.Type, out var vrlPrefix)) return;
@@ -516,9 +581,26 @@ namespace IssueManagement.Presenter
                         new { ObjectId = vrpDocument.Id, FlagId = Number("pa_" + vrlPrefix + "CompletingFlag") });
         }
 
+        /// <summary>
+        /// Wartość pola własnego wskazanego parametrem dla obiektu (dokumentu, pozycji); null, gdy jej brak.
+        /// </summary>
+        private static string OwnField(string vrpParameter, int vrpObjectId)
+        {
+            using (var vrlConnection = new SqlConnection(Cl_Connection.ConnectionString))
+                return vrlConnection.Query<string>("SELECT pwd_Wartosc FROM pwd_WartoscPola WHERE pwd_IdPola = @FieldId AND pwd_IdObiektu = @ObjectId",
+                    new { FieldId = Number(vrpParameter), ObjectId = vrpObjectId }).FirstOrDefault();
+        }
+
+        private static bool IsSet(string vrpValue) => !string.IsNullOrWhiteSpace(vrpValue) && !new[] { "nie", "0", "false" }.Contains(vrpValue.Trim().ToLower());
+
+        /// <summary>
+        /// Pola własne osoby i daty: wg typu dokumentu, a faktury zaliczkowej końcowej (FSzk) własne.
+        /// </summary>
         private static void SetCompletedOwnFields(ClE_Document vrpDocument, string vrpUserName, DateTime vrpDate)
         {
-            if (!vrsCompletedFields.TryGetValue(vrpDocument.Type, out var vrlParameters)) return;
+            var vrlParameters = vrpDocument.Type == 2 && vrpDocument.SubType == (int)E_SubType.FinalAdvanceInvoice
+                ? new[] { "pa_SalesInvoiceDepositFinalOwnFieldPerson", "pa_SalesInvoiceDepositFinalOwnFieldDate" } : null;
+            if (vrlParameters == null && !vrsCompletedFields.TryGetValue(vrpDocument.Type, out vrlParameters)) return;
             var vrlValues = new[] { vrpUserName, vrpDate.ToString("yyyy-MM-dd HH:mm:ss") };
             using (var vrlConnection = new SqlConnection(Cl_Connection.ConnectionString))
                 for (int i = 0; i < 2; i++)

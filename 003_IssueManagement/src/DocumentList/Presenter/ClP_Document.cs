@@ -166,6 +166,8 @@ namespace IssueManagement.DocumentList.Presenter
         {
           Cl_Common.Messages.Warning(Resources.OknoIstnieje);
         }
+        else if (!IssueManagement.Presenter.ClP_BaseScanner.IsToCompletion(vrpDocument))
+          Cl_Common.Messages.Warning("Dokument nie jest przeznaczony do kompletacji.");
         else
         {
           this.vrcOpenedDocumentsList.Add(vrpDocument.DocumentRelativeId == 0 ? vrpDocument.Id : vrpDocument.DocumentRelativeId);

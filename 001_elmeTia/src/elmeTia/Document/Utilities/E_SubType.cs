@@ -23,6 +23,10 @@ namespace elmeTia.Document.Utilities
 
         // Subtypes of a sales invoice (FS).
         RetailInvoice = 4,
-        CollectiveInvoice = 5
+        CollectiveInvoice = 5,
+        /// <summary>
+        /// Faktura zaliczkowa końcowa (FSzk): podtyp poza tymi, które zna system.
+        /// </summary>
+        FinalAdvanceInvoice = 7
     }
 }
