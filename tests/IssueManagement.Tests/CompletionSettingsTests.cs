@@ -68,7 +68,7 @@ namespace IssueManagement.Tests
         }
 
         [Fact]
-        public void StartingAPickingPrintsTheProtocolWithTheChosenOptions()
+        public void StartingAPickingPrintsItsReportWithTheChosenOptions()
         {
             Cl_Common.Parameters["pa_PrintAfterCompletionStarted"] = "True";
             Cl_Common.Parameters["pa_PrintAfterCompletionStartedOptions"] = "1";   // E_PrintOptions.PrintAutomatically

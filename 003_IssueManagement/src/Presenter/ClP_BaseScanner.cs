@@ -30,7 +30,6 @@ using IssueManagementAPI.Components.DocumentsUtilities.LinesLoader.Entity;
 using IssueManagementAPI.Components.DocumentsUtilities.LinesLoader.Utilities;
 using IssueManagementAPI.Components.IssueManagement.BufferManager.Utilities;
 using IssueManagementAPI.Components.IssueManagement.CompletionManagers.EndManager.EndCompletionDatabaseActions.WarriantyCards;
-using IssueManagementAPI.Components.IssueManagement.DocumentOperations;
 using IssueManagementAPI.Components.IssueManagement.SerialNumbersDuplicationChecker;
 using IssueManagementAPI.Components.Print.View;
 using IssueManagementAPI.Components.PrintSettings;
@@ -107,7 +106,7 @@ namespace IssueManagement.Presenter
         /// <summary>
         /// Blokuje dokument dla tego użytkownika, ustawia mu flagę "kompletowany", wczytuje pozycje
         /// (usługi od razu jako skompletowane) i bufor poprzedniej, przerwanej kompletacji; przy
-        /// pa_PrintAfterCompletionStarted drukuje protokół z opcjami pa_PrintAfterCompletionStartedOptions.
+        /// pa_PrintAfterCompletionStarted drukuje go z opcjami pa_PrintAfterCompletionStartedOptions.
         /// </summary>
         public void OnStartCompleting(ClE_Document vrpDocument)
         {
@@ -135,8 +134,7 @@ namespace IssueManagement.Presenter
             RefreshView(null);
             ShowNextProductImage();
             if (Flag("pa_PrintAfterCompletionStarted"))
-                new Cl_CompletionReportPrinter(new Cl_DocumentFinder(vrcUnitOfWork, new Cl_DocumentsLoader(vrcUnitOfWork, Parameters)))
-                    .PrintDocument(vrpDocument, (E_PrintOptions)Number("pa_PrintAfterCompletionStartedOptions"), new Cl_SettingsPrinterManager(Parameters).GetPrinterName());
+                PrintDocument(vrpDocument, (E_PrintOptions)Number("pa_PrintAfterCompletionStartedOptions"), new Cl_SettingsPrinterManager(Parameters).GetPrinterName());
         }
 
         /// <summary>
