@@ -147,12 +147,15 @@ namespace DevExpress.XtraEditors
         protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); FitText(); }
         protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); FitText(); }
 
-        /// <summary>Grows the label to its text (only to one line's height when its size is fixed), so no text is clipped away.</summary>
+        /// <summary>
+        /// Grows the label to its text (only to one line's height when its size is fixed), so no text is clipped away;
+        /// a label so grown goes behind its neighbours, so that it hides no editor it now reaches.
+        /// </summary>
         private void FitText()
         {
             if (AutoSize) return;
             var vrlSize = TextRenderer.MeasureText(string.IsNullOrEmpty(Text) ? "Ag" : Text, Font);
-            if (!vrcFixedSize && vrlSize.Width > Width) Width = vrlSize.Width;
+            if (!vrcFixedSize && vrlSize.Width > Width) { Width = vrlSize.Width; SendToBack(); }
             int vrlHeight = vrcFixedSize ? Font.Height + 2 : vrlSize.Height;
             if (vrlHeight > Height) Height = vrlHeight;
         }

@@ -201,7 +201,7 @@ INSERT INTO flg_Wartosc (flw_IdGrupy, flw_IdObiektu, flw_IdFlagi, flw_Komentarz,
     (4, 305, 41, NULL, 1);
 INSERT INTO pwp_PoleWlasne (pwp_Id, pwp_TypObiektu, pwp_Typ, pwp_Nazwa, pwp_Wymagane) VALUES
     (1, -14, 1, N'Numer seryjny', 0),
-    (2, -14, 2, N'Ilość kart gwarancyjnych', 0),
+    (2, 1102, 2, N'Ilość kart gwarancyjnych', 0),
     (3, -8, 1, N'Skompletował', 0),
     (4, -8, 3, N'Data kompletacji', 0),
     (5, -2, 1, N'Skompletował', 0),

@@ -55,7 +55,6 @@ namespace IssueManagement.Tests
                 Assert.Equal(new[] { typeof(UC_BothDocument), typeof(UC_UnCompletedDocument), typeof(UC_CompletingDocuments), typeof(UC_CompletedDocument),
                     typeof(UC_DocumentsFlag), typeof(UC_SerialNumberViewerPanel), typeof(UC_AutoCompletion) }, vrlPanels.Select(p => p.GetType()));
                 Assert.All(vrlPanels.OfType<UC_BasePanel>(), p => Assert.NotEmpty(p.GetOperationMenu()));
-                Assert.Equal(new[] { "ZK 1/2026" }, Numbers(((UC_DocumentsFlag)vrlPanels[4]).DocumentDataSource));
                 using (var vrlSettings = new Frm_Administration()) Assert.False(vrlSettings.IsDisposed);
             }
 
@@ -133,6 +132,35 @@ namespace IssueManagement.Tests
                 DoubleClickFocusedRow(vrlPanel.DocumentsGrid);
                 Assert.Contains("WZ 4/2026", ModuleState.Messages.Told);
                 Assert.Single(Application.OpenForms.OfType<Frm_WithExceptionHandle>());
+
+                vrlPanel.DocumentDataSource = new List<ClE_Document> { Load("WZ 5/2026") };   // no related document
+                DoubleClickFocusedRow(vrlPanel.DocumentsGrid);
+                Assert.Equal(2, Application.OpenForms.OfType<Frm_WithExceptionHandle>().Count());
+            }
+        }
+
+        [Fact]
+        public void J2_TheFlaggedOrdersTabListsByItsDatesWhenShown()
+        {
+            vrcDatabase.Sql("UPDATE dok_Dokument SET dok_DataWyst = @p0 WHERE dok_Id = 101", DateTime.Today.AddDays(-31));   // ZK 1/2026, "Do kompletacji"
+            try
+            {
+                using (var vrlMain = new Frm_Main())
+                {
+                    vrlMain.Show();
+                    vrlMain.Panels.SelectedIndex = 4;
+                    Application.DoEvents();
+                    var vrlFlagged = (UC_DocumentsFlag)vrlMain.Panels.SelectedTab.Controls[0];
+                    Assert.Empty(Numbers(vrlFlagged.DocumentDataSource));   // before its "Data od", 30 days back (pa_DaysForward)
+
+                    vrlFlagged.frdatFrom.EditValue = DateTime.Today.AddDays(-31);
+                    vrlFlagged.RefreshList();
+                    Assert.Equal(new[] { "ZK 1/2026" }, Numbers(vrlFlagged.DocumentDataSource));
+                }
+            }
+            finally
+            {
+                vrcDatabase.Sql("UPDATE dok_Dokument SET dok_DataWyst = @p0 WHERE dok_Id = 101", new DateTime(2026, 12, 1));
             }
         }
 
@@ -199,7 +227,17 @@ namespace IssueManagement.Tests
             {
                 vrlSettings.Show();
                 Application.DoEvents();
-                Assert.Equal("30", Convert.ToString(((DevExpress.XtraEditors.BaseEdit)Field(vrlSettings, "frtxtDaysFrward")).EditValue));
+                var vrlTabs = (TabControl)Field(vrlSettings, "tabSettings");   // each tab shown once, each stored value shows in its field, uncovered
+                foreach (TabPage vrlTab in vrlTabs.TabPages) { vrlTabs.SelectedTab = vrlTab; Application.DoEvents(); }
+                Func<string, string> vrlShown = n =>
+                {
+                    var vrlField = (DevExpress.XtraEditors.BaseEdit)Field(vrlSettings, n);
+                    return vrlField.Parent.GetChildAtPoint(new System.Drawing.Point(vrlField.Left + 8, vrlField.Top + vrlField.Height / 2)) != vrlField ? null
+                        : vrlField is DevExpress.XtraEditors.LookUpEdit ? vrlField.Text : Convert.ToString(vrlField.EditValue);
+                };
+                Assert.Equal(new[] { "30", "Data kompletacji", "Data kompletacji", "Skompletował", "Skompletował", "Ilość kart gwarancyjnych", "Do kompletacji", "W kompletacji", "Odrzucone", "Skompletowane" },
+                    new[] { "frtxtDaysFrward", "frintExtendFieldDateFS", "frintExtendFieldDateWZ", "frintExtendedFieldZK", "frintSIdfPerson", "frintExtendedFieldQuantityWarrantyCards",
+                        "frintSOToCompletionFlag", "frintSOCompletingFlag", "frintSORejectedFlag", "frintBillOfSaleDoneFlag" }.Select(vrlShown));
                 var vrlSaveIncomplete = (DevExpress.XtraEditors.CheckEdit)Field(vrlSettings, "frbitSaveIncompleteSO");
                 var vrlCondition = (DevExpress.XtraEditors.RadioGroup)Field(vrlSettings, "frintSaveIncompleteConditionSO");
                 var vrlFlag = (DevExpress.XtraEditors.LookUpEdit)Field(vrlSettings, "frintSaveIncompleteSOConditionFlag");

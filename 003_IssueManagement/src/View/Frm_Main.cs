@@ -39,12 +39,10 @@ namespace IssueManagement.View
             AddPanel("Do kompletacji", new UC_UnCompletedDocument());
             AddPanel("W trakcie kompletacji", new UC_CompletingDocuments(false, false, true, E_PanelType.CompletingDocuments));
             AddPanel("Skompletowane", new UC_CompletedDocument());
-            var vrlFlagged = new UC_DocumentsFlag(false, true, false, E_PanelType.DocumentsAcceptedToCompletion, E_Type.SalesOrder)
+            AddPanel("Zamówienia z flagą", new UC_DocumentsFlag(false, true, false, E_PanelType.DocumentsAcceptedToCompletion, E_Type.SalesOrder)
             {
                 Flag = vrlToCompletionFlag.HasValue ? new[] { vrlToCompletionFlag.Value } : new int[0]
-            };
-            AddPanel("Zamówienia z flagą", vrlFlagged);
-            vrlFlagged.RefreshPanel();
+            });
             AddPanel("Numery seryjne", new UC_SerialNumberViewerPanel());
             AddPanel("Autokompletacja", new UC_AutoCompletion());
         }

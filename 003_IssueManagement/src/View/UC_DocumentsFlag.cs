@@ -45,6 +45,12 @@ namespace IssueManagement.View
         {
         }
 
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            RefreshPanel();
+        }
+
 
         private BarButtonItem mmiAutoCompletion;
 

@@ -129,9 +129,9 @@ namespace IssueManagement.Administration.View
 
         protected override void OnLoad(EventArgs e)
         {
-            base.OnLoad(e);
-
             SetDocumentPrinterParameters();
+
+            base.OnLoad(e);
         }
 
         protected override void Save()

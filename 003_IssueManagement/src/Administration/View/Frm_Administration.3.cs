@@ -72,7 +72,7 @@ namespace IssueManagement.Administration.View
 			// 
 			// frintExtendFieldDateWZ
 			// 
-			this.frintExtendFieldDateWZ.FieldType = E_ExtendedOwnFieldType.String;
+			this.frintExtendFieldDateWZ.FieldType = E_ExtendedOwnFieldType.Date;
 			this.frintExtendFieldDateWZ.Location = new System.Drawing.Point(502, 90);
 			this.frintExtendFieldDateWZ.Margin = new System.Windows.Forms.Padding(3, 3, 3, 20);
 			this.frintExtendFieldDateWZ.Name = "frintExtendFieldDateWZ";
@@ -91,7 +91,7 @@ namespace IssueManagement.Administration.View
 			// 
 			// frintExtendFieldDateFS
 			// 
-			this.frintExtendFieldDateFS.FieldType = E_ExtendedOwnFieldType.String;
+			this.frintExtendFieldDateFS.FieldType = E_ExtendedOwnFieldType.Date;
 			this.frintExtendFieldDateFS.Location = new System.Drawing.Point(502, 30);
 			this.frintExtendFieldDateFS.Margin = new System.Windows.Forms.Padding(3, 3, 20, 3);
 			this.frintExtendFieldDateFS.Name = "frintExtendFieldDateFS";

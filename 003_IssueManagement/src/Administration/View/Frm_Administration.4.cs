@@ -13,7 +13,7 @@ namespace IssueManagement.Administration.View
     {
         /// <summary>
         /// Lays out the shipment, print and extra-option controls. Flag lookups save the flag Id
-        /// and show its Title; MM and RW draw warehouse-document flags, PA draws receipt flags.
+        /// and show its Title; MM and RW draw warehouse-document flags, PA draws bill-of-sale flags.
         /// </summary>
         private void InitializeComponentPart4()
         {
@@ -570,7 +570,7 @@ namespace IssueManagement.Administration.View
             cl_InfoIcon26.Size = new System.Drawing.Size(18, 16);
             cl_InfoIcon26.TabIndex = 41;
 
-            frintBillOfSaleDoneFlag.FlagGroup = elmeTia.Dictionary.Flags.Utilities.E_FlagGroups.Receipts;
+            frintBillOfSaleDoneFlag.FlagGroup = elmeTia.Dictionary.Flags.Utilities.E_FlagGroups.BillOfSale;
             frintBillOfSaleDoneFlag.Location = new System.Drawing.Point(101, 118);
             frintBillOfSaleDoneFlag.Name = "frintBillOfSaleDoneFlag";
         }

@@ -63,7 +63,7 @@ namespace IssueManagement.Administration.View
             ((System.Windows.Forms.Control)frintSODoneFlag).Size = new System.Drawing.Size(162, 20);
             ((System.Windows.Forms.Control)frintSODoneFlag).TabIndex = 10;
             ((DevExpress.XtraEditors.BaseControl)frintSODoneFlag).ToolTip = "Nazwa";
-            frintSORejectedFlag.FlagGroup = elmeTia.Dictionary.Flags.Utilities.E_FlagGroups.PurchaseOrder;
+            frintSORejectedFlag.FlagGroup = elmeTia.Dictionary.Flags.Utilities.E_FlagGroups.Order;
             ((System.Windows.Forms.Control)frintSORejectedFlag).Location = new System.Drawing.Point(100, 90);
             ((System.Windows.Forms.Control)frintSORejectedFlag).Name = "frintSORejectedFlag";
             ((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)((DevExpress.XtraEditors.LookUpEdit)frintSORejectedFlag).Properties).Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[]
@@ -78,7 +78,7 @@ namespace IssueManagement.Administration.View
             ((System.Windows.Forms.Control)frintSORejectedFlag).Size = new System.Drawing.Size(162, 20);
             ((System.Windows.Forms.Control)frintSORejectedFlag).TabIndex = 7;
             ((DevExpress.XtraEditors.BaseControl)frintSORejectedFlag).ToolTip = "Nazwa";
-            frintSOToCompletionFlag.FlagGroup = elmeTia.Dictionary.Flags.Utilities.E_FlagGroups.PurchaseOrder;
+            frintSOToCompletionFlag.FlagGroup = elmeTia.Dictionary.Flags.Utilities.E_FlagGroups.Order;
             ((System.Windows.Forms.Control)frintSOToCompletionFlag).Location = new System.Drawing.Point(100, 30);
             ((System.Windows.Forms.Control)frintSOToCompletionFlag).Name = "frintSOToCompletionFlag";
             ((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)((DevExpress.XtraEditors.LookUpEdit)frintSOToCompletionFlag).Properties).Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[]
@@ -93,7 +93,7 @@ namespace IssueManagement.Administration.View
             ((System.Windows.Forms.Control)frintSOToCompletionFlag).Size = new System.Drawing.Size(162, 20);
             ((System.Windows.Forms.Control)frintSOToCompletionFlag).TabIndex = 1;
             ((DevExpress.XtraEditors.BaseControl)frintSOToCompletionFlag).ToolTip = "Nazwa";
-            frintSOCompletingFlag.FlagGroup = elmeTia.Dictionary.Flags.Utilities.E_FlagGroups.PurchaseOrder;
+            frintSOCompletingFlag.FlagGroup = elmeTia.Dictionary.Flags.Utilities.E_FlagGroups.Order;
             ((System.Windows.Forms.Control)frintSOCompletingFlag).Location = new System.Drawing.Point(100, 60);
             ((System.Windows.Forms.Control)frintSOCompletingFlag).Name = "frintSOCompletingFlag";
             ((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)((DevExpress.XtraEditors.LookUpEdit)frintSOCompletingFlag).Properties).Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[]

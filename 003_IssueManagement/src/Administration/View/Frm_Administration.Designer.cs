@@ -609,7 +609,7 @@ namespace IssueManagement.Administration.View
             // 
             // frintSIdfPerson
             // 
-            this.frintSIdfPerson.FieldType = elmeTia.Dictionary.ExtendedOwnField.Utilities.E_ExtendedOwnFieldType.Date;
+            this.frintSIdfPerson.FieldType = elmeTia.Dictionary.ExtendedOwnField.Utilities.E_ExtendedOwnFieldType.String;
             this.frintSIdfPerson.Location = new System.Drawing.Point(149, 60);
             this.frintSIdfPerson.Margin = new System.Windows.Forms.Padding(3, 3, 0, 3);
             this.frintSIdfPerson.Name = "frintSIdfPerson";
@@ -656,7 +656,7 @@ namespace IssueManagement.Administration.View
             // 
             // frintExtendedFieldZK
             // 
-            this.frintExtendedFieldZK.FieldType = elmeTia.Dictionary.ExtendedOwnField.Utilities.E_ExtendedOwnFieldType.Date;
+            this.frintExtendedFieldZK.FieldType = elmeTia.Dictionary.ExtendedOwnField.Utilities.E_ExtendedOwnFieldType.String;
 this.frintExtendedFieldZK.Location = new System.Drawing.Point(149, 120);
             this.frintExtendedFieldZK.Margin = new System.Windows.Forms.Padding(3, 3, 0, 3);
             this.frintExtendedFieldZK.Name = "frintExtendedFieldZK";

@@ -323,9 +323,7 @@ namespace IssueManagement.DocumentList.Presenter
         {
           DocumentId = new int?(releatedDocumentId)
         }).FirstOrDefault<elmeTia.Document.Entity.ClE_Document>();
-        // FirstOrDefault may return null if the related document cannot be loaded, and that null
-        // is dereferenced here.
-        if (document.TypeEnum == E_Type.SalesInvoice && document.SubtypeEnum == E_SubType.RetailInvoice)
+        if (document != null && document.TypeEnum == E_Type.SalesInvoice && document.SubtypeEnum == E_SubType.RetailInvoice)
           flag = true;
       }
       return flag;
@@ -342,7 +340,7 @@ namespace IssueManagement.DocumentList.Presenter
         {
           DocumentId = new int?(releatedDocumentId)
         }).FirstOrDefault<elmeTia.Document.Entity.ClE_Document>();
-        if (document.TypeEnum == E_Type.SalesInvoice && document.SubtypeEnum == E_SubType.CollectiveInvoice)
+        if (document != null && document.TypeEnum == E_Type.SalesInvoice && document.SubtypeEnum == E_SubType.CollectiveInvoice)
           flag = true;
       }
       return flag;

@@ -15,7 +15,7 @@ namespace elmeTia.Controls.Administration.View
 {
     /// <summary>
     /// Okno ustawień modułu: zakładki (tabSettings) z kontrolkami powiązanymi z parametrami (Bind).
-    /// Po pokazaniu okna kontrolki dostają wartości parametrów; Zapisz sprawdza reguły
+    /// Przed obsługą zdarzenia Load kontrolki dostają wartości parametrów; Zapisz sprawdza reguły
     /// (CreateValidation), przepisuje wartości kontrolek do parametrów i zapisuje je.
     /// </summary>
     public class Frm_BaseAdministration : Frm_BaseForm
@@ -74,14 +74,14 @@ namespace elmeTia.Controls.Administration.View
             vrcBinder?.BindToParameters();
         }
 
-        protected override void OnShown(EventArgs e)
+        protected override void OnLoad(EventArgs e)
         {
             if (!Cl_Utilities.IsInDesignMode())
             {
                 vrcBinder = Bind();
                 BindToControls();
             }
-            base.OnShown(e);
+            base.OnLoad(e);
         }
 
         protected override void Save()
