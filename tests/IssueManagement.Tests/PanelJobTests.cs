@@ -267,6 +267,27 @@ namespace IssueManagement.Tests
             }
         }
         [Fact]
+        public void J11_OnSphereWithoutPlusTheSettingsUntickAndSaveTheWarrantyCardsOff()
+        {
+            Cl_Common.Common.CurrentLicense.System = elmeTia.Utilities.MultiSystem.Utilities.E_SystemType.Sphere;
+            var vrlSettings = new Frm_Administration();
+            try
+            {
+                vrlSettings.Show();
+                Application.DoEvents();
+                Assert.False(((DevExpress.XtraEditors.CheckEdit)Field(vrlSettings, "frbitHandleWarriantyCards")).Checked);
+                ((Button)Field(vrlSettings, "btnSave")).PerformClick();
+                Assert.Equal("False", Convert.ToString(new Utilities.Parameter.Cl_IssueManagementDesktopParameters()["pa_HandleWarrantyCards"]));
+            }
+            finally
+            {
+                vrlSettings.Dispose();
+                Cl_Common.Parameters["pa_HandleWarrantyCards"] = "True";
+                Cl_Common.Parameters["pa_ExtendedFieldQuantityWarrantyCards"] = "2";
+                Cl_Common.Parameters.SaveParameters();
+            }
+        }
+        [Fact]
         public void J10_TheSerialNumberPanelFiltersAndDeletesANumberWithItsWarrantyCardLine()
         {
             using (var vrlConnection = new System.Data.SqlClient.SqlConnection(elmeTia.Utilities.Cl_Connection.ConnectionString))
