@@ -120,8 +120,12 @@ namespace DevExpress.XtraGrid
 
         public BaseView GetViewAt(Point vrpPoint) => ClientRectangle.Contains(vrpPoint) ? vrcMainView : null;
 
-        /// <summary>Reads the data source again and shows it.</summary>
-        public void RefreshDataSource() => DataChanged(true);
+        /// <summary>Reads the data source again and shows it; a BindingSource re-reads a plain list under it first.</summary>
+        public void RefreshDataSource()
+        {
+            (vrcDataSource as BindingSource)?.ResetBindings(false);
+            DataChanged(true);
+        }
 
         /// <summary>Shows the visible columns and rows as printable pages in a preview window.</summary>
         public void ShowPrintPreview()
@@ -162,7 +166,13 @@ namespace DevExpress.XtraGrid
             if (IsHandleCreated && !vrcUiQueued)
             {
                 vrcUiQueued = true;
-                BeginInvoke((Action)(() => { vrcUiQueued = false; RebuildUi(); }));
+                // An error here goes where WinForms sends one from a BeginInvoke (Mono would keep it unseen).
+                BeginInvoke((Action)(() =>
+                {
+                    vrcUiQueued = false;
+                    try { RebuildUi(); }
+                    catch (Exception vrlError) { Application.OnThreadException(vrlError); }
+                }));
             }
         }
 

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using elmeTia.Utilities;
@@ -13,8 +14,8 @@ namespace IssueManagement.View
 {
     /// <summary>
     /// Okno kompletacji dokumentu (lub dokumentów powiązanych z fakturą zbiorczą) na własnej jednostce
-    /// pracy. Błąd, który wyjdzie z akcji okna, gdy jest ono aktywne, trafia do dziennika i do
-    /// komunikatu (Cl_Common.Log), a okno działa dalej. Numery seryjne zbiera okno skanowania numerów.
+    /// pracy. Błąd, który wyjdzie z akcji okna, trafia do dziennika i do komunikatu (Cl_Common.Log),
+    /// a okno działa dalej. Numery seryjne zbiera okno skanowania numerów.
     /// </summary>
     public class Frm_WithExceptionHandle : Frm_IssueManagerScanner, I_SerialNumbersScanning
     {
@@ -24,9 +25,14 @@ namespace IssueManagement.View
             Application.ThreadException += OnThreadException;
         }
 
+        /// <summary>
+        /// Błąd zgłasza raz aktywne okno kompletacji, a gdy aktywne jest inne okno (komunikat, okno
+        /// główne) - pierwsze otwarte okno kompletacji; żaden błąd nie przepada.
+        /// </summary>
         private void OnThreadException(object sender, ThreadExceptionEventArgs e)
         {
-            if (ActiveForm == this || ActiveForm == null) Cl_Common.Log.HandleException(e.Exception);
+            if ((ActiveForm as Frm_WithExceptionHandle ?? Application.OpenForms.OfType<Frm_WithExceptionHandle>().FirstOrDefault() ?? this) == this)
+                Cl_Common.Log.HandleException(e.Exception);
         }
 
         public IEnumerable<string> ScanSerialNumbers(ClE_Product vrpProduct, decimal vrpCount, I_SerialNumberDuplicationChecker vrpDuplicationChecker)

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
@@ -32,22 +33,36 @@ namespace elmeTia.Utilities
         {
             if (vrpWhitespace == E_WhitespaceCharacterType.TryRemoveLargerPreset) vrpText = Regex.Replace(vrpText, @"\s{2,}", " ");
 
-            return MessageBox.Show(vrpText, vrcCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+            return Show(vrpText, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
         }
 
         public virtual void Warning(string vrpText)
         {
-            MessageBox.Show(vrpText, vrcCaption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            Show(vrpText, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         public virtual void Error(string vrpText)
         {
-            MessageBox.Show(vrpText, vrcCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            Show(vrpText, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         public virtual void Message(string vrpText)
         {
-            MessageBox.Show(vrpText, vrcCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            Show(vrpText, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
+
+        /// <summary>
+        /// Po zamknięciu okna komunikatu fokus wraca do kontrolki, która go miała (jak w Windows).
+        /// </summary>
+        private DialogResult Show(string vrpText, MessageBoxButtons vrpButtons, MessageBoxIcon vrpIcon)
+        {
+            var vrlFocused = Application.OpenForms.Cast<Control>().Select(FocusedControl).FirstOrDefault(c => c != null);
+            var vrlResult = MessageBox.Show(vrpText, vrcCaption, vrpButtons, vrpIcon);
+            vrlFocused?.Focus();
+            return vrlResult;
+        }
+
+        internal static Control FocusedControl(Control vrpControl)
+            => vrpControl.Focused ? vrpControl : vrpControl.Controls.Cast<Control>().Select(FocusedControl).FirstOrDefault(c => c != null);
     }
 }
