@@ -1,14 +1,19 @@
+using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
 using Dapper;
 using elmeTia.Utilities;
 using elmeTia.Utilities.MultiSystem.Utilities;
 using IssueManagement.DAL.UnitOfWork;
+using IssueManagement.DocumentList.View;
 using IssueManagement.Interface;
 using IssueManagement.Presenter;
 using IssueManagement.Utilities.Scanner.Events;
+using IssueManagement.View;
 using IssueManagementAPI;
 using IssueManagementAPI.Components.DocumentsUtilities.Entity;
 using IssueManagementAPI.Components.DocumentsUtilities.LinesLoader.Entity;
@@ -156,6 +161,44 @@ namespace IssueManagement.Tests
 
             Assert.True(vrlPresenter.SaveCompletion(vrlDocument));
             Assert.Equal(1018, Query<int>("SELECT SystemLineId FROM zzt_ism_SerialNumberLine WHERE SerialNumber = 'SN-BT-0001'", null));
+        }
+
+        [Fact]
+        public void J4_InTheWindowADoubleClickConfirmsTheWholeRowAndAnUndoLeavesTheRightHistoryRows()
+        {
+            Screen.Ensure();
+            Cl_Common.Parameters["pa_Multiscanning"] = "True";
+            try
+            {
+                // Opened as the panels open a document (a double-click or a scanned number).
+                Screen.Call(new UC_UnCompletedDocument().Presenter, "OpenDocument", Document("ZK 1/2026"));
+                Application.DoEvents();
+                var vrlWindow = Application.OpenForms.OfType<Frm_WithExceptionHandle>().Single();
+                var vrlProducts = (GridControl)Screen.Field(vrlWindow, "grcProduct");
+                var vrlHistory = (GridControl)Screen.Field(vrlWindow, "grcHistory");
+                Action<string> vrlClick = b => { ((Button)Screen.Field(vrlWindow, b)).PerformClick(); Application.DoEvents(); };
+
+                // The program's own question box, answered "Tak" as a user would; the charger row (2 missing) is confirmed.
+                Cl_Common.Messages = new Cl_Message("Kompletacja");
+                Screen.Select(vrlProducts, p => ((ClE_Product)p).Symbol == "LAD-01");
+                vrlProducts.Focus();
+                Screen.CloseEachShown(f => f.Modal, f => f.DialogResult = DialogResult.Yes, () => Screen.Call(vrlProducts, "OnDoubleClick", EventArgs.Empty));
+                ModuleState.Set();
+                Application.DoEvents();
+                Assert.Equal(2, vrlWindow.ProductDataSource.Single(p => p.Symbol == "LAD-01").Scanned);
+
+                ((Control)Screen.Field(vrlWindow, "frtxtBarcode")).Text = "LAD-01";
+                vrlClick("btnAccept");
+                vrlClick("btnUndo");
+                Assert.Equal(new object[] { "2.0000" }, vrlHistory.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["gridColumn5"].Value));
+                vrlClick("btnUndo");
+            }
+            finally
+            {
+                Cl_Common.Parameters["pa_Multiscanning"] = "False";
+                ModuleState.Set();
+                Screen.CloseWindows();
+            }
         }
 
         private class Cl_Window : I_StandardScanner, I_SerialNumbersScanning
