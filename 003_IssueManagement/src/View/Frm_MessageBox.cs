@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -29,7 +30,7 @@ namespace IssueManagement.View
             MinimizeBox = MaximizeBox = false;
             // Po zamknięciu fokus wraca do kontrolki, która go miała (jak w Windows).
             var vrlFocused = Application.OpenForms.Cast<Control>().Select(Cl_Message.FocusedControl).FirstOrDefault(c => c != null);
-            FormClosed += (s, e) => vrlFocused?.BeginInvoke((System.Action)(() => vrlFocused.Focus()));
+            FormClosed += (s, e) => vrlFocused?.BeginInvoke((Action)(() => vrlFocused.Focus()));
         }
     }
 }
