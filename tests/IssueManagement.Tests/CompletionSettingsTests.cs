@@ -153,5 +153,29 @@ namespace IssueManagement.Tests
             Assert.True(vrlPresenter.SaveCompletion(vrlInvoice));
             Assert.Equal("Anna Nowak", Query<string>("SELECT pwd_Wartosc FROM pwd_WartoscPola WHERE pwd_IdPola = 11 AND pwd_IdObiektu = 9108", null));
         }
+
+        [Fact]
+        public void AnIncompleteOrderGoesIntoAShipmentOfThePickedAndADifferentialOrderOfTheRestOnlyWithTheChosenOwnField()
+        {
+            Cl_Common.Parameters["pa_SaveIncompleteSO"] = "True";
+            Cl_Common.Parameters["pa_ActionAfterCompletionSO"] = "3";   // E_SalesOrderCompletedAction.GenerateWZ
+            Cl_Common.Parameters["pa_GenerateDifferentialSalesOrder"] = "True";
+            Cl_Common.Parameters["pa_GenerateDifferentialSalesOrderCondition"] = "1";
+            Cl_Common.Parameters["pa_GenerateDifferentialSalesOrderConditionFlag"] = "9";
+            var vrlOrder = Own(9109, 16, "ZK 99/2026", 3, 5);
+            for (int i = 0; i < 2; i++)
+            {
+                if (i == 1) vrcDatabase.Sql("INSERT INTO pwd_WartoscPola (pwd_IdPola, pwd_IdObiektu, pwd_Wartosc) VALUES (9, 9109, 'Tak')");
+                var (_, vrlPresenter) = Open(vrlOrder);
+                Scan(vrlPresenter, "KAB-01");
+                Scan(vrlPresenter, "KAB-01");
+                Assert.True(vrlPresenter.SaveCompletion(vrlOrder));
+                Assert.Equal(i == 1, Query<int?>("SELECT dok_DoDokId FROM dok_Dokument WHERE dok_Id = 9109", null).HasValue);
+            }
+            Assert.Equal(2m, Query<decimal>("SELECT ob_Ilosc FROM dok_Pozycja JOIN dok_Dokument ON dok_DoDokId = ob_DokId WHERE dok_Id = 9109", null));
+            var vrlDifferential = Query<int>("SELECT MAX(dok_Id) FROM dok_Dokument WHERE dok_Typ = 16", null);
+            Assert.Equal((3, 3m), Query<(int, decimal)>("SELECT ob_TowId, ob_Ilosc FROM dok_Pozycja WHERE ob_DokId = @Id", new { Id = vrlDifferential }));
+            vrcDatabase.Sql("DELETE FROM dok_Dokument WHERE dok_Id = @p0", vrlDifferential);   // the ERP tests expect this year's next ZK number
+        }
     }
 }

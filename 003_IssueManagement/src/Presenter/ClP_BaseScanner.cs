@@ -20,6 +20,7 @@ using IssueManagement.Print;
 using IssueManagement.Utilities;
 using IssueManagement.Utilities.Scanner.Events;
 using elmeTia.Utilities.MultiSystem.Utilities;
+using elmeTia.Utilities.Sphere;
 using IssueManagementAPI;
 using IssueManagementAPI.Components.DocumentsUtilities;
 using IssueManagementAPI.Components.DocumentsUtilities.Blockers;
@@ -441,7 +442,7 @@ namespace IssueManagement.Presenter
                 foreach (var vrlRelated in WithRelated(vrlDocument))
                     if (vrlComplete) ChangeFlag(vrlRelated, "FinishedFlag");
                     else RestoreFlag(vrlRelated);
-                if (vrlComplete && vrlDocument.Type == 16) GenerateDocumentAfterSalesOrder(vrlDocument);
+                if (vrlDocument.Type == 16 && (vrlComplete || IsDifferential(vrlDocument))) GenerateDocumentAfterSalesOrder(vrlDocument, !vrlComplete);
             }
             // pa_BlockDocumentAfterCompletation: dokument zostaje zablokowany, aż ktoś go odblokuje.
             if (Flag("pa_BlockDocumentAfterCompletation")) vrcUnblocked = true;
@@ -483,9 +484,10 @@ namespace IssueManagement.Presenter
         /// Akcja po kompletacji zamówienia od klienta (pa_ActionAfterCompletionSO): dokument PA, FS
         /// albo WZ na podstawie zamówienia, wybór pytaniem, albo typ dokumentu z pola własnego
         /// zamówienia (pa_CreateDocumentOwnField). Kompletacja jest już zapisana, więc błąd systemu
-        /// jest tylko zgłaszany.
+        /// jest tylko zgłaszany. Niepełna kompletacja z zamówieniem różnicowym (w Sferze tylko z Plusem,
+        /// jak w ustawieniach): dokument ze skompletowanymi ilościami i nowe zamówienie na brakujące.
         /// </summary>
-        private static void GenerateDocumentAfterSalesOrder(ClE_Document vrpDocument)
+        private void GenerateDocumentAfterSalesOrder(ClE_Document vrpDocument, bool vrpDifferential)
         {
             int? vrlType = null;
             switch ((E_SalesOrderCompletedAction)Number("pa_ActionAfterCompletionSO"))
@@ -509,16 +511,69 @@ namespace IssueManagement.Presenter
             {
                 using (var vrlFactory = new Cl_SferaDocumentFactory())
                 {
+                    var vrlPlus = new Cl_SubiektPlusChecker(vrlFactory.Sphere);
+                    if (vrpDifferential && Cl_Common.Common.CurrentLicense.System == E_SystemType.Sphere && !(vrlPlus.HasGreenPlus() || vrlPlus.HasBluePlus() || vrlPlus.HasRedPlus())) return;
                     var vrlNew = vrlType == 2 ? vrlFactory.CreateSalesInvoice() : vrlType == 11 ? vrlFactory.CreateWarehouseShipment() : vrlFactory.CreateBillOfSale();
                     vrlFactory.BasedOnAnotherDocument(vrlNew, vrpDocument.Id);
+                    if (vrpDifferential) SetPickedQuantities(vrlFactory, vrlNew, vrpDocument.Id);
                     vrlFactory.SaveDocument(vrlNew);
                     vrpDocument.DocumentRelativeId = vrlNew.Id;
+                    if (vrpDifferential) GenerateDifferentialSalesOrder(vrlFactory, vrpDocument.Id, vrlNew.Id);
                 }
             }
             catch (Exception vrlException)
             {
                 Cl_Common.Log.HandleException(vrlException);
             }
+        }
+
+        /// <summary>
+        /// Zamówienie różnicowe (pa_GenerateDifferentialSalesOrder): zawsze, albo przy warunku 1 tylko dla
+        /// zamówienia z ustawionym polem własnym pa_GenerateDifferentialSalesOrderConditionFlag.
+        /// </summary>
+        private static bool IsDifferential(ClE_Document vrpDocument) => Flag("pa_GenerateDifferentialSalesOrder")
+            && (Number("pa_GenerateDifferentialSalesOrderCondition") != 1 || IsSet(OwnField("pa_GenerateDifferentialSalesOrderConditionFlag", vrpDocument.Id)));
+
+        /// <summary>
+        /// Pozycje towarów dokumentu końcowego dostają skompletowane ilości (kolejne pozycje towaru do
+        /// wyczerpania zeskanowanej ilości); pozycje bez niczego skompletowanego są usuwane.
+        /// </summary>
+        private void SetPickedQuantities(Cl_SferaDocumentFactory vrpFactory, elmeTia.SystemInterfaces.Document.I_Document vrpDocument, int vrpSalesOrderId)
+        {
+            var vrlPicked = vrcProducts.Where(p => p.DocumentId == vrpSalesOrderId && p.ProductId.HasValue).GroupBy(p => p.ProductId.Value).ToDictionary(g => g.Key, g => g.Sum(p => p.Scanned));
+            foreach (var vrlPosition in vrpDocument.Positions.Cast<Cl_SferaDocumentPosition>().ToList())
+            {
+                var vrlProductId = Convert.ToInt32(vrlPosition.InsertPosition.TowarId);
+                if (!vrlPicked.TryGetValue(vrlProductId, out var vrlLeft)) continue;
+                var vrlQuantity = Math.Min(Convert.ToDecimal(vrlPosition.InsertPosition.IloscJm), vrlLeft);
+                vrlPicked[vrlProductId] = vrlLeft - vrlQuantity;
+                if (vrlQuantity == 0) vrpFactory.RemovePositionFromDocument(vrpDocument, vrlPosition);
+                else vrlPosition.InsertPosition.IloscJm = vrlQuantity;
+            }
+        }
+
+        /// <summary>
+        /// Nowe zamówienie od klienta (magazyn i kontrahent zamówienia) na to, czego dokument końcowy nie
+        /// objął, z jednostkami, cenami, rabatami i stawkami VAT pozycji zamówienia.
+        /// </summary>
+        private void GenerateDifferentialSalesOrder(Cl_SferaDocumentFactory vrpFactory, int vrpSalesOrderId, int vrpRelatedDocumentId)
+        {
+            var vrlLines = vrcUnitOfWork.GetDifferentialLineData(vrpSalesOrderId, vrpRelatedDocumentId).ToList();
+            if (!vrlLines.Any()) return;
+            var vrlSalesOrder = vrpFactory.LoadDocument(vrpSalesOrderId);
+            var vrlOrder = vrpFactory.CreateSalesOrder(vrlSalesOrder.WarehouseId);
+            vrlOrder.CustomerId = vrlSalesOrder.CustomerId;
+            foreach (var vrlLine in vrlLines)
+            {
+                var vrlPosition = ((Cl_SferaDocumentPosition)vrpFactory.AddPositionToDocument(vrlOrder, vrlLine.ob_TowId)).InsertPosition;
+                vrlPosition.IloscJm = vrlLine.Quantity;
+                vrlPosition.Jm = vrlLine.ob_Jm;
+                vrlPosition.CenaNettoPrzedRabatem = vrlLine.ob_CenaNetto;
+                vrlPosition.RabatProcent = vrlLine.ob_Rabat;
+                vrlPosition.VatId = vrlLine.ob_VatId;
+            }
+            vrpFactory.SaveDocument(vrlOrder);
+            vrcUnitOfWork.DifferentialSalesOrderDataSet(vrpSalesOrderId, vrpRelatedDocumentId);
         }
 
         /// <summary>
