@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using elmeTia.Utilities;
+using elmeTia.Utilities.MultiSystem.Utilities;
 using inWarrantyCard;
 using IssueManagement.DocumentList.View;
 using IssueManagement.View;
@@ -163,14 +164,15 @@ namespace IssueManagement.Tests
             Cl_Common.Parameters["pa_GenerateDifferentialSalesOrderCondition"] = "1";
             Cl_Common.Parameters["pa_GenerateDifferentialSalesOrderConditionFlag"] = "9";
             var vrlOrder = Own(9109, 16, "ZK 99/2026", 3, 5);
-            for (int i = 0; i < 2; i++)
+            for (int i = 0; i < 3; i++)   // without the own field, then on Sphere without Plus, then made
             {
                 if (i == 1) vrcDatabase.Sql("INSERT INTO pwd_WartoscPola (pwd_IdPola, pwd_IdObiektu, pwd_Wartosc) VALUES (9, 9109, 'Tak')");
+                Cl_Common.Common.CurrentLicense.System = i == 1 ? E_SystemType.Sphere : E_SystemType.Integration;
                 var (_, vrlPresenter) = Open(vrlOrder);
                 Scan(vrlPresenter, "KAB-01");
                 Scan(vrlPresenter, "KAB-01");
                 Assert.True(vrlPresenter.SaveCompletion(vrlOrder));
-                Assert.Equal(i == 1, Query<int?>("SELECT dok_DoDokId FROM dok_Dokument WHERE dok_Id = 9109", null).HasValue);
+                Assert.Equal(i == 2, Query<int?>("SELECT dok_DoDokId FROM dok_Dokument WHERE dok_Id = 9109", null).HasValue);
             }
             Assert.Equal(2m, Query<decimal>("SELECT ob_Ilosc FROM dok_Pozycja JOIN dok_Dokument ON dok_DoDokId = ob_DokId WHERE dok_Id = 9109", null));
             var vrlDifferential = Query<int>("SELECT MAX(dok_Id) FROM dok_Dokument WHERE dok_Typ = 16", null);

@@ -484,8 +484,8 @@ namespace IssueManagement.Presenter
         /// Akcja po kompletacji zamówienia od klienta (pa_ActionAfterCompletionSO): dokument PA, FS
         /// albo WZ na podstawie zamówienia, wybór pytaniem, albo typ dokumentu z pola własnego
         /// zamówienia (pa_CreateDocumentOwnField). Kompletacja jest już zapisana, więc błąd systemu
-        /// jest tylko zgłaszany. Niepełna kompletacja z zamówieniem różnicowym (w Sferze tylko z Plusem,
-        /// jak w ustawieniach): dokument ze skompletowanymi ilościami i nowe zamówienie na brakujące.
+        /// jest tylko zgłaszany. W Sferze tylko z Plusem, jak w ustawieniach. Niepełna kompletacja z
+        /// zamówieniem różnicowym: dokument ze skompletowanymi ilościami i nowe zamówienie na brakujące.
         /// </summary>
         private void GenerateDocumentAfterSalesOrder(ClE_Document vrpDocument, bool vrpDifferential)
         {
@@ -512,7 +512,7 @@ namespace IssueManagement.Presenter
                 using (var vrlFactory = new Cl_SferaDocumentFactory())
                 {
                     var vrlPlus = new Cl_SubiektPlusChecker(vrlFactory.Sphere);
-                    if (vrpDifferential && Cl_Common.Common.CurrentLicense.System == E_SystemType.Sphere && !(vrlPlus.HasGreenPlus() || vrlPlus.HasBluePlus() || vrlPlus.HasRedPlus())) return;
+                    if (Cl_Common.Common.CurrentLicense.System == E_SystemType.Sphere && !(vrlPlus.HasGreenPlus() || vrlPlus.HasBluePlus() || vrlPlus.HasRedPlus())) return;
                     var vrlNew = vrlType == 2 ? vrlFactory.CreateSalesInvoice() : vrlType == 11 ? vrlFactory.CreateWarehouseShipment() : vrlFactory.CreateBillOfSale();
                     vrlFactory.BasedOnAnotherDocument(vrlNew, vrpDocument.Id);
                     if (vrpDifferential) SetPickedQuantities(vrlFactory, vrlNew, vrpDocument.Id);
