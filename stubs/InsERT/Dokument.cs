@@ -37,7 +37,7 @@ namespace InsERT
             DataWystawienia = DateTime.Today;
             StatusDokumentu = (int)SubiektDokumentStatusEnum.gtaSubiektDokumentStatusWywolany;
             MagazynNadawczyId = vrpSession.MagazynId;
-            Lines = new Pozycje(this);
+            Lines = new Pozycje(this, vrpSession);
         }
 
         public object Identyfikator { get; private set; }
@@ -132,11 +132,12 @@ namespace InsERT
                     DELETE FROM dok_Dokument WHERE dok_Id = @p0", Identyfikator, ObiektId);
         }
 
-        /// <summary>Przenosi kontrahenta, odbiorcę i pozycje dokumentu źródłowego i dopisuje go do źródeł.</summary>
+        /// <summary>Przenosi magazyn, kontrahenta, odbiorcę i pozycje dokumentu źródłowego i dopisuje go do źródeł.</summary>
         public void NaPodstawie(int dokumentId)
         {
             var vrlSource = ((DokumentyManager)vrcSession.SuDokumentyManager).Load(dokumentId)
                 ?? throw new ArgumentException("Nie ma dokumentu o identyfikatorze " + dokumentId + ".");
+            MagazynNadawczyId = vrlSource.MagazynNadawczyId;
             KontrahentId = KontrahentId ?? vrlSource.KontrahentId;
             OdbiorcaId = OdbiorcaId ?? vrlSource.OdbiorcaId;
             Lines.CopyFrom(vrlSource.Lines);
@@ -201,21 +202,36 @@ namespace InsERT
     internal sealed class Pozycje : SuPozycje
     {
         private readonly Dokument vrcDocument;
+        private readonly Sesja vrcSession;
         internal readonly List<Pozycja> List = new List<Pozycja>();
 
-        internal Pozycje(Dokument vrpDocument)
+        internal Pozycje(Dokument vrpDocument, Sesja vrpSession)
         {
             vrcDocument = vrpDocument;
+            vrcSession = vrpSession;
         }
 
         public object this[int idx] => idx >= 1 && idx <= List.Count ? List[idx - 1] : null;
 
         public int Liczba => List.Count;
 
-        /// <summary>Dodaje pozycję towaru o podanym identyfikatorze.</summary>
+        /// <summary>
+        /// Dodaje pozycję towaru o podanym identyfikatorze, wypełnioną z kartoteki jak w systemie: ilość 1, jednostka,
+        /// nazwa jako opis, cena netto detaliczna (poziom 1) i stawka VAT sprzedaży.
+        /// </summary>
         public object Dodaj(object Val)
         {
             var vrlLine = new Pozycja(this, Val == Type.Missing ? null : Val);
+            if (vrlLine.TowarId != null)
+                using (var vrlConnection = vrcSession.Open())
+                    Sesja.Rows(vrlConnection, "SELECT tw_JednMiary, tw_Nazwa, tc_CenaNetto, tw_IdVatSp FROM tw_Towar LEFT JOIN tc_Cena ON tc_IdTowar = tw_Id AND tc_Poziom = 1 WHERE tw_Id = @p0", r =>
+                    {
+                        vrlLine.IloscJm = 1m;
+                        vrlLine.Jm = Dokument.Nullable(r[0]);
+                        vrlLine.Opis = Dokument.Nullable(r[1]);
+                        vrlLine.CenaNettoPrzedRabatem = Dokument.Nullable(r[2]);
+                        vrlLine.VatId = Dokument.Nullable(r[3]);
+                    }, vrlLine.TowarId);
             List.Add(vrlLine);
             Changed();
             return vrlLine;

@@ -126,6 +126,7 @@ namespace InsERT
     internal sealed class SzanseManager : SzanseSprzedazyManager
     {
         private readonly Sesja vrcSession;
+        internal Sesja Session => vrcSession;
 
         internal SzanseManager(Sesja vrpSession)
         {
@@ -165,11 +166,12 @@ namespace InsERT
     internal sealed class Szansa : SzansaSprzedazy
     {
         private readonly SzanseManager vrcManager;
-        private readonly OfertaSprzedazy vrcOffer = new OfertaSprzedazy();
+        private readonly OfertaSprzedazy vrcOffer;
 
         internal Szansa(SzanseManager vrpManager)
         {
             vrcManager = vrpManager;
+            vrcOffer = new OfertaSprzedazy(vrpManager.Session);
         }
 
         public object Identyfikator { get; internal set; }
@@ -183,7 +185,8 @@ namespace InsERT
 
     internal sealed class OfertaSprzedazy : Oferta
     {
-        internal readonly Pozycje Lines = new Pozycje(null);
+        internal readonly Pozycje Lines;
+        internal OfertaSprzedazy(Sesja vrpSession) { Lines = new Pozycje(null, vrpSession); }
         public SuPozycje Pozycje => Lines;
     }
 }

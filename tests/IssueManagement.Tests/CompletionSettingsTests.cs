@@ -6,6 +6,7 @@ using elmeTia.Utilities;
 using elmeTia.Utilities.MultiSystem.Utilities;
 using inWarrantyCard;
 using IssueManagement.DocumentList.View;
+using IssueManagement.SerialNumber.Scanner.View;
 using IssueManagement.View;
 using IssueManagementAPI.Components.DocumentsUtilities.Entity;
 using Xunit;
@@ -66,6 +67,45 @@ namespace IssueManagement.Tests
             Host(vrlPanel);
             vrlPanel.DocumentDataSource = new List<ClE_Document> { Load("ZK 91/2026") };
             Assert.Contains("Rpt_WarrantyCard", Assert.Single(DatabaseFixture.Printed(() => ClickMenu(vrlPanel, "Drukuj karty gwarancyjne"))));
+        }
+
+        [Fact]
+        public void TheCardOfAnOrderThatWentIntoAShipmentIsSavedUnderTheShipmentAndPrintsFromTheOrder()
+        {
+            Cl_Common.Parameters["pa_ActionAfterCompletionSO"] = "3";   // E_SalesOrderCompletedAction.GenerateWZ
+            var vrlOrder = Own(9111, 16, "ZK 81/2026", 1, 1);
+            var (vrlWindow, vrlPresenter) = Open(vrlOrder);
+            vrlWindow.SerialNumbers.Enqueue(new[] { "WC-3" });
+            Scan(vrlPresenter, "TEL-01");
+            Assert.True(vrlPresenter.SaveCompletion(vrlOrder));
+
+            var vrlSaved = Load("ZK 81/2026");
+            Assert.Equal((vrlSaved.DocumentRelativeId, vrlSaved.DocumentRelative), Query<(int, string)>("SELECT wa_do_Id, wa_DocumentNumber FROM tb_war_Warranty WHERE wa_Id = (SELECT MAX(wa_Id) FROM tb_war_Warranty)", null));
+            var vrlPanel = new UC_CompletedDocument();
+            Host(vrlPanel);
+            vrlPanel.DocumentDataSource = new List<ClE_Document> { vrlSaved };
+            Assert.Contains("Rpt_WarrantyCard", Assert.Single(DatabaseFixture.Printed(() => ClickMenu(vrlPanel, "Drukuj karty gwarancyjne"))));
+        }
+
+        [Fact]
+        public void ASerialNumberScannedWithTheScannersPrefixAndSuffixIsStoredWithoutThem()
+        {
+            Cl_Common.Parameters["pa_Prefix"] = "[";
+            Cl_Common.Parameters["pa_Sufix"] = "]";
+            Call(new UC_UnCompletedDocument().Presenter, "OpenDocument", Own(900, 11, "WZ 82/2026", 1, 1));
+            Application.DoEvents();
+            var vrlWindow = Application.OpenForms.OfType<Frm_WithExceptionHandle>().Single();
+            Action<object, string> vrlType = (c, t) =>   // as keys reach the box: a character not taken as the scan's end goes into its text
+            {
+                foreach (var vrlKey in t.Select(k => new KeyPressEventArgs(k)))
+                {
+                    Call(c, "OnKeyPress", vrlKey);
+                    if (!vrlKey.Handled) ((Control)c).Text += vrlKey.KeyChar;
+                }
+            };
+            CloseEachShown(f => f is Frm_SerialNumberScanner, f => vrlType(Field(f, "frtxtBarcode"), "[SN-S-0001]"), () => vrlType(Field(vrlWindow, "frtxtBarcode"), "[TEL-01]"));
+            ((Button)Field(vrlWindow, "btnSave")).PerformClick();
+            Assert.Equal("SN-S-0001", Query<string>("SELECT SerialNumber FROM zzt_ism_SerialNumberLine WHERE SystemLineId = 900", null));
         }
 
         [Fact]

@@ -48,6 +48,9 @@ namespace IssueManagement.Tests
                 vrlFactory.SaveDocument(vrlOrder);
 
                 Assert.Equal("ZK 5/2026", vrlOrder.FullNumber);   // after ZK 4/2026
+                // The line is filled from the product card (retail price level 1), and the document's value follows it.
+                Assert.Equal((1m, "szt", 999m, 999m), PickingTests.Query<(decimal, string, decimal, decimal)>(
+                    "SELECT ob_Ilosc, ob_Jm, ob_CenaNetto, dok_WartNetto FROM dok_Pozycja JOIN dok_Dokument ON dok_Id = ob_DokId WHERE ob_DokId = @Id", new { vrlOrder.Id }));
                 Assert.Equal(vrlOrder.FullNumber, Assert.Single(new ClM_Document().DocumentLoad(new Cl_DocumentFilter { DocumentId = vrlOrder.Id })).FullNumber);
                 using (var vrlSession = new Cl_SferaDocumentFactory())
                 {

@@ -197,7 +197,8 @@ namespace IssueManagement.Tests
 
                 var vrlShipment = Document(Document("ZK 99001").DocumentRelative);   // the order went into it
                 Assert.Matches(@"^WZ \d+/" + System.DateTime.Today.Year + "$", vrlShipment.FullNumber);
-                Assert.Equal(new object[] { 11, 2, 30m, 36.9m }, new object[] { vrlShipment.Type, vrlShipment.CustomerId, vrlShipment.ValueNet, vrlShipment.ValueGross });
+                Assert.Equal(new object[] { 11, 2, 30m, 36.9m, 1 }, new object[] { vrlShipment.Type, vrlShipment.CustomerId, vrlShipment.ValueNet, vrlShipment.ValueGross,
+                    Query<int>("SELECT dok_MagId FROM dok_Dokument WHERE dok_Id = @Id", new { vrlShipment.Id }) });   // in the order's warehouse
                 Assert.Contains(vrlPages, p => p.StartsWith(vrlShipment.FullNumber.Replace(' ', '_').Replace('/', '_') + "_"));
             }
             finally

@@ -438,11 +438,11 @@ namespace IssueManagement.Presenter
             {
                 var vrlComplete = vrcProducts.Where(p => p.DocumentId == vrlDocument.Id).All(p => p.Scanned >= p.Quantity);
                 SetCompletedOwnFields(vrlDocument, vrlUserName, vrlNow);
-                InsertWarrantyCard(vrlDocument, vrlNow);
                 foreach (var vrlRelated in WithRelated(vrlDocument))
                     if (vrlComplete) ChangeFlag(vrlRelated, "FinishedFlag");
                     else RestoreFlag(vrlRelated);
                 if (vrlDocument.Type == 16 && (vrlComplete || IsDifferential(vrlDocument))) GenerateDocumentAfterSalesOrder(vrlDocument, !vrlComplete);
+                InsertWarrantyCard(vrlDocument, vrlNow);
             }
             // pa_BlockDocumentAfterCompletation: dokument zostaje zablokowany, aż ktoś go odblokuje.
             if (Flag("pa_BlockDocumentAfterCompletation")) vrcUnblocked = true;
@@ -518,6 +518,7 @@ namespace IssueManagement.Presenter
                     if (vrpDifferential) SetPickedQuantities(vrlFactory, vrlNew, vrpDocument.Id);
                     vrlFactory.SaveDocument(vrlNew);
                     vrpDocument.DocumentRelativeId = vrlNew.Id;
+                    vrpDocument.DocumentRelative = vrlNew.FullNumber;
                     if (vrpDifferential) GenerateDifferentialSalesOrder(vrlFactory, vrpDocument.Id, vrlNew.Id);
                 }
             }

@@ -32,6 +32,9 @@ namespace IssueManagement.SerialNumber.Scanner.View
             // The scanner field takes focus on load so that scanner keyboard input goes into it
             // without a click.
             frtxtBarcode.Select();
+            // The scanner's prefix and suffix from the settings, as in the picking window; an empty suffix means Enter.
+            frtxtBarcode.Prefix = Cl_Common.Parameters.Main.Prefix;
+            if (!string.IsNullOrEmpty(Cl_Common.Parameters.Main.Sufix)) frtxtBarcode.Suffix = Cl_Common.Parameters.Main.Sufix;
         }
 
         protected override ClP_BaseForm CreatePresenter()

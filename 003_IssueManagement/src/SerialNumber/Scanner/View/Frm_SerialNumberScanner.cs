@@ -39,6 +39,9 @@ namespace IssueManagement.SerialNumber.Scanner.View
         {
             // Focus goes to the scanner box so scans land there without a click.
             frtxtBarcode.Select();
+            // The scanner's prefix and suffix from the settings, as in the picking window; an empty suffix means Enter.
+            frtxtBarcode.Prefix = Cl_Common.Parameters.Main.Prefix;
+            if (!string.IsNullOrEmpty(Cl_Common.Parameters.Main.Sufix)) frtxtBarcode.Suffix = Cl_Common.Parameters.Main.Sufix;
             // ScanCode reads and rebuilds this list, so it must be set before any scan arrives.
             vruSerialNumberList.DataSource = new List<Cl_SerialNumberViewModel>();
         }
