@@ -146,18 +146,34 @@ namespace DevExpress.XtraEditors
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); FitText(); }
         protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); FitText(); }
         protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); FitText(); }
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); FitText(); }
 
         /// <summary>
         /// Grows the label to its text (only to one line's height when its size is fixed), so no text is clipped away;
-        /// a label so grown goes behind its neighbours, so that it hides no editor it now reaches.
+        /// once shown, so that the form's scaling of the designed sizes comes first.
         /// </summary>
         private void FitText()
         {
-            if (AutoSize) return;
+            if (AutoSize || !IsHandleCreated) return;
             var vrlSize = TextRenderer.MeasureText(string.IsNullOrEmpty(Text) ? "Ag" : Text, Font);
-            if (!vrcFixedSize && vrlSize.Width > Width) { Width = vrlSize.Width; SendToBack(); }
+            if (!vrcFixedSize) Fit(this, vrlSize.Width);
             int vrlHeight = vrcFixedSize ? Font.Height + 2 : vrlSize.Height;
             if (vrlHeight > Height) Height = vrlHeight;
+        }
+
+        /// <summary>
+        /// Fits a captioned control (label, check box) to the width of its text. A control so grown goes behind its
+        /// neighbours, so that it hides no editor it now reaches. Its text stays in front of the info icons it reaches
+        /// and of the widened boxes of the captioned controls to its left: those go behind it.
+        /// </summary>
+        internal static void Fit(Control vrpControl, int vrpTextWidth)
+        {
+            if (vrpTextWidth > vrpControl.Width) { vrpControl.Width = vrpTextWidth; vrpControl.SendToBack(); }
+            var vrlText = new Rectangle(vrpControl.Left, vrpControl.Top, vrpTextWidth, vrpControl.Height);
+            foreach (var vrlControl in vrpControl.Parent?.Controls.Cast<Control>().Where(c => c is LabelControl || c is CheckEdit
+                    ? c.Left < vrpControl.Left && c.Bounds.IntersectsWith(vrpControl.Bounds)
+                    : c.Bounds.IntersectsWith(vrlText) && !(c is BaseEdit || c is ButtonBase || c.HasChildren)).ToList() ?? new List<Control>())
+                vrlControl.SendToBack();
         }
     }
 
@@ -386,7 +402,7 @@ namespace DevExpress.XtraEditors
         public CheckEdit()
         {
             Properties = new RepositoryItemCheckEdit();
-            Properties.Changed += () => { vrcBox.Text = Properties.Caption; Properties.Appearance.ApplyTo(vrcBox); };
+            Properties.Changed += () => { vrcBox.Text = Properties.Caption; Properties.Appearance.ApplyTo(vrcBox); FitCaption(); };
             Host(vrcBox).CheckedChanged += (s, e) =>
             {
                 CheckedChanged?.Invoke(this, EventArgs.Empty);
@@ -397,6 +413,16 @@ namespace DevExpress.XtraEditors
 
         public event EventHandler CheckedChanged;
         public RepositoryItemCheckEdit Properties { get; }
+
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); FitCaption(); }
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); FitCaption(); }
+
+        /// <summary>Grows the check box to its whole caption (and the box before it) once shown, as a label grows to its text.</summary>
+        private void FitCaption()
+        {
+            if (IsHandleCreated) LabelControl.Fit(this, TextRenderer.MeasureText(vrcBox.Text, vrcBox.Font).Width + 24);
+        }
+
         public bool Checked { get => vrcBox.Checked; set => vrcBox.Checked = value; }
         public override string Text { get => Properties.Caption; set => Properties.Caption = value; }
         public override object EditValue { get => vrcBox.Checked; set => Checked = ValueHelper.ToBool(value); }
