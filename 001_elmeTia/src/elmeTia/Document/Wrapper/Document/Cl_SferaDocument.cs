@@ -399,13 +399,15 @@ namespace elmeTia.Document.Wrapper.Document
         public void Dispose()
         {
             Dispose(true);
-            // Stops the finalizer from running Dispose a second time, which would dispose every
-            // position again.
+            // The finalizer has nothing left to do once the wrapper is disposed.
             GC.SuppressFinalize(this);
         }
 
         protected void Dispose(Boolean vrpDisposing)
         {
+            if (!vrpDisposing)
+                return;
+
             // Positions are disposed before the document's own COM object is handled. This works
             // only because the constructor always gives Positions a non-null list.
             foreach (I_DocumentPosition vrpPosition in Positions)
@@ -433,7 +435,8 @@ namespace elmeTia.Document.Wrapper.Document
         /// </summary>
         ~Cl_SferaDocument()
         {
-            // Runs the same release steps for instances that were never disposed explicitly.
+            // Positions and the COM object are left to their own finalizers for instances that
+            // were never disposed explicitly.
             Dispose(false);
         }
 
