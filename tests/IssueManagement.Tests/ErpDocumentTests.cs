@@ -139,7 +139,7 @@ namespace IssueManagement.Tests
         public void TheErpHelperConnectsAddsATransferAndDisconnects()
         {
             var vrlSfera = new Cl_Sfera(Cl_Sfera.E_System.SubiektGT);
-            Assert.Equal(0, vrlSfera.Connect(Cl_Connection.ConnectionString + "Persist Security Info=True;", "Szef", "", 1));
+            Assert.Equal(0, vrlSfera.Connect(Cl_Connection.ConnectionString, "Szef", "", 1));
             Assert.Equal(9, vrlSfera.DodajMM().Typ);
             vrlSfera.Disconnect();
             Assert.Throws<Exception>(() => vrlSfera.DodajMM());   // "Niezainicjowana Sfera."

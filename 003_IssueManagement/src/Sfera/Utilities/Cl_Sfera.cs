@@ -99,10 +99,10 @@ namespace IssueManagement.Sfera.Utilities
                             vrlHaslo = vrlMatch.Groups["haslo"].Value;
                         }
 
-                        // Mixed authentication is chosen only when "persist security info=true"
-                        // appears literally. Extra spaces around the equals sign, or any other
-                        // spelling, fall through to Windows authentication.
-                        if (vrpCiagPolaczenia.ToLower().Contains("persist security info=true"))
+                        // Mixed authentication is chosen when a user id was parsed or when
+                        // "persist security info=true" appears literally. Otherwise Windows
+                        // authentication is used.
+                        if (!String.IsNullOrEmpty(vrlLogin) || vrpCiagPolaczenia.ToLower().Contains("persist security info=true"))
                         {
                             vrcGT.Autentykacja = InsERT.AutentykacjaEnum.gtaAutentykacjaMieszana;
                         }
