@@ -43,6 +43,7 @@ namespace IssueManagement.View
         public UC_DocumentsFlag(bool vrpCompletedDocuments, bool vrpUncompletedDocuments, bool vrpCompletingDocument,
                                 E_PanelType vrpPanelType, params elmeTia.Document.Utilities.E_Type[] vrpDocumentTypes) : base(vrpCompletedDocuments, vrpUncompletedDocuments, vrpCompletingDocument, vrpPanelType, vrpDocumentTypes)
         {
+            InitializeComponent();
         }
 
         protected override void OnLoad(EventArgs e)
