@@ -97,7 +97,7 @@ namespace inWarrantyCard.DAL
                     // it is set back to Unchanged and not returned.
                     if (vrlEntry.OriginalValues.PropertyNames.Any(propertyName =>
                     {
-                        return (vrlEntry.OriginalValues[propertyName] == null && vrlEntry.CurrentValues[propertyName] != null) || (vrlEntry.OriginalValues[propertyName] != null && vrlEntry.CurrentValues[propertyName] == null) || (vrlEntry.OriginalValues[propertyName] != null && (!vrlEntry.OriginalValues[propertyName].Equals(vrlEntry.CurrentValues[propertyName]) || !(vrlEntry.OriginalValues[propertyName] is byte[]) || !((byte[])vrlEntry.OriginalValues[propertyName]).SequenceEqual((byte[])vrlEntry.CurrentValues[propertyName])));
+                        return (vrlEntry.OriginalValues[propertyName] == null && vrlEntry.CurrentValues[propertyName] != null) || (vrlEntry.OriginalValues[propertyName] != null && vrlEntry.CurrentValues[propertyName] == null) || (vrlEntry.OriginalValues[propertyName] != null && !vrlEntry.OriginalValues[propertyName].Equals(vrlEntry.CurrentValues[propertyName]) && !(vrlEntry.OriginalValues[propertyName] is byte[] && vrlEntry.CurrentValues[propertyName] is byte[] && ((byte[])vrlEntry.OriginalValues[propertyName]).SequenceEqual((byte[])vrlEntry.CurrentValues[propertyName])));
                     }))
                     {
                         yield return vrlEntry;
