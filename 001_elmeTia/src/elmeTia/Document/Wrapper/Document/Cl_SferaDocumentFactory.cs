@@ -578,6 +578,9 @@ namespace elmeTia.Document.Wrapper.Document
         /// <param name="vrpDisposing">Zwolnienie obiektów zarządzanych</param>
         protected void Dispose(bool vrpDisposing)
         {
+            if (!vrpDisposing)
+                return;
+
             // Null entries are skipped. The list is cleared afterwards, so a second Dispose call
             // does not dispose the same documents again.
             foreach (IDisposable vrlObject in vrcObjectsToDispose)

@@ -71,11 +71,14 @@ namespace elmeTia.Document.Wrapper.SalesChance
         }
 
         /// <summary>
-        /// Reached from both Dispose() and the finalizer; vrpDisposing does not change what is
-        /// released.
+        /// Reached from both Dispose() and the finalizer; from the finalizer the COM object is left
+        /// to its own finalizer.
         /// </summary>
         public void Dispose(bool vrpDisposing)
         {
+            if (!vrpDisposing)
+                return;
+
             Cl_ComObjectManager.ReleaseObject(SalesChance);
         }
 

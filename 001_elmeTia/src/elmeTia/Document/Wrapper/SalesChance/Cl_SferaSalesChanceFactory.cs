@@ -210,6 +210,9 @@ namespace elmeTia.Document.Wrapper.SalesChance
 
         public void Dispose(bool vrpDisposing)
         {
+            if (!vrpDisposing)
+                return;
+
             if (vrcSfera != null)
             {
                 vrcSfera.Dispose();
