@@ -26,9 +26,7 @@ namespace elmeTia.Document.Business
         /// </summary>
         public  IEnumerable<ClE_Document> DocumentLoad(SqlConnection vrpConnection)
         {
-            var l_DocumentFilter = new Cl_DocumentFilter();
-
-            return this.DocumentLoad(vrpConnection, l_DocumentFilter);
+            return this.DocumentLoad(vrpConnection, new Cl_DocumentFilter());
         }
 
         /// <summary>
@@ -40,15 +38,13 @@ namespace elmeTia.Document.Business
             using (var l_Connection = new SqlConnection(vrpConnectionString))
             {
                 l_Connection.Open();
-                var l_DocumentFilter = new Cl_DocumentFilter();
-                return this.DocumentLoad(l_Connection, l_DocumentFilter);
+                return this.DocumentLoad(l_Connection, new Cl_DocumentFilter());
             }
         }
 
         public  IEnumerable<ClE_Document> DocumentLoad()
         {
-            var l_DocumentFilter = new Cl_DocumentFilter();
-            return this.DocumentLoad(l_DocumentFilter);
+            return this.DocumentLoad(new Cl_DocumentFilter());
         }
 
         public  IEnumerable<ClE_Document> DocumentLoad(Cl_DocumentFilter vrpDocumentFilter)

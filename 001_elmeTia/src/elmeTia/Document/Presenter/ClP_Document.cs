@@ -34,10 +34,7 @@ namespace elmeTia.Document.Presenter
 
         private IEnumerable<Cl_DocumentModel> LoadData()
         {
-            ClM_DocumentModel bm_di = new ClM_DocumentModel();
-            IEnumerable<Cl_DocumentModel> invoiceList = bm_di.DocumentLoad(this.View.Prefilter);
-
-            return invoiceList;
+            return new ClM_DocumentModel().DocumentLoad(this.View.Prefilter);
         }
     }
 }

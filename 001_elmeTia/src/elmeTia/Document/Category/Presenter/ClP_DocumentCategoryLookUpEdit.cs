@@ -20,10 +20,9 @@ namespace elmeTia.Document.Category.Presenter
 
         public override void LoadDataSource()
         {
-            ClM_DocumentCategory bm_dc = new ClM_DocumentCategory();
             // The argument is fixed at 2, so every instance of this control shows the same set
             // from DocumentCategoryList, whatever form it is placed on.
-            vrcView.DataSource = bm_dc.DocumentCategoryList(2).ToList();
+            vrcView.DataSource = new ClM_DocumentCategory().DocumentCategoryList(2).ToList();
         }
 
         protected override PropertyInfo DisplayMember

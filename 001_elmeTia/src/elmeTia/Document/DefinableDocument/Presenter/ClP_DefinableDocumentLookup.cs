@@ -23,11 +23,10 @@ namespace elmeTia.Document.DefinableDocument.Presenter
 
         public override void LoadDataSource()
         {
-            var dm_dd = new ClM_DefinableDocument();
             // Rows with Id 0 are dropped, so 0 is never offered as a choice. The view must
             // implement I_DefinableDocumentLookup. Otherwise the cast gives null and reading
             // DocumentDefinableType throws.
-            vrcView.DataSource = dm_dd.DocumentDefinableLoad((vrcView as I_DefinableDocumentLookup).DocumentDefinableType).Where(w => w.Id != 0).ToList();
+            vrcView.DataSource = new ClM_DefinableDocument().DocumentDefinableLoad((vrcView as I_DefinableDocumentLookup).DocumentDefinableType).Where(w => w.Id != 0).ToList();
         }
 
         protected override PropertyInfo DisplayMember

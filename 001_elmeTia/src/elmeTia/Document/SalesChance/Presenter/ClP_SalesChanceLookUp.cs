@@ -22,10 +22,9 @@ namespace elmeTia.Document.SalesChance.Presenter
 
         public override void LoadDataSource()
         {
-            ClM_SalesChance bm_wp = new ClM_SalesChance();
             // Each load builds a new ClM_SalesChance and replaces the whole DataSource, so the
             // earlier list is dropped. No filtering is applied.
-            vrcView.DataSource = bm_wp.SalesChanceLoad(0).ToList();
+            vrcView.DataSource = new ClM_SalesChance().SalesChanceLoad(0).ToList();
         }
 
         protected override PropertyInfo DisplayMember

@@ -22,9 +22,8 @@ namespace elmeTia.Document.SalesChance.Presenter
 
         public override void LoadDataSource()
         {
-            ClM_SalesChance bm_wp = new ClM_SalesChance();
             // Each load replaces the whole DataSource with the full scenario list.
-            vrcView.DataSource = bm_wp.SalesChanceScenarioLoad(0).ToList();
+            vrcView.DataSource = new ClM_SalesChance().SalesChanceScenarioLoad(0).ToList();
         }
 
         protected override PropertyInfo DisplayMember

@@ -34,9 +34,8 @@ namespace elmeTia.Document.SalesChance.Presenter
             // This also covers calls that do not come through the ScenarioId setter.
             if (View.ScenarioId != 0)
             {
-                ClM_SalesChance bm_wp = new ClM_SalesChance();
                 // ToList reads all stages now, so the control binds to a finished list.
-                vrcView.DataSource = bm_wp.SalesChanceScenarioStageLoad(0, View.ScenarioId).ToList();
+                vrcView.DataSource = new ClM_SalesChance().SalesChanceScenarioStageLoad(0, View.ScenarioId).ToList();
             }
         }
 

@@ -223,9 +223,7 @@ namespace elmeTia.Document.Wrapper.Document
 
                 // Lines and own fields are read again after Wyswietl returns. The new lines are
                 // appended to those already in Positions.
-                var vrlPositionsList = GetPositions(vrlDocument);
-
-                vrlDocument.Positions = vrlPositionsList;
+                vrlDocument.Positions = GetPositions(vrlDocument);
 
                 // True marks every value read after the window closed as changed.
                 GetDocumentOwnFields(vrlDocument, true);
@@ -818,11 +816,7 @@ namespace elmeTia.Document.Wrapper.Document
 
             // The result is a lazy Where over the shared cache. It is re-evaluated each time it is
             // enumerated, so it sees fields added later for the same type.
-            var vrlObjectExtendedFieldList =
-                vrcExtendedOwnFiledList.Where(f => f.ObjectType == (int)vrpObjectType);
-
-            return
-                vrlObjectExtendedFieldList;
+            return vrcExtendedOwnFiledList.Where(f => f.ObjectType == (int)vrpObjectType);
         }
 
         private void GetDocumentOwnFields(Cl_SferaDocument vrpDocument, bool vrpValuesChanged)
@@ -937,10 +931,7 @@ namespace elmeTia.Document.Wrapper.Document
             {
                 // The field is looked up by its name on the COM document. Any failure yields null,
                 // so a missing or renamed field reads the same as a field whose value is null.
-                var vrlValue =
-                    vrpDocument.InsertDocument[vrpOwnField.Name];
-
-                return vrlValue;
+                return vrpDocument.InsertDocument[vrpOwnField.Name];
             }
             catch
             {
@@ -954,9 +945,7 @@ namespace elmeTia.Document.Wrapper.Document
             {
                 // Any failure reading the line's field by name yields null, just as for document
                 // fields.
-                var vrpValue = vrpDocumentLine.InsertPosition[vrpOwnField.Name];
-
-                return vrpValue;
+                return vrpDocumentLine.InsertPosition[vrpOwnField.Name];
             }
             catch
             {

@@ -64,7 +64,7 @@ namespace elmeTia.Document.Wrapper.SalesChance
         }
         public I_SalesChance LoadSalesChance(object vrpSalesChance)
         {
-            I_SalesChance vltSalesChance;
+            Cl_SferaSalesChance vltSalesChance;
             InsERT.SuPozycje vltSystemPositions = null;
 
             // A null argument fails this type test as well and ends in ArgumentException.
@@ -73,19 +73,19 @@ namespace elmeTia.Document.Wrapper.SalesChance
                 try
                 {
                     vltSalesChance = new Cl_SferaSalesChance(vrpSalesChance as InsERT.SzansaSprzedazy);
-                    if (((Cl_SferaSalesChance)vltSalesChance).SalesChance == null)
+                    if (vltSalesChance.SalesChance == null)
                     {
                         throw new InvalidOperationException("Szansa sprzedaży nie istnieje");
                     }
 
-                    ((Cl_SferaSalesChance)vltSalesChance).Offer = new Cl_SferaOffer(((Cl_SferaSalesChance)vltSalesChance).SalesChance.Oferta);
+                    vltSalesChance.Offer = new Cl_SferaOffer(vltSalesChance.SalesChance.Oferta);
 
-                    if (((Cl_SferaSalesChance)vltSalesChance).SalesChance.Oferta == null)
+                    if (vltSalesChance.SalesChance.Oferta == null)
                     {
                         throw new InvalidOperationException("Oferta szansy sprzedaży nie istnieje");
                     }
 
-                    I_Offer vltOffer = ((Cl_SferaSalesChance)vltSalesChance).Offer;
+                    I_Offer vltOffer = vltSalesChance.Offer;
 
                     vltSystemPositions = ((Cl_SferaOffer)vltOffer).Offer.Pozycje;
 
