@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using Dapper;
+using elmeTia.Document.Price;
 using elmeTia.Product.Entity;
 using elmeTia.Product.FilterHelpers;
 using elmeTia.Product.Utilities;
@@ -24,7 +25,7 @@ namespace elmeTia.Product.Business
             {
                 return vrlConnection.Query<ClE_ProductPriceLevel>(
                     "SELECT tpc_Id AS Id, tpc_Nazwa AS Name, ISNULL(tpc_Narzut, 0) AS Markup, tpc_Waluta AS Currency FROM tc_PoziomCeny WHERE tpc_Id > @BaseLevel ORDER BY tpc_Id",
-                    new { BaseLevel = 0 }).ToList();
+                    new { BaseLevel = (int)E_PriceLevel.BasePrice }).ToList();
             }
         }
 

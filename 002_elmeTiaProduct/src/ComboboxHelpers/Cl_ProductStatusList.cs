@@ -58,12 +58,12 @@ namespace elmeTia.Product.ComboboxHelpers
             /// <summary>
             /// Konstruktor listy statusów produktów w filtrze produktów
             /// </summary>
-            /// <param name="vrpProductTypeList">Parametr lista statusów produktów</param>
-            public ProductStatusEnumerator(Cl_ProductStatus[] vrpProductTypeList)
+            /// <param name="vrpProductStatusList">Parametr lista statusów produktów</param>
+            public ProductStatusEnumerator(Cl_ProductStatus[] vrpProductStatusList)
             {
                 // The array is shared with the list, not copied; the list never changes it after
                 // construction.
-                this.vrcProductStatusList = vrpProductTypeList;
+                this.vrcProductStatusList = vrpProductStatusList;
             }
 
             /// <summary>
@@ -86,8 +86,7 @@ namespace elmeTia.Product.ComboboxHelpers
                 this.vrlPosition++;
                 // False once the position reaches the length; for five statuses positions 0 to 4
                 // are valid.
-                bool vrlResult = this.vrlPosition < this.vrcProductStatusList.Length;
-                return (vrlResult);
+                return this.vrlPosition < this.vrcProductStatusList.Length;
             }
 
             /// <summary>

@@ -11,7 +11,7 @@ namespace elmeTia.Product.Presenter
 {
 	public class ClP_Products : ClP_FilterableBaseList<ClE_Product>
 	{
-		private List<ClE_Product> vrcTemp;
+		private List<ClE_Product> vrcProducts;
 
 		public ClP_Products(I_Products vrpView) : base(vrpView)
 		{ }
@@ -31,14 +31,14 @@ namespace elmeTia.Product.Presenter
 
 			// Set after Execute returns; the field still holds the last loaded list, or null if
 			// nothing was ever loaded.
-			this.vrcView.DataSource = vrcTemp;
+			this.vrcView.DataSource = vrcProducts;
 		}
 
 		private void LoadData()
 		{
 			// Reads Prefilter through the I_Products view, so the view passed in must implement
 			// that interface.
-			vrcTemp = new ClM_Product().GetProduct(Cl_Connection.Connection, (this.vrcView as I_Products).Prefilter);
+			vrcProducts = new ClM_Product().GetProduct(Cl_Connection.Connection, (this.vrcView as I_Products).Prefilter);
 		}
 		#endregion
 	}

@@ -22,18 +22,18 @@ namespace elmeTia.Product.Price.Business
         {
             // SingleOrDefault throws if two price kinds share a Guid, so Guids must stay unique in
             // GetPricesList.
-            var p = GetPricesList().Where(x => x.Guid == vrpGuid).SingleOrDefault();
+            var vrlPrice = GetPricesList().Where(x => x.Guid == vrpGuid).SingleOrDefault();
 
-            if (p != null)
+            if (vrlPrice != null)
             {
-                if (vrpCustomerId.HasValue && p is I_CustomerPrice)
-                    (p as I_CustomerPrice).SetCustomer(vrpCustomerId.Value);
+                if (vrpCustomerId.HasValue && vrlPrice is I_CustomerPrice)
+                    (vrlPrice as I_CustomerPrice).SetCustomer(vrpCustomerId.Value);
 
-                if (vrpCurrencyId.HasValue && p is I_PriceInCurrency)
-                    (p as I_PriceInCurrency).SetCurrency(vrpCurrencyId.Value);
+                if (vrpCurrencyId.HasValue && vrlPrice is I_PriceInCurrency)
+                    (vrlPrice as I_PriceInCurrency).SetCurrency(vrpCurrencyId.Value);
 
 
-                return p;
+                return vrlPrice;
             }
 
 
