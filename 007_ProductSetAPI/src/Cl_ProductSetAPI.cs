@@ -187,10 +187,9 @@ namespace ProductSet.API
         private IEnumerable<ClE_SetComponentDocumentLineBondAPI> GetSetComponentQuantityList(Cl_DocumentLineRecipeBondContainer vrpDocLineRecipeBond, IEnumerable<ClE_SetComponentAPI> vrpSetComponentAPIList, string vrpConnectionString)
         {
             List<ClE_SetComponentDocumentLineBondAPI> setComponentDocumentLineBondAPIListOutput = new List<ClE_SetComponentDocumentLineBondAPI>();
-            // Despite its name this is a scale factor, not a unit: line quantity 6 on a recipe for
-            // 2 gives 3. A recipe quantity of 0, including a NULL read as 0, throws
-            // DivideByZeroException.
-            decimal UoM = vrpDocLineRecipeBond.DocumentLineQuantity / vrpDocLineRecipeBond.RecipeQuantity;
+            // The recipe's scale factor: line quantity 6 on a recipe for 2 gives 3. A recipe
+            // quantity of 0, including a NULL read as 0, throws DivideByZeroException.
+            decimal vrlQuantityFactor = vrpDocLineRecipeBond.DocumentLineQuantity / vrpDocLineRecipeBond.RecipeQuantity;
 
             foreach (ClE_SetComponentAPI setComponentAPI in vrpSetComponentAPIList)
             {
@@ -198,11 +197,11 @@ namespace ProductSet.API
                 setComponentDocumentLineBondAPI.DocumentLineId = vrpDocLineRecipeBond.DocLineId;
                 setComponentDocumentLineBondAPI.SystemProductId = setComponentAPI.SystemProductId;
                 // Component quantity 4 with factor 3 gives 12.
-                setComponentDocumentLineBondAPI.Quantity = setComponentAPI.Quantity * UoM;
+                setComponentDocumentLineBondAPI.Quantity = setComponentAPI.Quantity * vrlQuantityFactor;
                 setComponentDocumentLineBondAPI.UoM = setComponentAPI.UoM;
                 // Net value is unit price times the scaled quantity, e.g. price 2.50 x 4 x 3 =
                 // 30.00; no rounding is applied.
-                setComponentDocumentLineBondAPI.NetValue = GetComponentPrice(setComponentAPI, vrpConnectionString) * setComponentAPI.Quantity * UoM;
+                setComponentDocumentLineBondAPI.NetValue = GetComponentPrice(setComponentAPI, vrpConnectionString) * setComponentAPI.Quantity * vrlQuantityFactor;
                 // VatRate is a percentage: net 30.00 at rate 23 gives gross 30.00 + 6.90 = 36.90.
                 setComponentDocumentLineBondAPI.GrossValue = setComponentDocumentLineBondAPI.NetValue + (setComponentDocumentLineBondAPI.NetValue * (setComponentAPI.VatRate / 100));
 
@@ -234,10 +233,10 @@ namespace ProductSet.API
                     {
                         // Single throws if two dictionary entries ever match the same text, so the
                         // values must stay unique.
-                        E_PriceLevel E_PriceLevel = priceLevelGuidDictionary.PriceLevelGuidDictionary.Single(p => p.Value.ToLower() == vrpSetComponent.PriceLevel.ToLower()).Key;
+                        E_PriceLevel vrlPriceLevel = priceLevelGuidDictionary.PriceLevelGuidDictionary.Single(p => p.Value.ToLower() == vrpSetComponent.PriceLevel.ToLower()).Key;
 
                         Cl_PriceManager priceManager = new Cl_PriceManager();
-                        price = priceManager.GetPrice(E_PriceLevel, vrpSetComponent.SystemProductId, vrpConnectionString);
+                        price = priceManager.GetPrice(vrlPriceLevel, vrpSetComponent.SystemProductId, vrpConnectionString);
                     }
 
                     break;
