@@ -42,11 +42,8 @@ namespace inWarrantyCard
         /// </summary>
         public IEnumerable<ClE_Warranty> GetWarrantyList(int vrpSystemDocumentId)
         {
-            var mrcWarrantyListReturnResult = new List<ClE_Warranty>();
             var mrcWarrantyCardControler = new Cl_WarrantyCardControler(vrcUser, vrcConnectionString);
-            mrcWarrantyListReturnResult = mrcWarrantyCardControler.GetWarrantyList(vrpSystemDocumentId).ToList();
-
-            return mrcWarrantyListReturnResult;
+            return mrcWarrantyCardControler.GetWarrantyList(vrpSystemDocumentId).ToList();
         }
         
         /// <summary>

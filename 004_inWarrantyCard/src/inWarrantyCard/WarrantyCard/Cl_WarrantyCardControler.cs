@@ -70,9 +70,9 @@ namespace inWarrantyCard.WarrantyCard
         {
             IEnumerable<ClE_Warranty> vrlWarrantyList;
 
-            using (var vrlWarehouseMainContext = new Cl_WarrantyCardMainContext(vrcConnectionString, vrcUser))
+            using (var vrlWarrantyCardMainContext = new Cl_WarrantyCardMainContext(vrcConnectionString, vrcUser))
             {
-                using (var vrlWarrantyCardBaseManager = new ClM_WarrantyCard(vrlWarehouseMainContext))
+                using (var vrlWarrantyCardBaseManager = new ClM_WarrantyCard(vrlWarrantyCardMainContext))
                 {
                     vrlWarrantyList = vrlWarrantyCardBaseManager.GetWarrantyList(vrpSystemDocumentId);
                 }
@@ -156,13 +156,13 @@ namespace inWarrantyCard.WarrantyCard
                 {
                     using (var vrlWarrantyCardManager = new ClM_WarrantyCard(vrlWarrantyCardMainContext))
                     {
-                        var vrlSerialNumberToEdit = GetWarrantySerialNymberBySystemDocumentId(
+                        var vrlSerialNumberToDelete = GetWarrantySerialNymberBySystemDocumentId(
                             vrpSystemDocumentId,
                             vrpDocumentLineId,
                             vrlWarrantyCardManager,
                             vrpSerialNumberToRemove);
                         
-                        vrlWarrantyCardManager.DeleteSerialNumber(vrlSerialNumberToEdit);
+                        vrlWarrantyCardManager.DeleteSerialNumber(vrlSerialNumberToDelete);
                         vrlWarrantyCardManager.Save();
                     }
                 }
@@ -237,9 +237,7 @@ namespace inWarrantyCard.WarrantyCard
             var vrlSerialNumberList = vrlWarrantyLineList.SelectMany(wl => wl.SerialNumberList)
                 .Where(s => s.SerialNumber == vrpSerialNumber);
 
-            var vrlSerialNumberToEdit = vrlSerialNumberList.First();
-
-            return vrlSerialNumberToEdit;
+            return vrlSerialNumberList.First();
         }
 
 
