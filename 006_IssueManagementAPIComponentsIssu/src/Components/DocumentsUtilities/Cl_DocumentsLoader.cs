@@ -92,9 +92,9 @@ namespace IssueManagementAPI.Components.DocumentsUtilities
         /// </summary>
         private IEnumerable<ClE_Document> Load(IEnumerable<E_Type> vrpTypes, DateTime vrpDateFrom, DateTime vrpDateTo)
         {
-            var vrlDocuments = vrcParameters.DocumentsParameters;
-            return LoadDocuments(vrcUnitOfWork.DocumentViewsGet(vrpTypes.Select(t => (int)t), vrlDocuments.ShowAutomaticWarehouseShipment, vrlDocuments.ShowRealizedSO,
-                vrlDocuments.ShowAdvanceSalesOrder, vrpDateFrom.Date, vrpDateTo.Date.AddDays(1).AddSeconds(-1), null, null, null).Select(v => v.Id));
+            var vrlDocumentsParameters = vrcParameters.DocumentsParameters;
+            return LoadDocuments(vrcUnitOfWork.DocumentViewsGet(vrpTypes.Select(t => (int)t), vrlDocumentsParameters.ShowAutomaticWarehouseShipment, vrlDocumentsParameters.ShowRealizedSO,
+                vrlDocumentsParameters.ShowAdvanceSalesOrder, vrpDateFrom.Date, vrpDateTo.Date.AddDays(1).AddSeconds(-1), null, null, null).Select(v => v.Id));
         }
     }
 }

@@ -272,9 +272,9 @@ namespace elmeTia.UnitOfWork.EntityFramework.UnitOfWork
 		public DateTime GetDate()
 		{
 			var vrlContext = ((IObjectContextAdapter)vrcContext).ObjectContext;
-			var vrlTimestamp = new ObjectQuery<DateTime>("CurrentDateTime() ", vrlContext);
+			var vrlQuery = new ObjectQuery<DateTime>("CurrentDateTime() ", vrlContext);
 
-			return vrlTimestamp.AsEnumerable().First();
+			return vrlQuery.AsEnumerable().First();
 		}
 
 		/// <summary>
