@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Autofac;
@@ -62,7 +61,7 @@ namespace IssueManagement.DocumentList.Presenter
       this.vrcPanelType = vrpPanelType;
       // With no type arguments, vrcDocumentTypes stays null and the loaders are never restricted
       // by type.
-      if (!((IEnumerable<E_Type>) vrpDocumentTypes).Any<E_Type>())
+      if (!vrpDocumentTypes.Any())
         return;
       this.vrcDocumentTypes = vrpDocumentTypes;
     }
@@ -76,7 +75,7 @@ namespace IssueManagement.DocumentList.Presenter
     {
       if (!this.ValidateControls())
         return;
-      using (Cl_IssueManagementFactory issueManagementFactory = new Cl_IssueManagementFactory(Cl_Connection.ConnectionString, (I_IssueManagementParameters) Cl_Common.Parameters, (I_WarrantyCardParameters) Cl_Common.Parameters, Cl_Common.Common.CurrentLicense.System, Cl_ProgramProperties.User.Id))
+      using (Cl_IssueManagementFactory issueManagementFactory = new Cl_IssueManagementFactory(Cl_Connection.ConnectionString, Cl_Common.Parameters, Cl_Common.Parameters, Cl_Common.Common.CurrentLicense.System, Cl_ProgramProperties.User.Id))
       {
         I_DocumentsLoader documentsLoader = issueManagementFactory.CreateDocumentsLoader();
         if (this.vrcDocumentTypes != null)
@@ -105,13 +104,10 @@ namespace IssueManagement.DocumentList.Presenter
 
     internal bool ValidateControls()
     {
-      bool flag = true;
-      DateTime dateFrom = this.vrcView.DateFrom;
-      dateFrom = this.vrcView.DateTo;
       // Only the date parts are compared, so an equal day with a later time on DateFrom still
       // passes.
       if (this.vrcView.DateFrom.Date <= this.vrcView.DateTo.Date)
-        return flag;
+        return true;
       Cl_Common.Messages.Error("Należy podać datę późniejszą od " + this.vrcView.DateFrom.Date.ToString() + ".");
       return false;
     }
@@ -125,7 +121,7 @@ namespace IssueManagement.DocumentList.Presenter
       bool vrpCompleted,
       bool vrpUncompleted)
     {
-      using (Cl_IssueManagementFactory issueManagementFactory = new Cl_IssueManagementFactory(Cl_Connection.ConnectionString, (I_IssueManagementParameters) Cl_Common.Parameters, (I_WarrantyCardParameters) Cl_Common.Parameters, Cl_Common.Common.CurrentLicense.System, Cl_ProgramProperties.User.Id))
+      using (Cl_IssueManagementFactory issueManagementFactory = new Cl_IssueManagementFactory(Cl_Connection.ConnectionString, Cl_Common.Parameters, Cl_Common.Parameters, Cl_Common.Common.CurrentLicense.System, Cl_ProgramProperties.User.Id))
       {
         I_DocumentsLoader documentsLoader = issueManagementFactory.CreateDocumentsLoader();
         if (this.vrcDocumentTypes != null)
@@ -162,7 +158,7 @@ namespace IssueManagement.DocumentList.Presenter
         // A match on either the document id or its relative id blocks a second window. Zero ids
         // are excluded from matching, so documents without a relative id never collide through 0.
         // For example, if id 57 is open, a document with relative id 57 is refused.
-        if (this.vrcOpenedDocumentsList.Count > 0 && this.vrcOpenedDocumentsList.Any<int>((Func<int, bool>) (id => vrpDocument.Id > 0 && vrpDocument.Id == id || vrpDocument.DocumentRelativeId > 0 && vrpDocument.DocumentRelativeId == id)))
+        if (this.vrcOpenedDocumentsList.Count > 0 && this.vrcOpenedDocumentsList.Any<int>(id => vrpDocument.Id > 0 && vrpDocument.Id == id || vrpDocument.DocumentRelativeId > 0 && vrpDocument.DocumentRelativeId == id))
         {
           Cl_Common.Messages.Warning(Resources.OknoIstnieje);
         }
@@ -171,7 +167,7 @@ namespace IssueManagement.DocumentList.Presenter
         else
         {
           this.vrcOpenedDocumentsList.Add(vrpDocument.DocumentRelativeId == 0 ? vrpDocument.Id : vrpDocument.DocumentRelativeId);
-          new Frm_WithExceptionHandle(vrpDocument, (I_DocumentProduct) this, this.vrcCollectiveInvoiceRelatedDocuments).Show();
+          new Frm_WithExceptionHandle(vrpDocument, this, this.vrcCollectiveInvoiceRelatedDocuments).Show();
         }
       }
       catch (Exception ex)
@@ -205,7 +201,7 @@ namespace IssueManagement.DocumentList.Presenter
     {
       if (this.vrcView.SelectedDocument == null)
         return;
-      using (Cl_IssueManagementFactory issueManagementFactory = new Cl_IssueManagementFactory(Cl_Connection.ConnectionString, (I_IssueManagementParameters) Cl_Common.Parameters, (I_WarrantyCardParameters) Cl_Common.Parameters, Cl_Common.Common.CurrentLicense.System, Cl_ProgramProperties.User.Id))
+      using (Cl_IssueManagementFactory issueManagementFactory = new Cl_IssueManagementFactory(Cl_Connection.ConnectionString, Cl_Common.Parameters, Cl_Common.Parameters, Cl_Common.Common.CurrentLicense.System, Cl_ProgramProperties.User.Id))
       {
         I_DocumentsLoader documentsLoader = issueManagementFactory.CreateDocumentsLoader();
         if (this.vrcDocumentTypes != null)
@@ -218,12 +214,12 @@ namespace IssueManagement.DocumentList.Presenter
         }
         else
         {
-          using (Rpt_DocumentReport documentReport = new Rpt_DocumentReport(this.vrcView.SelectedDocument, (I_IssueManagementParameters) Cl_Common.Parameters, (I_WarrantyCardParameters) Cl_Common.Parameters, Cl_ProgramProperties.User.Id, Cl_Connection.ConnectionString))
+          using (Rpt_DocumentReport documentReport = new Rpt_DocumentReport(this.vrcView.SelectedDocument, Cl_Common.Parameters, Cl_Common.Parameters, Cl_ProgramProperties.User.Id, Cl_Connection.ConnectionString))
           {
             using (ILifetimeScope lifetimeScope = Cl_IssueManagementContainerBuilder.GetContainer().BeginLifetimeScope())
             {
               documentReport.PrinterName = lifetimeScope.Resolve<I_SettingsPrinterManager>().GetPrinterName();
-              using (DevExpress.XtraReports.UI.ReportPrintTool reportPrintTool = new DevExpress.XtraReports.UI.ReportPrintTool((DevExpress.XtraReports.IReport) documentReport))
+              using (DevExpress.XtraReports.UI.ReportPrintTool reportPrintTool = new DevExpress.XtraReports.UI.ReportPrintTool(documentReport))
                 reportPrintTool.ShowPreviewDialog();
             }
           }
@@ -237,11 +233,11 @@ namespace IssueManagement.DocumentList.Presenter
         return;
       // The factory here is created for the Integration system instead of the current license
       // system, and the same holds in IsDocumentBlocked.
-      using (Cl_IssueManagementFactory issueManagementFactory = new Cl_IssueManagementFactory(Cl_Connection.ConnectionString, (I_IssueManagementParameters) Cl_Common.Parameters, (I_WarrantyCardParameters) Cl_Common.Parameters, E_SystemType.Integration, Cl_ProgramProperties.User.Id))
+      using (Cl_IssueManagementFactory issueManagementFactory = new Cl_IssueManagementFactory(Cl_Connection.ConnectionString, Cl_Common.Parameters, Cl_Common.Parameters, E_SystemType.Integration, Cl_ProgramProperties.User.Id))
       {
         if (issueManagementFactory.CreateCompletionBlockadeChecker().IsCompletionBlocked(this.vrcView.SelectedDocument.Id).IsBlocked)
         {
-          if (!Cl_Common.Messages.Question(string.Format("Czy jesteś pewien, że chcesz odblokować dokument {0}", (object) this.vrcView.SelectedDocument.FullNumber), E_WhitespaceCharacterType.TryRemoveLargerPreset))
+          if (!Cl_Common.Messages.Question(string.Format("Czy jesteś pewien, że chcesz odblokować dokument {0}", this.vrcView.SelectedDocument.FullNumber), E_WhitespaceCharacterType.TryRemoveLargerPreset))
             return;
           issueManagementFactory.CreateCompletionBlocker().UnblockCompletion(this.vrcView.SelectedDocument.Id);
           Cl_Common.Messages.Message("Poprawnie odblokowano dokument.");
@@ -257,14 +253,10 @@ namespace IssueManagement.DocumentList.Presenter
     /// </summary>
     public bool IsDocumentBlocked()
     {
-      using (Cl_IssueManagementFactory issueManagementFactory = new Cl_IssueManagementFactory(Cl_Connection.ConnectionString, (I_IssueManagementParameters) Cl_Common.Parameters, (I_WarrantyCardParameters) Cl_Common.Parameters, E_SystemType.Integration, Cl_ProgramProperties.User.Id))
+      using (Cl_IssueManagementFactory issueManagementFactory = new Cl_IssueManagementFactory(Cl_Connection.ConnectionString, Cl_Common.Parameters, Cl_Common.Parameters, E_SystemType.Integration, Cl_ProgramProperties.User.Id))
       {
         I_CompletionBlockadeChecker blockadeChecker = issueManagementFactory.CreateCompletionBlockadeChecker();
-        int id = this.vrcView.SelectedDocument.Id;
-        int num = Cl_ProgramProperties.User.Id;
-        string empId = num.ToString();
-        num = blockadeChecker.IsCompletionBlocked(id, empId).IsBlocked ? 1 : 0;
-        return num != 0;
+        return blockadeChecker.IsCompletionBlocked(this.vrcView.SelectedDocument.Id, Cl_ProgramProperties.User.Id.ToString()).IsBlocked;
       }
     }
 
@@ -274,7 +266,7 @@ namespace IssueManagement.DocumentList.Presenter
         return;
       try
       {
-        using (Cl_IssueManagementFactory issueManagementFactory = new Cl_IssueManagementFactory(Cl_Connection.ConnectionString, (I_IssueManagementParameters) Cl_Common.Parameters, (I_WarrantyCardParameters) Cl_Common.Parameters, Cl_Common.Common.CurrentLicense.System, Cl_ProgramProperties.User.Id))
+        using (Cl_IssueManagementFactory issueManagementFactory = new Cl_IssueManagementFactory(Cl_Connection.ConnectionString, Cl_Common.Parameters, Cl_Common.Parameters, Cl_Common.Common.CurrentLicense.System, Cl_ProgramProperties.User.Id))
         {
           I_WarrantyPrinterManager warrantyPrinterManager = issueManagementFactory.CreateWarrantyPrinterManager();
           using (ILifetimeScope lifetimeScope = Cl_IssueManagementContainerBuilder.GetContainer().BeginLifetimeScope())
@@ -351,7 +343,7 @@ namespace IssueManagement.DocumentList.Presenter
     public void ShowCollectiveInvoiceMessage()
     {
       string formattedDocumentsNumb = this.GetCollectiveInvoiceReletedDocumentsNumbers();
-      string caption = string.Format(Resources.CollectiveInvoiceCompletation, (object) formattedDocumentsNumb);
+      string caption = string.Format(Resources.CollectiveInvoiceCompletation, formattedDocumentsNumb);
       Cl_Common.Messages.Message(caption);
     }
 
@@ -359,7 +351,7 @@ namespace IssueManagement.DocumentList.Presenter
     {
       try
       {
-        using (ILifetimeScope lifetimeScope = Cl_IssueManagementAPIContainerBuilder.GetContainer(Cl_Connection.ConnectionString, (I_IssueManagementParameters) Cl_Common.Parameters, (I_WarrantyCardParameters) Cl_Common.Parameters, Cl_ProgramProperties.User.Id).BeginLifetimeScope())
+        using (ILifetimeScope lifetimeScope = Cl_IssueManagementAPIContainerBuilder.GetContainer(Cl_Connection.ConnectionString, Cl_Common.Parameters, Cl_Common.Parameters, Cl_ProgramProperties.User.Id).BeginLifetimeScope())
           lifetimeScope.Resolve<I_HistorySaver>().SaveHistoryFromIgnoredDocument(vrpDocumentId);
       }
       catch (Exception ex)
@@ -372,7 +364,7 @@ namespace IssueManagement.DocumentList.Presenter
     {
       try
       {
-        using (ILifetimeScope lifetimeScope = Cl_IssueManagementAPIContainerBuilder.GetContainer(Cl_Connection.ConnectionString, (I_IssueManagementParameters) Cl_Common.Parameters, (I_WarrantyCardParameters) Cl_Common.Parameters, Cl_ProgramProperties.User.Id).BeginLifetimeScope())
+        using (ILifetimeScope lifetimeScope = Cl_IssueManagementAPIContainerBuilder.GetContainer(Cl_Connection.ConnectionString, Cl_Common.Parameters, Cl_Common.Parameters, Cl_ProgramProperties.User.Id).BeginLifetimeScope())
         {
           // The restore removes the ignore history for the whole set of related documents, not
           // only the selected id.
@@ -388,13 +380,13 @@ namespace IssueManagement.DocumentList.Presenter
 
     private string GetRelatedDocuments(int vrpDocumentId)
     {
-      using (Cl_IssueManagementFactory issueManagementFactory = new Cl_IssueManagementFactory(Cl_Connection.ConnectionString, (I_IssueManagementParameters) Cl_Common.Parameters, (I_WarrantyCardParameters) Cl_Common.Parameters, Cl_Common.Common.CurrentLicense.System, Cl_ProgramProperties.User.Id))
+      using (Cl_IssueManagementFactory issueManagementFactory = new Cl_IssueManagementFactory(Cl_Connection.ConnectionString, Cl_Common.Parameters, Cl_Common.Parameters, Cl_Common.Common.CurrentLicense.System, Cl_ProgramProperties.User.Id))
         return issueManagementFactory.CreateDocumentsLoader().GetRelatedDocuments(vrpDocumentId);
     }
 
     private int GetRelatedDocumentId()
     {
-      using (IssueManagement.DAL.UnitOfWork.I_IssueManagementUnitOfWork issueManagementUnitOfWork = (IssueManagement.DAL.UnitOfWork.I_IssueManagementUnitOfWork) new IssueManagement.DAL.UnitOfWork.Cl_IssueManagementUnitOfWork(Cl_Connection.ConnectionString))
+      using (IssueManagement.DAL.UnitOfWork.I_IssueManagementUnitOfWork issueManagementUnitOfWork = new IssueManagement.DAL.UnitOfWork.Cl_IssueManagementUnitOfWork(Cl_Connection.ConnectionString))
         return Convert.ToInt32(issueManagementUnitOfWork.GetRalatedDocumentNumber(this.vrcView.SelectedDocument.Id).Single<IssueManagement.DAL.zzs_ism_ReleatedDocumentGet_Result>().Id);
     }
 
@@ -405,7 +397,7 @@ namespace IssueManagement.DocumentList.Presenter
     /// </summary>
     private string GetCollectiveInvoiceReletedDocumentsNumbers()
     {
-      using (IssueManagement.DAL.UnitOfWork.I_IssueManagementUnitOfWork issueManagementUnitOfWork = (IssueManagement.DAL.UnitOfWork.I_IssueManagementUnitOfWork) new IssueManagement.DAL.UnitOfWork.Cl_IssueManagementUnitOfWork(Cl_Connection.ConnectionString))
+      using (IssueManagement.DAL.UnitOfWork.I_IssueManagementUnitOfWork issueManagementUnitOfWork = new IssueManagement.DAL.UnitOfWork.Cl_IssueManagementUnitOfWork(Cl_Connection.ConnectionString))
       {
         string str = string.Empty;
         int releatedDocumentId = this.GetRelatedDocumentId();
@@ -415,7 +407,7 @@ namespace IssueManagement.DocumentList.Presenter
         {
           // Each step appends " number,". For numbers A and B this gives " A, B,", and after
           // trimming the commas the result is " A, B" with the leading space kept.
-          str = string.Format("{0} {1},", (object) str, (object) documentListResult.FullNumber);
+          str = string.Format("{0} {1},", str, documentListResult.FullNumber);
           this.vrcCollectiveInvoiceRelatedDocuments.Add(this.LoadDocument(documentListResult.FullNumber, false, true));
         }
         return str.Trim(',');
@@ -434,14 +426,14 @@ namespace IssueManagement.DocumentList.Presenter
       // menu.
       if (this.vrcPanelType == E_PanelType.UncompletedFinishedCollectiveInvoices || this.vrcPanelType == E_PanelType.UncompletedDocument || this.vrcPanelType == E_PanelType.DocumentsAcceptedToCompletion)
       {
-        menuCreator.AddGroup("Dokumenty").AddItem("Kompletuj").SetClickAction(new Action(this.OpenCurrentDocument)).SetIcon((Image) Resources.list_16).EndCreateItem().AddItem("Odblokuj dokument").SetClickAction(new Action(this.UnblockDocument)).SetIcon((Image) Resources.reload_16).EndCreateItem().AddItem("Ignoruj dokument").SetClickAction(new Action(this.IgnoreDocument)).SetIcon((Image) Resources.arrow_right_16).EndCreateItem().EndCreateGroup().AddGroup("Wydruk").AddItem("Pokaż wydruk").SetClickAction(new Action(this.ShowPrint)).SetIcon((Image) Resources.print_16).EndCreateItem().EndCreateGroup();
+        menuCreator.AddGroup("Dokumenty").AddItem("Kompletuj").SetClickAction(new Action(this.OpenCurrentDocument)).SetIcon(Resources.list_16).EndCreateItem().AddItem("Odblokuj dokument").SetClickAction(new Action(this.UnblockDocument)).SetIcon(Resources.reload_16).EndCreateItem().AddItem("Ignoruj dokument").SetClickAction(new Action(this.IgnoreDocument)).SetIcon(Resources.arrow_right_16).EndCreateItem().EndCreateGroup().AddGroup("Wydruk").AddItem("Pokaż wydruk").SetClickAction(new Action(this.ShowPrint)).SetIcon(Resources.print_16).EndCreateItem().EndCreateGroup();
       }
       else if (this.vrcPanelType == E_PanelType.AllDocuments)
       {
-        menuCreator.AddGroup("Dokumenty").AddItem("Kompletuj").SetClickAction(new Action(this.OpenCurrentDocument)).SetIcon((Image) Resources.list_16).EndCreateItem().AddItem("Pokaż dokument").SetClickAction(new Action(this.ShowCompletedDocument)).SetIcon((Image) Resources.clip_16).EndCreateItem().EndCreateGroup().AddGroup("Wydruk").AddItem("Pokaż wydruk").SetClickAction(new Action(this.ShowPrint)).SetIcon((Image) Resources.print_16).EndCreateItem().EndCreateGroup();
+        menuCreator.AddGroup("Dokumenty").AddItem("Kompletuj").SetClickAction(new Action(this.OpenCurrentDocument)).SetIcon(Resources.list_16).EndCreateItem().AddItem("Pokaż dokument").SetClickAction(new Action(this.ShowCompletedDocument)).SetIcon(Resources.clip_16).EndCreateItem().EndCreateGroup().AddGroup("Wydruk").AddItem("Pokaż wydruk").SetClickAction(new Action(this.ShowPrint)).SetIcon(Resources.print_16).EndCreateItem().EndCreateGroup();
       }
       else if (this.vrcPanelType == E_PanelType.CompletingDocuments)
-        menuCreator.AddGroup("Dokumenty").AddItem("Pokaż dokument").SetClickAction(new Action(this.ShowCompletedDocument)).SetIcon((Image) Resources.clip_16).EndCreateItem().AddItem("Odblokuj dokument").SetClickAction(new Action(this.UnblockDocument)).SetIcon((Image) Resources.reload_16).EndCreateItem().AddItem("Przywróć ignorowany dokument").SetClickAction(new Action(this.RestoreIgnoreDocument)).SetIcon((Image) Resources.arrow_left_16).EndCreateItem().EndCreateGroup().AddGroup("Wydruk").AddItem("Pokaż wydruk").SetClickAction(new Action(this.ShowPrint)).SetIcon((Image) Resources.print_16).EndCreateItem().AddItem("Drukuj karty gwarancyjne").SetClickAction(new Action(this.PrintWarriantyCards)).SetIcon((Image) Resources.print_16).EndCreateItem().EndCreateGroup();
+        menuCreator.AddGroup("Dokumenty").AddItem("Pokaż dokument").SetClickAction(new Action(this.ShowCompletedDocument)).SetIcon(Resources.clip_16).EndCreateItem().AddItem("Odblokuj dokument").SetClickAction(new Action(this.UnblockDocument)).SetIcon(Resources.reload_16).EndCreateItem().AddItem("Przywróć ignorowany dokument").SetClickAction(new Action(this.RestoreIgnoreDocument)).SetIcon(Resources.arrow_left_16).EndCreateItem().EndCreateGroup().AddGroup("Wydruk").AddItem("Pokaż wydruk").SetClickAction(new Action(this.ShowPrint)).SetIcon(Resources.print_16).EndCreateItem().AddItem("Drukuj karty gwarancyjne").SetClickAction(new Action(this.PrintWarriantyCards)).SetIcon(Resources.print_16).EndCreateItem().EndCreateGroup();
       return menuCreator.GetOperationMenu();
     }
 
