@@ -52,7 +52,7 @@ namespace IssueManagement.Presenter
         /// </summary>
         private static readonly Dictionary<int, string> vrsFlagParameters = new Dictionary<int, string>
         {
-            { 16, "" }, { 2, "SI" }, { 11, "WS" }, { 21, "BillOfSale" }, { 9, "WT" }, { 13, "GIN" }
+            { (int)E_Type.SalesOrder, "" }, { (int)E_Type.SalesInvoice, "SI" }, { (int)E_Type.WarehouseShipment, "WS" }, { (int)E_Type.Receipt, "BillOfSale" }, { (int)E_Type.WarehouseTransfer, "WT" }, { (int)E_Type.GoodIssueNote, "GIN" }
         };
 
         /// <summary>
@@ -60,9 +60,9 @@ namespace IssueManagement.Presenter
         /// </summary>
         private static readonly Dictionary<int, string[]> vrsCompletedFields = new Dictionary<int, string[]>
         {
-            { 16, new[] { "pa_CompletedExtendedFieldsZK", "pa_CompletedDateExtendedFieldsZK" } },
-            { 2, new[] { "pa_CompletedExtendedFieldFS", "pa_CompletedDateExtendedFieldFS" } },
-            { 11, new[] { "pa_CompletedExtendedFieldWT", "pa_CompletedDateExtendedFieldWZ" } }
+            { (int)E_Type.SalesOrder, new[] { "pa_CompletedExtendedFieldsZK", "pa_CompletedDateExtendedFieldsZK" } },
+            { (int)E_Type.SalesInvoice, new[] { "pa_CompletedExtendedFieldFS", "pa_CompletedDateExtendedFieldFS" } },
+            { (int)E_Type.WarehouseShipment, new[] { "pa_CompletedExtendedFieldWT", "pa_CompletedDateExtendedFieldWZ" } }
         };
 
         protected readonly I_BaseProductV2 vrcView;
@@ -395,7 +395,7 @@ namespace IssueManagement.Presenter
         /// (pa_SaveIncompleteSO dla ZK, pa_SaveIncompleteCompletion dla pozostałych); ZK przy
         /// pa_SaveIncompleteConditionSO 1 tylko z ustawionym polem własnym pa_SaveIncompleteSOConditionFlag.
         /// </summary>
-        private bool CanSaveIncomplete => vrcDocuments.All(d => d.Type == 16
+        private bool CanSaveIncomplete => vrcDocuments.All(d => d.Type == (int)E_Type.SalesOrder
             ? Flag("pa_SaveIncompleteSO") && (Number("pa_SaveIncompleteConditionSO") != 1 || IsSet(OwnField("pa_SaveIncompleteSOConditionFlag", d.Id)))
             : Flag("pa_SaveIncompleteCompletion"));
 
@@ -441,7 +441,7 @@ namespace IssueManagement.Presenter
                 foreach (var vrlRelated in WithRelated(vrlDocument))
                     if (vrlComplete) ChangeFlag(vrlRelated, "FinishedFlag");
                     else RestoreFlag(vrlRelated);
-                if (vrlDocument.Type == 16 && (vrlComplete || IsDifferential(vrlDocument))) GenerateDocumentAfterSalesOrder(vrlDocument, !vrlComplete);
+                if (vrlDocument.Type == (int)E_Type.SalesOrder && (vrlComplete || IsDifferential(vrlDocument))) GenerateDocumentAfterSalesOrder(vrlDocument, !vrlComplete);
                 InsertWarrantyCard(vrlDocument, vrlNow);
             }
             // pa_BlockDocumentAfterCompletation: dokument zostaje zablokowany, aż ktoś go odblokuje.
@@ -492,12 +492,12 @@ namespace IssueManagement.Presenter
             int? vrlType = null;
             switch ((E_SalesOrderCompletedAction)Number("pa_ActionAfterCompletionSO"))
             {
-                case E_SalesOrderCompletedAction.GenerateFW: vrlType = 21; break;
-                case E_SalesOrderCompletedAction.GenerateFSA: vrlType = 2; break;
-                case E_SalesOrderCompletedAction.GenerateWZ: vrlType = 11; break;
+                case E_SalesOrderCompletedAction.GenerateFW: vrlType = (int)E_Type.Receipt; break;
+                case E_SalesOrderCompletedAction.GenerateFSA: vrlType = (int)E_Type.SalesInvoice; break;
+                case E_SalesOrderCompletedAction.GenerateWZ: vrlType = (int)E_Type.WarehouseShipment; break;
                 case E_SalesOrderCompletedAction.Ask:
-                    if (Cl_Common.Messages.Question(string.Format("Czy wygenerować fakturę sprzedaży do zamówienia {0}?", vrpDocument.FullNumber))) vrlType = 2;
-                    else if (Cl_Common.Messages.Question(string.Format("Czy wygenerować wydanie zewnętrzne do zamówienia {0}?", vrpDocument.FullNumber))) vrlType = 11;
+                    if (Cl_Common.Messages.Question(string.Format("Czy wygenerować fakturę sprzedaży do zamówienia {0}?", vrpDocument.FullNumber))) vrlType = (int)E_Type.SalesInvoice;
+                    else if (Cl_Common.Messages.Question(string.Format("Czy wygenerować wydanie zewnętrzne do zamówienia {0}?", vrpDocument.FullNumber))) vrlType = (int)E_Type.WarehouseShipment;
                     break;
                 case E_SalesOrderCompletedAction.GenerateDocumentBasedOnOwnField:
                     using (var vrlConnection = new SqlConnection(Cl_Connection.ConnectionString))
@@ -506,14 +506,14 @@ namespace IssueManagement.Presenter
                             .Select(v => int.TryParse(v, out var vrlValue) ? vrlValue : (int?)null).FirstOrDefault();
                     break;
             }
-            if (vrlType != 2 && vrlType != 11 && vrlType != 21) return;
+            if (vrlType != (int)E_Type.SalesInvoice && vrlType != (int)E_Type.WarehouseShipment && vrlType != (int)E_Type.Receipt) return;
             try
             {
                 using (var vrlFactory = new Cl_SferaDocumentFactory())
                 {
                     var vrlPlus = new Cl_SubiektPlusChecker(vrlFactory.Sphere);
                     if (Cl_Common.Common.CurrentLicense.System == E_SystemType.Sphere && !(vrlPlus.HasGreenPlus() || vrlPlus.HasBluePlus() || vrlPlus.HasRedPlus())) return;
-                    var vrlNew = vrlType == 2 ? vrlFactory.CreateSalesInvoice() : vrlType == 11 ? vrlFactory.CreateWarehouseShipment() : vrlFactory.CreateBillOfSale();
+                    var vrlNew = vrlType == (int)E_Type.SalesInvoice ? vrlFactory.CreateSalesInvoice() : vrlType == (int)E_Type.WarehouseShipment ? vrlFactory.CreateWarehouseShipment() : vrlFactory.CreateBillOfSale();
                     vrlFactory.BasedOnAnotherDocument(vrlNew, vrpDocument.Id);
                     if (vrpDifferential) SetPickedQuantities(vrlFactory, vrlNew, vrpDocument.Id);
                     vrlFactory.SaveDocument(vrlNew);
@@ -653,7 +653,7 @@ namespace IssueManagement.Presenter
         /// </summary>
         private static void SetCompletedOwnFields(ClE_Document vrpDocument, string vrpUserName, DateTime vrpDate)
         {
-            var vrlParameters = vrpDocument.Type == 2 && vrpDocument.SubType == (int)E_SubType.FinalAdvanceInvoice
+            var vrlParameters = vrpDocument.Type == (int)E_Type.SalesInvoice && vrpDocument.SubType == (int)E_SubType.FinalAdvanceInvoice
                 ? new[] { "pa_SalesInvoiceDepositFinalOwnFieldPerson", "pa_SalesInvoiceDepositFinalOwnFieldDate" } : null;
             if (vrlParameters == null && !vrsCompletedFields.TryGetValue(vrpDocument.Type, out vrlParameters)) return;
             var vrlValues = new[] { vrpUserName, vrpDate.ToString("yyyy-MM-dd HH:mm:ss") };

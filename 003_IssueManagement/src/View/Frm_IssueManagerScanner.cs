@@ -122,7 +122,7 @@ namespace IssueManagement.View
             lblDocumentNo.Text = GetCompletingDocumentsNumbers();
 
             // Wyswietlanie numeru oryginalnego RO razem z wygenerowanym RW           
-            if(vrcDocument.Type ==16 && !string.IsNullOrEmpty(vrcDocument.OriginalNumber))
+            if(vrcDocument.Type == (int)E_DocumentType.ZK && !string.IsNullOrEmpty(vrcDocument.OriginalNumber))
                 lblDocumentNo.Text += " - " + vrcDocument.OriginalNumber;
 
             lblCus.Text = vrcDocument.CustomerFullName;

@@ -596,11 +596,11 @@ namespace IssueManagement.Administration.View
 			// throw NullReferenceException before anything else is saved.
 			Cl_Common.Parameters["pa_PrintAfterCompletionStartedOptions"] = frintPrintAfterCompletionStartedOptions.EditValue.ToString();
 			Cl_Common.Parameters["pa_SetAsProduct"] = frbitSetAsProduct.EditValue.ToString();
-			// Automatic printing after completion starts needs the checkbox checked and an option
-			// value of 1 or 2. Any other option value, such as 0, turns it off even when the box
-			// is checked. The && short-circuits, so the option value is converted only when the
+			// Automatic printing after completion starts needs the checkbox checked and the option
+			// PrintAutomatically or PrintAndShowPreview. Any other option value, such as
+			// ShowPrintPreview, turns it off even when the box is checked. The && short-circuits, so the option value is converted only when the
 			// box is checked.
-			Cl_Common.Parameters.PrintParameters.AutoPrintAfterCompletionStarted = frbitPrintAfterCompletionStarted.Checked && (Convert.ToInt32(frintPrintAfterCompletionStartedOptions.EditValue) == 1 || Convert.ToInt32(frintPrintAfterCompletionStartedOptions.EditValue) == 2);
+			Cl_Common.Parameters.PrintParameters.AutoPrintAfterCompletionStarted = frbitPrintAfterCompletionStarted.Checked && (Convert.ToInt32(frintPrintAfterCompletionStartedOptions.EditValue) == (int)E_PrintOptions.PrintAutomatically || Convert.ToInt32(frintPrintAfterCompletionStartedOptions.EditValue) == (int)E_PrintOptions.PrintAndShowPreview);
 		}
 
 		/// <summary>
