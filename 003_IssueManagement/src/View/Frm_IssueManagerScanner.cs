@@ -48,7 +48,7 @@ namespace IssueManagement.View
         private string vrcPrefix;
         private readonly I_IssueManagementUnitOfWork vrcUnitOfWork;
         private bool vrcSaved;
-        private IEnumerable<ClE_Document> vrcCollectiveInvoiceRelatedDocumentsId;
+        private IEnumerable<ClE_Document> vrcCollectiveInvoiceRelatedDocuments;
 
         #endregion
 
@@ -60,13 +60,13 @@ namespace IssueManagement.View
         }
 
         public Frm_IssueManagerScanner(ClE_Document vrpDocument, I_DocumentProduct vrpDocProd,
-            I_IssueManagementUnitOfWork vrpUnitOfWork, IEnumerable<ClE_Document> vrpCollectiveInvoiceRelatedDocumentsId)
+            I_IssueManagementUnitOfWork vrpUnitOfWork, IEnumerable<ClE_Document> vrpCollectiveInvoiceRelatedDocuments)
             : this()
         {
             vrcDocument = vrpDocument;
             vrcDocumentProduct = vrpDocProd;
             vrcUnitOfWork = vrpUnitOfWork;
-            vrcCollectiveInvoiceRelatedDocumentsId = vrpCollectiveInvoiceRelatedDocumentsId;
+            vrcCollectiveInvoiceRelatedDocuments = vrpCollectiveInvoiceRelatedDocuments;
         }
         #endregion
 
@@ -163,9 +163,9 @@ namespace IssueManagement.View
         /// </summary>
         private void OnStartCompletation()
         {
-            if (vrcCollectiveInvoiceRelatedDocumentsId != null && vrcCollectiveInvoiceRelatedDocumentsId.Any())
+            if (vrcCollectiveInvoiceRelatedDocuments != null && vrcCollectiveInvoiceRelatedDocuments.Any())
             {
-                foreach (var vrlDocument in vrcCollectiveInvoiceRelatedDocumentsId)
+                foreach (var vrlDocument in vrcCollectiveInvoiceRelatedDocuments)
                 {
                     vrcPresenter.OnStartCompleting(vrlDocument);
                 }
@@ -188,9 +188,9 @@ namespace IssueManagement.View
                     Cl_Common.Common.CurrentLicense.System, Cl_ProgramProperties.User.Id))
             {
                var vrlSettingsPrinterManager = vrlIssueManagementFactory.CreateSettingsPrintManager();
-               if (vrcCollectiveInvoiceRelatedDocumentsId != null && vrcCollectiveInvoiceRelatedDocumentsId.Any())
+               if (vrcCollectiveInvoiceRelatedDocuments != null && vrcCollectiveInvoiceRelatedDocuments.Any())
                {
-                   foreach (var vrlDocument in vrcCollectiveInvoiceRelatedDocumentsId)
+                   foreach (var vrlDocument in vrcCollectiveInvoiceRelatedDocuments)
                    {
                        vrcPresenter.PrintDocument(vrlDocument, E_PrintOptions.ShowPrintPreview, vrlSettingsPrinterManager.GetPrinterName());
                    }
@@ -209,9 +209,9 @@ namespace IssueManagement.View
         private string GetCompletingDocumentsNumbers()
         {
             string vrlDocumentsNumber = string.Empty;
-            if (vrcCollectiveInvoiceRelatedDocumentsId != null && vrcCollectiveInvoiceRelatedDocumentsId.Any())
+            if (vrcCollectiveInvoiceRelatedDocuments != null && vrcCollectiveInvoiceRelatedDocuments.Any())
             {
-                foreach (var vrlDocument in vrcCollectiveInvoiceRelatedDocumentsId)
+                foreach (var vrlDocument in vrcCollectiveInvoiceRelatedDocuments)
                 {
                     vrlDocumentsNumber = $"{vrlDocumentsNumber} {vrlDocument.FullNumber},";
                 }

@@ -19,19 +19,19 @@ namespace IssueManagement.Fashion.Business
             using (SqlCommand cmd = new SqlCommand("sp_var_ModelGet"))
             {
                 cmd.CommandType = CommandType.StoredProcedure;
-                SqlParameter vrpParam_concatId = new SqlParameter("@vm_id", SqlDbType.Int);
-                vrpParam_concatId.Direction = ParameterDirection.Input;
+                SqlParameter vrpParam_modelId = new SqlParameter("@vm_id", SqlDbType.Int);
+                vrpParam_modelId.Direction = ParameterDirection.Input;
                 SqlParameter vrpParam_objectId = new SqlParameter("@vm_obid", SqlDbType.Int);
                 vrpParam_objectId.Direction = ParameterDirection.Input;
                 SqlParameter vrpParam_objectType = new SqlParameter("@vm_obtype", SqlDbType.TinyInt);
                 vrpParam_objectType.Direction = ParameterDirection.Input;
-                cmd.Parameters.Add(vrpParam_concatId);
+                cmd.Parameters.Add(vrpParam_modelId);
                 cmd.Parameters.Add(vrpParam_objectId);
                 cmd.Parameters.Add(vrpParam_objectType);
 
                 cmd.Connection = vrpConnection;
 
-                vrpParam_concatId.Value = vrpModelId;
+                vrpParam_modelId.Value = vrpModelId;
                 vrpParam_objectId.Value = vrpObjectId;
                 // Object type is always sent as StandardObject, so callers cannot look up models
                 // of any other type here.

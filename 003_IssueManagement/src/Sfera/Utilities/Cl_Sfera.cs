@@ -63,7 +63,7 @@ namespace IssueManagement.Sfera.Utilities
             {
                 if (vrcGT == null)
                 {
-                    vrcGT = new InsERT.GT() as InsERT.GT;
+                    vrcGT = new InsERT.GT();
                 }
 
                 if (vrcSfera == null)
@@ -111,7 +111,7 @@ namespace IssueManagement.Sfera.Utilities
                             vrcGT.Autentykacja = InsERT.AutentykacjaEnum.gtaAutentykacjaWindows;
                         }
 
-                        subiektGTAddOn = new InsERT.Dodatki() as InsERT.Dodatki;
+                        subiektGTAddOn = new InsERT.Dodatki();
 
 
                         vrcGT.Baza = vrlBaza;
