@@ -16,7 +16,7 @@ using static IssueManagement.Tests.Screen;
 namespace IssueManagement.Tests
 {
     /// <summary>
-    /// The settings the picking acts on (J4, J8, J11), each through the picking presenter as the window joins
+    /// The settings the picking acts on, each through the picking presenter as the window joins
     /// it, on documents of the tests' own (dated before the panels' ranges).
     /// </summary>
     [Collection("Database")]

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace IssueManagement.Tests
 {
-    /// <summary>J14: 001's SQL look-ups of documents, definable documents, categories and price levels.</summary>
+    /// <summary>001's SQL look-ups of documents, definable documents, categories and price levels.</summary>
     [Collection("Database")]
     public class DocumentLookupTests
     {

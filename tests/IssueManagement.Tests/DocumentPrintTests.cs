@@ -14,7 +14,7 @@ using static IssueManagement.Tests.Screen;
 namespace IssueManagement.Tests
 {
     /// <summary>
-    /// J7 and J8: showing in the ERP and printing from the completed-documents and serial-number panels into the print-out folder.
+    /// Showing in the ERP and printing from the completed-documents and serial-number panels into the print-out folder.
     /// </summary>
     [Collection("Database")]
     public class DocumentPrintTests : IDisposable
@@ -49,7 +49,7 @@ namespace IssueManagement.Tests
         }
 
         [Fact]
-        public void J8_RelatedDocumentsPrintTheReportAutomaticallyAndTheProtocolOnlyAsTheSettingsSay()
+        public void RelatedDocumentsPrintTheReportAutomaticallyAndTheProtocolOnlyAsTheSettingsSay()
         {
             var vrlPanel = Completed("WZ 1/2026");
             Cl_Common.Parameters["pa_PrintAfterCompletionStarted"] = "True";
@@ -71,14 +71,14 @@ namespace IssueManagement.Tests
         }
 
         [Fact]
-        public void J8_ThePickingReportPreviewOfTheSelectedDocumentPrintsFromItsWindow()
+        public void ThePickingReportPreviewOfTheSelectedDocumentPrintsFromItsWindow()
         {
             var vrlPanel = Completed("WZ 1/2026");
             Assert.Contains("Rpt_DocumentReport", Assert.Single(PrintedFromPreview(() => ClickMenu(vrlPanel, "Pokaż wydruk"))));
         }
 
         [Fact]
-        public void J8_WarrantyCardsOfACompletedDocumentAreThoseOfItsMainDocumentOnTheChosenPrinter()
+        public void WarrantyCardsOfACompletedDocumentAreThoseOfItsMainDocumentOnTheChosenPrinter()
         {
             var vrlPanel = Completed("WZ 1/2026");
             Cl_Common.Parameters["pa_PrinterType"] = "1";
@@ -92,7 +92,7 @@ namespace IssueManagement.Tests
         }
 
         [Fact]
-        public void J8_TheSerialNumberPanelPrintsTheCardOfTheSelectedSerial()
+        public void TheSerialNumberPanelPrintsTheCardOfTheSelectedSerial()
         {
             var vrlPanel = new UC_SerialNumberViewerPanel();
             Host(vrlPanel);
@@ -105,9 +105,9 @@ namespace IssueManagement.Tests
             Assert.Contains("Rpt_WarrantyCard", Assert.Single(vrlPages));
         }
 
-        /// <summary>J7: the menu shows the selected document in the ERP; the ERP window's title names the document it was given.</summary>
+        /// <summary>The menu shows the selected document in the ERP; the ERP window's title names the document it was given.</summary>
         [Fact]
-        public void J7_ShowDocumentHandsTheSelectedDocumentToTheErpWindow()
+        public void ShowDocumentHandsTheSelectedDocumentToTheErpWindow()
         {
             var vrlPanel = Completed("WZ 1/2026");
             string vrlShown = null;
@@ -116,9 +116,9 @@ namespace IssueManagement.Tests
             Assert.Equal("Dokument WZ 1/2026", vrlShown);
         }
 
-        /// <summary>J8: with pa_PrintDescFromProduct the picking report, as the panel builds it, shows the product card's description.</summary>
+        /// <summary>With pa_PrintDescFromProduct the picking report, as the panel builds it, shows the product card's description.</summary>
         [Fact]
-        public void J8_ThePickingReportShowsTheProductCardsDescriptionWhenSet()
+        public void ThePickingReportShowsTheProductCardsDescriptionWhenSet()
         {
             Cl_Common.Parameters["pa_PrintDescFromProduct"] = "True";
             using (var vrlReport = new Rpt_DocumentReport(Load("WZ 2/2026"), Cl_Common.Parameters, Cl_Common.Parameters, 2, elmeTia.Utilities.Cl_Connection.ConnectionString))

@@ -17,7 +17,7 @@ using Xunit;
 
 namespace IssueManagement.Tests
 {
-    /// <summary>J14: ERP documents and sales chances through 001's interop wrappers, on the ERP stand-in; J16's log-in.</summary>
+    /// <summary>ERP documents and sales chances through 001's interop wrappers, on the ERP stand-in; the ERP helper's log-in.</summary>
     [Collection("Database")]
     public class ErpDocumentTests
     {
@@ -134,7 +134,7 @@ namespace IssueManagement.Tests
             public List<ClE_SalesChance> DataSource { get; set; }
         }
 
-        /// <summary>J16: Cl_Sfera logs into the ERP stand-in and disconnects from it.</summary>
+        /// <summary>Cl_Sfera logs into the ERP stand-in and disconnects from it.</summary>
         [Fact]
         public void TheErpHelperConnectsAddsATransferAndDisconnects()
         {

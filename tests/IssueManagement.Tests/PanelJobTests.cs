@@ -47,7 +47,7 @@ namespace IssueManagement.Tests
         }
 
         [Fact]
-        public void J1_TheMainWindowJoinsEveryPanelWithItsMenuAndTheSettingsButNotWithoutALicence()
+        public void TheMainWindowJoinsEveryPanelWithItsMenuAndTheSettingsButNotWithoutALicence()
         {
             using (var vrlMain = new Frm_Main())
             {
@@ -68,7 +68,7 @@ namespace IssueManagement.Tests
         }
 
         [Fact]
-        public void J2_TheUncompletedPanelListsItsKindsInTheDateRangeAndSortsByNumber()
+        public void TheUncompletedPanelListsItsKindsInTheDateRangeAndSortsByNumber()
         {
             var vrlPanel = new UC_UnCompletedDocument();
             using (Host(vrlPanel))
@@ -106,7 +106,7 @@ namespace IssueManagement.Tests
         }
 
         [Fact]
-        public void J3_ADoubleClickRefusesLockedAndRetailInvoiceDocumentsAndOpensACollectiveInvoiceOneWithItsMessage()
+        public void ADoubleClickRefusesLockedAndRetailInvoiceDocumentsAndOpensACollectiveInvoiceOneWithItsMessage()
         {
             var vrlPanel = new UC_UnCompletedDocument();
             using (Host(Listed(vrlPanel)))
@@ -140,7 +140,7 @@ namespace IssueManagement.Tests
         }
 
         [Fact]
-        public void J2_TheFlaggedOrdersTabListsByItsDatesWhenShown()
+        public void TheFlaggedOrdersTabListsByItsDatesWhenShown()
         {
             vrcDatabase.Sql("UPDATE dok_Dokument SET dok_DataWyst = @p0 WHERE dok_Id = 101", DateTime.Today.AddDays(-31));   // ZK 1/2026, "Do kompletacji"
             try
@@ -165,7 +165,7 @@ namespace IssueManagement.Tests
         }
 
         [Fact]
-        public void J3_AScannedNumberOpensItsDocumentOnceAndAnUnknownOneIsReported()
+        public void AScannedNumberOpensItsDocumentOnceAndAnUnknownOneIsReported()
         {
             var vrlPanel = new UC_UnCompletedDocument();
             using (Host(Listed(vrlPanel)))
@@ -194,7 +194,7 @@ namespace IssueManagement.Tests
         }
 
         [Fact]
-        public void J6_TheMenusUnlockIgnoreAndRestoreADocument()
+        public void TheMenusUnlockIgnoreAndRestoreADocument()
         {
             var vrlPanel = new UC_UnCompletedDocument();
             var vrlCompleted = new UC_CompletedDocument();
@@ -220,7 +220,7 @@ namespace IssueManagement.Tests
             }
         }
         [Fact]
-        public void J11_SettingsLoadTheParametersRefuseAFlagConditionWithoutAFieldAndSave()
+        public void SettingsLoadTheParametersRefuseAFlagConditionWithoutAFieldAndSave()
         {
             var vrlSettings = new Frm_Administration();
             try
@@ -267,7 +267,7 @@ namespace IssueManagement.Tests
             }
         }
         [Fact]
-        public void J11_OnSphereWithoutPlusTheSettingsUntickAndSaveTheWarrantyCardsOff()
+        public void OnSphereWithoutPlusTheSettingsUntickAndSaveTheWarrantyCardsOff()
         {
             Cl_Common.Common.CurrentLicense.System = elmeTia.Utilities.MultiSystem.Utilities.E_SystemType.Sphere;
             var vrlSettings = new Frm_Administration();
@@ -288,7 +288,7 @@ namespace IssueManagement.Tests
             }
         }
         [Fact]
-        public void J10_TheSerialNumberPanelFiltersAndDeletesANumberWithItsWarrantyCardLine()
+        public void TheSerialNumberPanelFiltersAndDeletesANumberWithItsWarrantyCardLine()
         {
             using (var vrlConnection = new System.Data.SqlClient.SqlConnection(elmeTia.Utilities.Cl_Connection.ConnectionString))
             using (var vrlCommand = new System.Data.SqlClient.SqlCommand("INSERT INTO zzt_ism_SerialNumberLine (SystemLineId, SerialNumber, UserIdInsert, UserNameInsert, DateInsert, Timestamp) VALUES (1014, @Serial, 2, N'Anna Nowak', GETDATE(), GETDATE()); INSERT INTO tb_war_SerialNumber (wsn_wl_Id, wsn_SerialNumber, wsn_Order) VALUES (1, @Serial, 2)", vrlConnection))
@@ -310,7 +310,7 @@ namespace IssueManagement.Tests
             }
         }
         [Fact]
-        public void J9_InListModeTheAutomaticPickingOpensTheFlaggedOrderAsCompletingAndStopsWhenCancelled()
+        public void InListModeTheAutomaticPickingOpensTheFlaggedOrderAsCompletingAndStopsWhenCancelled()
         {
             vrcDatabase.Sql("UPDATE dok_Dokument SET dok_DataWyst = @p0 WHERE dok_Id = 101", DateTime.Today);   // ZK 1/2026, flagged "Do kompletacji"
             try
@@ -337,7 +337,7 @@ namespace IssueManagement.Tests
         }
 
         [Fact]
-        public void J9_InScanModeTheAutomaticPickingRefusesAnOrderWithoutTheToCompletionFlag()
+        public void InScanModeTheAutomaticPickingRefusesAnOrderWithoutTheToCompletionFlag()
         {
             Cl_Common.Parameters["pa_AutoCompletionMode"] = "True";
             try

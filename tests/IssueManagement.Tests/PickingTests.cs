@@ -24,7 +24,7 @@ using Xunit;
 namespace IssueManagement.Tests
 {
     /// <summary>
-    /// Picking (J4, J5) through the picking window's presenter on the sample documents, each test on its
+    /// Picking through the picking window's presenter on the sample documents, each test on its
     /// own document; the window is a small double that keeps what the presenter shows it.
     /// </summary>
     [Collection("Database")]
@@ -209,7 +209,7 @@ namespace IssueManagement.Tests
         }
 
         [Fact]
-        public void J4_InTheWindowADoubleClickConfirmsTheWholeRowAndAnUndoLeavesTheRightHistoryRows()
+        public void InTheWindowADoubleClickConfirmsTheWholeRowAndAnUndoLeavesTheRightHistoryRows()
         {
             Screen.Ensure();
             Cl_Common.Parameters["pa_Multiscanning"] = "True";

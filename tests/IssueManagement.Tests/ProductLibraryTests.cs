@@ -25,7 +25,7 @@ using Xunit;
 namespace IssueManagement.Tests
 {
     /// <summary>
-    /// J15: 002's prices by kind, its look-up presenters and product list on the stand-in database,
+    /// 002's prices by kind, its look-up presenters and product list on the stand-in database,
     /// through views of the tests' own. Rows of their own have ids from 9100.
     /// </summary>
     [Collection("Database")]

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace IssueManagement.Tests
 {
-    /// <summary>J13: 007's split of a virtual product-set line into components, with their prices.</summary>
+    /// <summary>007's split of a virtual product-set line into components, with their prices.</summary>
     [Collection("Database")]
     public class ProductSetTests
     {

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace IssueManagement.Tests
 {
-    /// <summary>J12: 004's Cl_WarrantyCardAPI on the stand-in database; prints go to the print-out folder.</summary>
+    /// <summary>004's Cl_WarrantyCardAPI on the stand-in database; prints go to the print-out folder.</summary>
     [Collection("Database")]
     public class WarrantyCardTests
     {
