@@ -25,8 +25,9 @@ namespace IssueManagement.DocumentList.View
         }
 
         /// <summary>
-        /// The flags passed to the base are used for its setup, but Init then restricts the view to
-        /// completed documents and the supported document types.
+        /// The flags passed to the base are used for its setup; Init then restricts the view to the
+        /// supported document types, and Refresh lists by the caller's completing flag (the main
+        /// window passes true: documents being picked).
         /// </summary>
         public UC_CompletingDocuments(bool vrpCompletedDocuments, bool vrpUncompletedDocuments, bool vrpCompletingDocuments, E_PanelType vrpPanelType, params E_Type[] vrpDocumentTypes) : base(vrpCompletedDocuments,
                vrpUncompletedDocuments, vrpCompletingDocuments, vrpPanelType, vrpDocumentTypes)
