@@ -48,8 +48,8 @@ namespace IssueManagement.DocumentList.Presenter
                 vrpPanelType,
                 vrpDocumentTypes)
         {
-            // Without a current license none of the finder or printer fields are assigned and they
-            // stay null. Any print action on this panel then fails with a null reference.
+            // Without a current license none of the finder or printer fields are assigned; the
+            // panel creates this presenter only once a license is loaded (UC_DocumentBase.Init).
             if (Cl_Common.Common.CurrentLicense != null)
             {
                 // Cl_Common.Parameters is passed for two separate constructor arguments.
