@@ -598,8 +598,8 @@ namespace IssueManagement.Administration.View
 			Cl_Common.Parameters["pa_SetAsProduct"] = frbitSetAsProduct.EditValue.ToString();
 			// Automatic printing after completion starts needs the checkbox checked and the option
 			// PrintAutomatically or PrintAndShowPreview. Any other option value, such as
-			// ShowPrintPreview, turns it off even when the box is checked. The && short-circuits, so the option value is converted only when the
-			// box is checked.
+			// ShowPrintPreview, turns it off even when the box is checked. The && short-circuits, so
+			// the option value is converted only when the box is checked.
 			Cl_Common.Parameters.PrintParameters.AutoPrintAfterCompletionStarted = frbitPrintAfterCompletionStarted.Checked && (Convert.ToInt32(frintPrintAfterCompletionStartedOptions.EditValue) == (int)E_PrintOptions.PrintAutomatically || Convert.ToInt32(frintPrintAfterCompletionStartedOptions.EditValue) == (int)E_PrintOptions.PrintAndShowPreview);
 		}
 
